@@ -1,0 +1,11 @@
+using UnityEngine;
+
+public class Resizable : MonoBehaviour {
+    void Start() {
+        
+    }
+
+    void Update() {
+        
+    }
+}

@@ -1,0 +1,289 @@
+using UnityEngine;
+using System.Collections.Generic;
+
+/// <summary>
+/// Grades set _speed and _cd to the same negative value. Enchants add equal steps to both Upgrade*
+/// fields and leave the price alone.
+/// </summary>
+public class SilverNecklaceItem : Accessory {
+
+	public const string FILENAME = "SilverNecklaceItem";
+	public const string NAME = "Silver Necklace";
+	public const ItemType ITEM_TYPE = ItemType.Acc;
+	public const float BASE_PRICE = 175f;
+
+	public SilverNecklaceItem()
+	{
+		this.Init (Item.Grade.C);
+	}
+	
+	public SilverNecklaceItem(Item.Grade grade)
+	{
+		this.Init (grade);
+	}
+	
+	/// <summary>
+	/// Keeps the source's enchant bonuses and count, while Upgrade recomputes base stats and
+	/// prices. The quantity resets to 1.
+	/// </summary>
+	public SilverNecklaceItem(Equipment clone)
+	{
+		this.Name_ = clone.Name_;
+		this.ItemQuantity = 1;
+		this.UpgradeDMG = clone.UpgradeDMG;
+		this.UpgradeApen = clone.UpgradeApen;
+		this.UpgradeSpeed = clone.UpgradeSpeed;
+		this.UpgradeCD = clone.UpgradeCD;
+		this.UpgradeFT = clone.UpgradeFT;
+		this.UpgradeSE = clone.UpgradeSE;
+		this.NumberOfUpgrades = clone.NumberOfUpgrades;
+		this._itemType = clone.ItemType_;
+		this._grade = clone.Grade_;
+		this.Upgrade (this._grade);
+	}
+	
+	public override Item Clone(Item itemToClone)
+	{
+		// A non-Equipment argument makes this cast throw InvalidCastException.
+		Item newItem = new SilverNecklaceItem((Equipment)itemToClone);
+		return newItem;
+	}
+	
+	/// <summary>
+	/// Both bonuses move by the same step, and the counter rises even if no grade matches. For
+	/// example, four enchants at C give about -0.04 to each.
+	/// </summary>
+	public override void Enchant()
+	{
+		this.NumberOfUpgrades = this.NumberOfUpgrades + 1;
+		if (this.Grade_ == Item.Grade.C)
+		{
+			this.UpgradeCD = this.UpgradeCD - 0.01f;
+			this.UpgradeSpeed = this.UpgradeSpeed - 0.01f;
+		}
+		else if (this.Grade_ == Item.Grade.B)
+		{
+			this.UpgradeCD = this.UpgradeCD - 0.011f;
+			this.UpgradeSpeed = this.UpgradeSpeed - 0.011f;
+		}
+		else if (this.Grade_ == Item.Grade.A)
+		{
+			this.UpgradeCD = this.UpgradeCD - 0.012f;
+			this.UpgradeSpeed = this.UpgradeSpeed - 0.012f;
+		}
+		else if (this.Grade_ == Item.Grade.S)
+		{
+			this.UpgradeCD = this.UpgradeCD - 0.013f;
+			this.UpgradeSpeed = this.UpgradeSpeed - 0.013f;
+		}
+		else if (this.Grade_ == Item.Grade.SS)
+		{
+			this.UpgradeCD = this.UpgradeCD - 0.014f;
+			this.UpgradeSpeed = this.UpgradeSpeed - 0.014f;
+		}
+		else if (this.Grade_ == Item.Grade.SSS)
+		{
+			this.UpgradeCD -= 0.015f;
+			this.UpgradeSpeed -= 0.015f;
+		}
+	}
+	
+	private void Init(Item.Grade grade)
+	{
+		this.Name_ = NAME;
+		this.ItemQuantity = 1;
+		this.UpgradeDMG = 0f;
+		this.UpgradeApen = 0f;
+		this.UpgradeSpeed = 0f;
+		this.UpgradeCD = 0f;
+		this.UpgradeFT = 0f;
+		this.UpgradeSE = 0;
+		this._itemType = ItemType.Acc;
+		this.Upgrade (grade);
+	}
+	
+	/// <summary>
+	/// Upgrade* bonuses are not reset, so a regrade keeps enchants.
+	/// </summary>
+	public override void Upgrade(Item.Grade grade)
+	{
+		switch(grade)
+		{
+		case Grade.C:
+			this._dmg = 0f;
+			this._aPen = 0f;
+			this._speed = -0.1f;
+			this._cd = -0.1f;
+			this._ft = 0f;
+			this._se = 0;
+			this._gradeColor = WSStatic.GRADE_C_COLOR;
+			break;
+			
+		case Grade.B:
+			this._dmg = 0f;
+			this._aPen = 0f;
+			this._speed = -0.15f;
+			this._cd = -0.15f;
+			this._ft = 0f;
+			this._se = 0;
+			this._gradeColor = WSStatic.GRADE_B_COLOR;
+			break;
+			
+		case Grade.A:
+			this._dmg = 0f;
+			this._aPen = 0f;
+			this._speed = -0.2f;
+			this._cd = -0.2f;
+			this._ft = 0f;
+			this._se = 0;
+			this._gradeColor = WSStatic.GRADE_A_COLOR;
+			break;
+			
+		case Grade.S:
+			this._dmg = 0f;
+			this._aPen = 0f;
+			this._speed = -0.25f;
+			this._cd = -0.25f;
+			this._ft = 0f;
+			this._se = 0;
+			this._gradeColor = WSStatic.GRADE_S_COLOR;
+			break;
+		case Grade.SS:
+			this._dmg = 0f;
+			this._aPen = 0f;
+			this._speed = -0.3f;
+			this._cd = -0.3f;
+			this._ft = 0f;
+			this._se = 0;
+			this._gradeColor = WSStatic.GRADE_SS_COLOR;
+			break;
+		case Grade.SSS:
+			this._dmg = 0f;
+			this._aPen = 0f;
+			this._speed = -0.35f;
+			this._cd = -0.35f;
+			this._ft = 0f;
+			this._se = 0;
+			this._gradeColor = WSStatic.GRADE_SSS_COLOR;
+			break;
+			
+		}
+		// Set before GetCraftingItems, which switches on _grade.
+		this._grade = grade;
+		
+		// The C recipe lists a C necklace, so C uses BASE_PRICE rather than recursing into itself.
+		if (grade == Item.Grade.C)
+		{
+			this._buyPrice = (int)BASE_PRICE;
+		}
+		else
+		{
+			this._buyPrice = 0;
+			// Each ingredient's constructor prices itself one grade lower, recursing down to C.
+			List<Item> itemsToCraft = GetCraftingItems();
+			
+			foreach (Item i in itemsToCraft)
+			{
+				if (i != null)
+				{
+					this._buyPrice += i.BuyPrice;
+				}
+			}
+			// For B, the two C necklaces give 350 of the sum before the modifier.
+			this._buyPrice = Mathf.RoundToInt(this._buyPrice * Item.BUY_PRICE_MODIFIER);
+		}
+		// RoundToInt rounds a halfway value to even.
+		this._sellPrice = Mathf.RoundToInt(this._buyPrice * Item.SELL_PRICE_MODIFIER);
+	}
+	
+	override public List<Item> GetCraftingItems()
+	{
+		List<Item> items = new List<Item>();
+		Item item1 = null;
+		Item item2 = null;
+		Item item3 = null;
+		Item item4 = null;
+		Item item5 = null;
+		Item item6 = null;
+		// Ingredients sit one grade below, which ends the recursion. There is no item6, so there
+		// are five ingredients above C. An unlisted grade gives an empty list and a price of 0.
+		switch (this._grade) {
+		case Grade.C:
+			item1 = new SilverNecklaceItem(Item.Grade.C);
+			break;
+		case Item.Grade.B:
+			item1 = new SilverNecklaceItem(Item.Grade.C);
+			item2 = new SilverNecklaceItem(Item.Grade.C);
+			item3 = new OreItem(Item.Grade.C);
+			item4 = new OreItem(Item.Grade.C);
+			item5 = new RopeItem(Item.Grade.C);
+			break;
+		case Item.Grade.A:
+			item1 = new SilverNecklaceItem(Item.Grade.B);
+			item2 = new SilverNecklaceItem(Item.Grade.B);
+			item3 = new OreItem(Item.Grade.B);
+			item4 = new OreItem(Item.Grade.B);
+			item5 = new RopeItem(Item.Grade.B);
+			break;
+		case Item.Grade.S:
+			item1 = new SilverNecklaceItem(Item.Grade.A);
+			item2 = new SilverNecklaceItem(Item.Grade.A);
+			item3 = new OreItem(Item.Grade.A);
+			item4 = new OreItem(Item.Grade.A);
+			item5 = new RopeItem(Item.Grade.A);
+			break;
+		case Item.Grade.SS:
+			item1 = new SilverNecklaceItem(Item.Grade.S);
+			item2 = new SilverNecklaceItem(Item.Grade.S);
+			item3 = new OreItem(Item.Grade.S);
+			item4 = new OreItem(Item.Grade.S);
+			item5 = new RopeItem(Item.Grade.S);
+			break;
+		case Item.Grade.SSS:
+			item1 = new SilverNecklaceItem(Item.Grade.SS);
+			item2 = new SilverNecklaceItem(Item.Grade.SS);
+			item3 = new OreItem(Item.Grade.SS);
+			item4 = new OreItem(Item.Grade.SS);
+			item5 = new RopeItem(Item.Grade.SS);
+			break;
+		}
+		if (item1 != null)
+		{
+			items.Add(item1);
+		}
+		if (item2 != null)
+		{
+			items.Add(item2);
+		}
+		if (item3 != null)
+		{
+			items.Add(item3);
+		}
+		if (item4 != null)
+		{
+			items.Add(item4);
+		}
+		if (item5 != null)
+		{
+			items.Add(item5);
+		}
+		if (item6 != null)
+		{
+			items.Add(item6);
+		}
+		return items;
+	}
+	
+	override public string GetDisplayName() {
+		return "Silver\nNecklace";
+	}
+
+	override public string GetDescription() {
+		return "Cooldown: " + CD.ToString ("N2") + "s\n" +
+			"Attack Rate: " + Speed.ToString ("N2") + "s";
+	}
+
+	override public string GetImageName() {
+		return "silver_necklace";
+	}
+}
