@@ -6,18 +6,18 @@ using System.Collections.Generic;
 /// </summary>
 public class InventoryContainer
 {
-	public List<Item> InventoryList_;
+    public List<Item> InventoryList_;
 
-	public InventoryContainer()
-	{
-		InventoryList_ = new List<Item>();
-	}
+    public InventoryContainer()
+    {
+        InventoryList_ = new List<Item>();
+    }
 
-	/// <summary>
-	/// Adds the item as a new entry.
-	/// </summary>
-	public void AddToInventory(Item item)
-	{
-		InventoryList_.Add(item);
-	}
+    /// <summary>
+    /// Adds the item as a new entry.
+    /// </summary>
+    public void AddToInventory(Item item)
+    {
+        InventoryList_.Add(item);
+    }
 }

@@ -3,17 +3,17 @@
 /// </summary>
 public class LevelStats
 {
-	public string Name_;
+    public string Name_;
 
-	/// <summary>
-	/// Needed by XmlSerializer.
-	/// </summary>
-	public LevelStats()
-	{
-	}
+    /// <summary>
+    /// Needed by XmlSerializer.
+    /// </summary>
+    public LevelStats()
+    {
+    }
 
-	public LevelStats(string name)
-	{
-		Name_ = name;
-	}
+    public LevelStats(string name)
+    {
+        Name_ = name;
+    }
 }

@@ -5,31 +5,31 @@ using System.Collections.Generic;
 /// </summary>
 public class LevelsCompletedContainer
 {
-	public List<LevelStats> _list;
+    public List<LevelStats> _list;
 
-	public LevelsCompletedContainer()
-	{
-		_list = new List<LevelStats>();
-	}
+    public LevelsCompletedContainer()
+    {
+        _list = new List<LevelStats>();
+    }
 
-	public void AddToList(LevelStats stats)
-	{
-		_list.Add(stats);
-	}
+    public void AddToList(LevelStats stats)
+    {
+        _list.Add(stats);
+    }
 
-	/// <summary>
-	/// Null when no level of that name has been completed.
-	/// </summary>
-	public LevelStats GetLevelStatsByName(string name)
-	{
-		foreach (LevelStats stats in _list)
-		{
-			if (stats.Name_ == name)
-			{
-				return stats;
-			}
-		}
+    /// <summary>
+    /// Null when no level of that name has been completed.
+    /// </summary>
+    public LevelStats GetLevelStatsByName(string name)
+    {
+        foreach (LevelStats stats in _list)
+        {
+            if (stats.Name_ == name)
+            {
+                return stats;
+            }
+        }
 
-		return null;
-	}
+        return null;
+    }
 }

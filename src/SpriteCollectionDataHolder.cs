@@ -6,5 +6,5 @@ using UnityEngine;
 /// </summary>
 public class SpriteCollectionDataHolder : MonoBehaviour
 {
-	public tk2dSpriteCollectionData spriteCollectionData;
+    public tk2dSpriteCollectionData spriteCollectionData;
 }
