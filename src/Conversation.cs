@@ -24,7 +24,7 @@ public class Conversation : MonoBehaviour
     /// <summary>
     /// Speaker prefixes: the name shown, then SPEAKER_SEPARATOR. NONE is narration.
     /// </summary>
-    public const char SPEAKER_SEPARATOR = ':';
+    private const char SPEAKER_SEPARATOR = ':';
 
     public const string NONE = ":";
     public const string QMARK = "???:";

@@ -40,9 +40,9 @@ public class Handler : MonoBehaviour
     {
         get
         {
-            if (_cachedFadeController == null && Camera.main != null)
+            if (_cachedFadeController == null)
             {
-                _cachedFadeController = (FadeController)Camera.main.GetComponent(typeof(FadeController));
+                FindFadeController();
             }
             return _cachedFadeController;
         }
@@ -52,12 +52,20 @@ public class Handler : MonoBehaviour
     {
         get { return _fadeController; }
     }
+
+    private void FindFadeController()
+    {
+        if (Camera.main != null)
+        {
+            _cachedFadeController = (FadeController)Camera.main.GetComponent(typeof(FadeController));
+        }
+    }
     #endregion
 
     #region Monobehavior Methods
     protected virtual void Awake()
     {
-        _cachedFadeController = (FadeController)Camera.main.GetComponent(typeof(FadeController));
+        FindFadeController();
     }
 
     protected virtual void Start()
