@@ -1,0 +1,8 @@
+// Stand-in for HOTween's EaseType (the easing curves of a tween).
+namespace Holoville.HOTween
+{
+    public enum EaseType
+    {
+        Linear
+    }
+}
