@@ -224,7 +224,7 @@ public class AchievementContainer {
 				}
 				else
 				{
-					Logger.LogDebugging("[AchievementController] There was some issue retrieving your current stats");
+					UnityEngine.Debug.Log("[AchievementController] There was some issue retrieving your current stats");
 				}
 			}				
 		}
@@ -260,7 +260,7 @@ public class AchievementContainer {
 			}
 			else
 			{
-				Logger.LogDebugging("Steam Stats not retrieved");
+				UnityEngine.Debug.Log("Steam Stats not retrieved");
 			}
 		}
 	}
@@ -302,7 +302,7 @@ public class AchievementContainer {
         {
             if (EResult.k_EResultOK == pCallback.m_eResult)
             {
-                Logger.LogDebugging("[AchievementController] Steam stats retrieved");
+                UnityEngine.Debug.Log("[AchievementController] Steam stats retrieved");
                 steamStatsRetrieved = true;
 
                 // load achievements

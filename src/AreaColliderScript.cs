@@ -174,11 +174,11 @@ public class AreaColliderScript : MonoBehaviour {
         boxCollider.center = new Vector3(sizeX / 2.0f, sizeY / 2.0f, 0.0f);
         // Snaps x to the tile grid; 2.5 tiles becomes 2 tiles, and negative x rounds toward zero.
         // y uses the same row formula as the death animation, so _onRowNumber must already be set.
-        _myTransform.position = new Vector3(_myTransform.position.x - _myTransform.position.x % WSDUtility.TILE_WIDTH,
-            (6 - _onRowNumber) * WSDUtility.TILE_HEIGHT + yAdjust,
+        _myTransform.position = new Vector3(_myTransform.position.x - _myTransform.position.x % WSStatic.TILE_WIDTH,
+            (6 - _onRowNumber) * WSStatic.TILE_HEIGHT + yAdjust,
             _myTransform.position.z);
-        _numberOfRows = (int)(sizeY / WSDUtility.TILE_HEIGHT) - 1;
-        _rowsMovedDown = (int)(yAdjust / WSDUtility.TILE_HEIGHT) * -1;
+        _numberOfRows = (int)(sizeY / WSStatic.TILE_HEIGHT) - 1;
+        _rowsMovedDown = (int)(yAdjust / WSStatic.TILE_HEIGHT) * -1;
     }
 
     /// <summary>

@@ -993,7 +993,7 @@ public class CeciliaEnemy : EnemySpirit
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
 		// Easy uses spirit level 33, and every other mode uses 41.
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("CyborgBabyDragon", 10, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("CyborgBabyDragon", 15, randomRow2, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1020,7 +1020,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("RoboGuard", 10, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("CyborgBabyDragon", 15, randomRow2, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1047,7 +1047,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("RoboRocketeer", 10, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("CyborgBabyDragon", 15, randomRow2, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1080,7 +1080,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			// The first two spawns share randomRow.
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1118,7 +1118,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1155,7 +1155,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("EvilBunny", 5, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1198,7 +1198,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("RoboRocketeer", 5, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1241,7 +1241,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("CyborgBabyDragon", 5, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1284,7 +1284,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("SkeletonHellhound", 5, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1327,7 +1327,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("RoboGuard", 5, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("Leapie", 5, randomRow2, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1370,7 +1370,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("RoboGuard", 5, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("Leapie", 5, randomRow2, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
@@ -1411,7 +1411,7 @@ public class CeciliaEnemy : EnemySpirit
 		}
 		
 		int selectedLevel = 41;
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			selectedLevel = 33;
 		}
@@ -1457,7 +1457,7 @@ public class CeciliaEnemy : EnemySpirit
 		}
 		
 		// The third clone appears only outside Easy.
-		if(WingedSakuraDefence.Instance.LevelMode != GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode != Modes.LevelModes.Easy)
 		{
 			GameObject ceciliaEnemyObj = Instantiate(ReusableObjects.Instance.GetEnemySpiritPrefab("Cecilia"), new Vector3(1400, (135 * (6 - randomRow3)), 0), Quaternion.identity) as GameObject;
 			ceciliaEnemyObj.transform.parent = _levelManager.MyTransform;
@@ -1504,7 +1504,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
-		if(WingedSakuraDefence.Instance.LevelMode == GameMode.Easy)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 		{
 			_levelManager.SpawnEnemySpirit("RoboGuard", 5, randomRow, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);
 			_levelManager.SpawnEnemySpirit("Leapie", 5, randomRow2, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(33), 1.0f);

@@ -143,7 +143,7 @@ public class GrimReaperEnemy : EnemySpirit
 		
 		// Normal mode uses the longer call and teleport timers in every battle. Outside Normal,
 		// the second battle and survival shorten the call timer further.
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_callCooldown = new CooldownHandler("GrimReaperCall", 2f, 25f); //medium
 			_teleportCooldown = new CooldownHandler("Teleport", 25f, 25f); //medium
@@ -1176,7 +1176,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("SneakyCat", 10, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonDragon", 15, randomRow2, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1204,7 +1204,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("EvilBunny", 10, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonDragon", 15, randomRow2, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1232,7 +1232,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("EvilBunny", 10, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonDragon", 15, randomRow2, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1269,7 +1269,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("SneakyCat", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1307,7 +1307,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("Magicat", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1345,7 +1345,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1393,7 +1393,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("Magicat", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1437,7 +1437,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("EvilBunny", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1481,7 +1481,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1525,7 +1525,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1569,7 +1569,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1613,7 +1613,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("Leapie", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(22), 1f);
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(22), 1f);
@@ -1648,7 +1648,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("SkeletonHellhound", 10, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonDragon", 15, randomRow2, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1676,7 +1676,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("SkeletonIceMage", 10, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonDragon", 15, randomRow2, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1704,7 +1704,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow2 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("SkeletonDragon", 10, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonDragon", 15, randomRow2, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1738,7 +1738,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("EvilBunny", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1776,7 +1776,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SneakyCat", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1814,7 +1814,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow3 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("Magicat", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1858,7 +1858,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonIceMage", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1902,7 +1902,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonDragon", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1946,7 +1946,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 1, randomRow1, 1f, 0f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonHellhound", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -1990,7 +1990,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonIceMage", 10, randomRow3, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -2032,7 +2032,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 15, randomRow3, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
@@ -2074,7 +2074,7 @@ public class GrimReaperEnemy : EnemySpirit
 			randomRow4 = UnityEngine.Random.Range(1, 6);
 		}
 		
-		if(WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.GameMode.Normal)
+		if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
 		{
 			_levelManager.SpawnEnemySpirit("MysticSquirrel", 5, randomRow1, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);
 			_levelManager.SpawnEnemySpirit("SkeletonHellhound", 15, randomRow3, 1f, 2f, WSStatic.GetScaleSpiritLevel(32), 1f);

@@ -1246,7 +1246,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (randomRow == _onRowNumber)
             randomRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
             _levelManager.SpawnEnemySpirit("Fury", 8, randomRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
         else
             _levelManager.SpawnEnemySpirit("Fury", 10, randomRow, 1, 0f, WSStatic.GetScaleSpiritLevel(13));
@@ -1259,7 +1259,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (randomRow == _onRowNumber)
             randomRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
             _levelManager.SpawnEnemySpirit("Magicat", 8, randomRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
         else
             _levelManager.SpawnEnemySpirit("Magicat", 10, randomRow, 1, 0f, WSStatic.GetScaleSpiritLevel(13));
@@ -1272,7 +1272,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (randomRow == _onRowNumber)
             randomRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
             _levelManager.SpawnEnemySpirit("SneakyCat", 8, randomRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
         else
             _levelManager.SpawnEnemySpirit("SneakyCat", 10, randomRow, 1, 0f, WSStatic.GetScaleSpiritLevel(13));
@@ -1291,7 +1291,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Fury", 8, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
             _levelManager.SpawnEnemySpirit("SneakyCat", 3, secondRow, 1, 0f, WSStatic.GetScaleSpiritLevel(9));
@@ -1312,7 +1312,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Magicat", 8, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
             _levelManager.SpawnEnemySpirit("Fury", 3, secondRow, 1, 0f, WSStatic.GetScaleSpiritLevel(9));
@@ -1334,7 +1334,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Magicat", 8, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
             _levelManager.SpawnEnemySpirit("SneakyCat", 3, secondRow, 1, 0f, WSStatic.GetScaleSpiritLevel(9));
@@ -1355,7 +1355,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             // In the 50% and 25% waves, a Leapie and a second group share the first row. The
             // second group is spawned with 2f where the Leapie has 0f.
@@ -1380,7 +1380,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
             _levelManager.SpawnEnemySpirit("Fury", 8, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(8));
@@ -1403,7 +1403,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
             _levelManager.SpawnEnemySpirit("Magicat", 8, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(8));
@@ -1433,7 +1433,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
             _levelManager.SpawnEnemySpirit("EvilBunny", 8, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(8));
@@ -1465,7 +1465,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
             _levelManager.SpawnEnemySpirit("Magicat", 8, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(8));
@@ -1495,7 +1495,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(8));
             _levelManager.SpawnEnemySpirit("Fury", 8, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(8));
@@ -1526,7 +1526,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Fury", 10, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
@@ -1549,7 +1549,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("SneakyCat", 10, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
@@ -1572,7 +1572,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (secondRow == firstRow)
             secondRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Magicat", 10, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
@@ -1598,7 +1598,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("RoboGuard", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("SneakyCat", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
@@ -1626,7 +1626,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("Magicat", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
@@ -1654,7 +1654,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("MysticSquirrel", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
@@ -1682,7 +1682,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("Magicat", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
@@ -1710,7 +1710,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("EvilBunny", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
@@ -1738,7 +1738,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("MysticSquirrel", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
@@ -1766,7 +1766,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("MysticSquirrel", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
@@ -1794,7 +1794,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("MysticSquirrel", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));
@@ -1822,7 +1822,7 @@ public class KingAlistairEnemy : EnemySpirit
         while (thirdRow == firstRow || thirdRow == secondRow)
             thirdRow = Random.Range(1, 6);
 
-        if (WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal)
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal)
         {
             _levelManager.SpawnEnemySpirit("Leapie", 1, firstRow, 1, 0f, WSStatic.GetScaleSpiritLevel(30));
             _levelManager.SpawnEnemySpirit("MysticSquirrel", 5, firstRow, 1, 2f, WSStatic.GetScaleSpiritLevel(30));

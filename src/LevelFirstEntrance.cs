@@ -6,7 +6,7 @@ using UnityEngine;
 /// Drives the first-entrance area. Start picks the tutorial, survival or a stage coroutine, and
 /// each coroutine releases its waves one at a time as the wave counter advances.
 /// </summary>
-public class LevelFirstEntrance : LevelManager
+public partial class LevelFirstEntrance : LevelManager
 {
 	public FirstEntranceHandler handler;
 	
@@ -38,7 +38,7 @@ public class LevelFirstEntrance : LevelManager
 			{
 				// Do nothing
 			}
-			else if (_playerController.Player.StoryEvent == (long)PlayerData.ReachedStoryLine.PrologueTutorial)
+			else if (_playerController.Player.StoryEvent == PlayerCharacter.StoryEvents.Prologue_Tutorial_1)
 			{
 				
 				WingedSakuraDefence.Instance.IsTutorial = true;
@@ -66,7 +66,7 @@ public class LevelFirstEntrance : LevelManager
 						GetComponent(typeof(FieldGenerator))) as FieldGenerator;
 		fg.SetUpFieldGenerator(10);
 		
-		if (_playerController.Player.StoryEvent == (long)PlayerData.ReachedStoryLine.PrologueTutorial)
+		if (_playerController.Player.StoryEvent == PlayerCharacter.StoryEvents.Prologue_Tutorial_1)
 		{
 			// The tutorial passes -1 to the handler in place of a level number.
 			handler.Initialize(-1);
@@ -78,7 +78,7 @@ public class LevelFirstEntrance : LevelManager
 			
 			if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Survival)
 				PrepareSurvivalMode();
-			else if (WingedSakuraDefence.Instance.LevelMode == PrologueInfo.LevelMode.Easy)
+			else if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
 				StartCoroutine("Level" + _levelChosen + WingedSakuraDefence.Instance.LevelMode.ToString());
 			else
 				StartCoroutine("Level" + _levelChosen);

@@ -22,10 +22,10 @@ public partial class LevelFourthEntrance : LevelManager {
 		if( _levelChosen == 0)
 			_levelChosen = 4;
 		
-		if( WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Content)
+		if( WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Story)
 			SetUpLevel();
 		
-		// SetUpLevel runs only for Content. In other content modes _numberOfWaves keeps whatever
+		// SetUpLevel runs only for Story. In other content modes _numberOfWaves keeps whatever
 		// value it already had.
 		waveText.SetFinalWave(_numberOfWaves);
 		
@@ -35,10 +35,10 @@ public partial class LevelFourthEntrance : LevelManager {
 		
 		handler.Initialize(_levelChosen);
 		
-		if(WingedSakuraDefence.Instance.LevelMode == LevelMode.Normal) 
-			StartCoroutine("Level"+_levelChosen+WingedSakuraDefence.Instance.LevelMode.ToString());
-		else if( WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Survival )
+		if( WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Survival )
 			PrepareSurvivalMode();
+		else if(WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy) 
+			StartCoroutine("Level"+_levelChosen+WingedSakuraDefence.Instance.LevelMode.ToString());
 		else
 			StartCoroutine("Level"+_levelChosen);
 		

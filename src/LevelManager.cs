@@ -622,7 +622,7 @@ public abstract class LevelManager : MonoBehaviour
             // conversation here.
             StartCoroutine (convo.Initialize (ChapterOneScripts.GameOver()));
 
-            if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Entrance)
+            if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Story)
             {
                 if (WingedSakuraDefence.Instance.IsTutorial)
                 {

@@ -6,7 +6,7 @@ using System.Collections;
 /// reward, and starts one wave coroutine. That coroutine releases each wave when the shared wave
 /// counter moves past _currentWave.
 /// </summary>
-public class LevelSecondEntrance : LevelManager
+public partial class LevelSecondEntrance : LevelManager
 {
     /// <summary>
     /// Must be assigned, because Start calls Initialize on it in every mode, including the tutorial
@@ -82,7 +82,7 @@ public class LevelSecondEntrance : LevelManager
                 // No Level coroutine is started for survival.
                 PrepareSurvivalMode();
             }
-            else if (WingedSakuraDefence.Instance.LevelMode == CampaignMenuHandler.LevelChoice.Easy)
+            else if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy)
             {
                 // The coroutine is found by its name as a string. Easy mode appends the enum name,
                 // for example "Level" + 2 + "Easy" gives "Level2Easy". Renaming a coroutine, or

@@ -1,7 +1,7 @@
 using UnityEngine;
 using System.Collections;
 
-public class LevelThirdEntrance : LevelManager
+public partial class LevelThirdEntrance : LevelManager
 {
 	#region Level 11 (The Third Entrance)
 

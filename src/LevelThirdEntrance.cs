@@ -6,7 +6,7 @@ using System.Collections.Generic;
 /// Level script for the third entrance. It reads the stage reward, prepares the field and handler,
 /// and then runs either survival setup or a scripted wave coroutine.
 /// </summary>
-public class LevelThirdEntrance : LevelManager 
+public partial class LevelThirdEntrance : LevelManager 
 {
     /// <summary>
     /// This handler receives the chosen level during Start, after the field generator has been set
@@ -36,10 +36,10 @@ public class LevelThirdEntrance : LevelManager
 			_levelChosen = 3;
 		}
 		
-		// _numberOfWaves and Exp are only read from the reward in Prologue content. In other
+		// _numberOfWaves and Exp are only read from the reward in Story content. In other
 		// content they keep whatever value the base class gave them before SetFinalWave uses the
 		// wave count.
-		if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Prologue) {
+		if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Story) {
 			SetUpLevel();
 		}
 		
@@ -56,18 +56,18 @@ public class LevelThirdEntrance : LevelManager
         // the component.
         handler.Initialize(_levelChosen);
 
-		// NORMAL ONLY
-        if (WingedSakuraDefence.Instance.LevelMode == GameMode.Normal) {
+		// SURVIVAL ONLY
+		if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Survival) {
+			PrepareSurvivalMode();
+		}
+		// EASY ONLY
+        else if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy) {
             // The coroutine is started by name, so the string must match a method on this class
-            // exactly. For example, level 3 in Normal mode asks for "Level3Normal". Renaming a
+            // exactly. For example, level 3 in Easy mode asks for "Level3Easy". Renaming a
             // wave method without updating this pattern means no wave is ever released.
             StartCoroutine ("Level" + _levelChosen + WingedSakuraDefence.Instance.LevelMode.ToString ());
-		}
-		// SURVIVAL ONLY
-		else if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Survival) {
-			PrepareSurvivalMode();
 		} else {
-			// This is the fallback for any non-Normal mode outside Survival. It resolves to a name
+			// This is the fallback for any non-Easy mode outside Survival. It resolves to a name
 			// with no mode suffix, e.g. "Level1".
 			StartCoroutine("Level" + _levelChosen);
 		}

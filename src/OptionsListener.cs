@@ -295,7 +295,7 @@ public class OptionsListener : WSRaycast {
 	{	
 		base.Awake();
 		
-		_settings = MelvoVioDefence.Instance.GameOptionsAndSettings;
+		_settings = WingedSakuraDefence.Instance.GameOptionsAndSettings;
 		// The mask has only the "Option" layer's bit set; if that layer were index 8 this would be
 		// 1<<8 = 256. If the layer does not exist, NameToLayer gives -1, and 1<<-1 selects bit 31.
 		_layerToHit = (1<<LayerMask.NameToLayer("Option"));
@@ -630,7 +630,7 @@ public class OptionsListener : WSRaycast {
 					if(Input.GetMouseButton(0) && _currentTab != OptionTab.SOUND)
 					{
 						_currentTab = OptionTab.SOUND;
-                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 					}
 					break;
 				case "HotkeyTab":
@@ -639,7 +639,7 @@ public class OptionsListener : WSRaycast {
 					if(Input.GetMouseButton(0) && _currentTab != OptionTab.HOTKEYS)
 					{
 						_currentTab = OptionTab.HOTKEYS;
-                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 					}
 					
 					break;
@@ -649,7 +649,7 @@ public class OptionsListener : WSRaycast {
 					if(Input.GetMouseButton(0) && _currentTab != OptionTab.GAMEPLAY)
 					{
 						_currentTab = OptionTab.GAMEPLAY;
-                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 					}
 					break;
 				case "ScreenTab":
@@ -658,7 +658,7 @@ public class OptionsListener : WSRaycast {
 					if(Input.GetMouseButton(0) && _currentTab != OptionTab.SCREEN)
 					{
 						_currentTab = OptionTab.SCREEN;
-                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 					}
 					break;
 				case "Confirm":
@@ -850,7 +850,7 @@ public class OptionsListener : WSRaycast {
 					// per row rather than every frame.
 					if(_highlightTransform.localPosition.y > newY || _highlightTransform.localPosition.y < newY)
 					{
-                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_hover, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Hover, true, false);
+                        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_hover, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Hover, true, false);
 						highLight.transform.localPosition = new Vector3(_highlightTransform.localPosition.x, _highlightStartY + hitObject.localPosition.y, _highlightTransform.localPosition.z);
 					}
 				}
@@ -928,11 +928,11 @@ public class OptionsListener : WSRaycast {
 				// A button named "Back" gets no click sound here.
 				if(!_button.name.Length.Equals("Back".Length) || !_button.name.Equals("Back"))
 				{
-					WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+					WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 				}
 				break;
 			case "Swap":
-				WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+				WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 				break;
 			}
 		}
@@ -1213,7 +1213,7 @@ public class OptionsListener : WSRaycast {
 		   key_ == KeyCode.Return)
 		{
 			//Added CD Error over here
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.cd_error, MelvoVioDefence.Instance.GameOptionsAndSettings.CD_Error, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.cd_error, WingedSakuraDefence.Instance.GameOptionsAndSettings.CD_Error, true, false);
 			ChangeToolTipText("The key you have entered is ^C25D8ECFFalready in used^cFFFF,\nis ^C25D8ECFFinvalid^cFFFF, or ^C25D8ECFFnot supported^cFFFF.\nTry another key or press ESC or cancel.");
 			return false;
 		}
@@ -1874,7 +1874,7 @@ public class OptionsListener : WSRaycast {
 			_healthBarOptions = Health.HealthBarOptions.Off;
 		}
 		ChangeOptionText(healthBarButtonText, _healthBarOptions.ToString().Replace("_", " "));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeSummonBarSettings()
@@ -1885,7 +1885,7 @@ public class OptionsListener : WSRaycast {
 			_summoningOption = SummonBar.SummoningOptions.Off;
 		}
 		ChangeOptionText(summonBarButtonText, _summoningOption.ToString());
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeDepleteBarSettings()
@@ -1896,28 +1896,28 @@ public class OptionsListener : WSRaycast {
 			_depleteOption = SummonBar.DesummonOptions.Off;
 		}
 		ChangeOptionText(depleteBarButtonText, _depleteOption.ToString());
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeDisplayHealSettings()
 	{
 		_displayHealNumbers = !_displayHealNumbers;
 			ChangeOptionText(displayHealNumbersButtonText, GetOnOrOff(_displayHealNumbers));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeDisplayDamageSettings()
 	{
 		_displayDamageNumbers = !_displayDamageNumbers;
 			ChangeOptionText(displayDamageNumbersButtonText, GetOnOrOff(_displayDamageNumbers));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeDisplaySESettings()
 	{	
 		_displaySENumbers = !_displaySENumbers;
 			ChangeOptionText(displaySENumbersButtonText, GetOnOrOff(_displaySENumbers));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeTextSpeedSettings()
@@ -1931,7 +1931,7 @@ public class OptionsListener : WSRaycast {
 		}
 		ChangeOptionText(textSpeedButtonText, _textSpeed.ToString());
 		((TextTween)(tooltipText.GetComponent(typeof(TextTween)))).SetMessage("Changes the text speed for chat sessions.", _textSpeed);
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeLevelToolTipSettings()
@@ -1942,7 +1942,7 @@ public class OptionsListener : WSRaycast {
 			_levelToolTip = WSDOptionsAndSettings.GameplayToolTipHover.Hover;
 		}
 		ChangeOptionText(levelToolTipText, _levelToolTip.ToString());
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeLevelIconToolTipSettings()
@@ -1953,63 +1953,63 @@ public class OptionsListener : WSRaycast {
 			_levelIconToolTip = WSDOptionsAndSettings.GameplayToolTipHover.Hover;
 		}
 		ChangeOptionText(levelIconToolTipText, _levelIconToolTip.ToString());
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeOneClickSellSettings()
 	{
 		_oneClickSell = !_oneClickSell;
 			ChangeOptionText(oneClickSellText, GetOnOrOff(_oneClickSell));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeOneClickBuySettings()
 	{
 		_oneClickBuy = !_oneClickBuy;
 			ChangeOptionText(oneClickBuyText, GetOnOrOff(_oneClickBuy));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeOneClickCraftSettings()
 	{
 		_oneClickCraft = !_oneClickCraft;
 			ChangeOptionText(oneClickCraftText, GetOnOrOff(_oneClickCraft));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeRunInBackgroundSettings()
 	{
 		_runInBackground = !_runInBackground;
 			ChangeOptionText(runInBackgroundButtonText, GetOnOrOff(_runInBackground));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeOneClickUpgradeSettings()
 	{
 		_oneClickUpgrade = !_oneClickUpgrade;
 			ChangeOptionText(oneClickUpgradeText, GetOnOrOff(_oneClickUpgrade));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeCDErrorSFXSettings()
 	{
 		_cdErrorSFX = !_cdErrorSFX;
 			ChangeOptionText(cdErrorSFXText, GetOnOrOff(_cdErrorSFX));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeLoadingTextSettings()
 	{
 		_loadingText = !_loadingText;
 			ChangeOptionText(loadingTextText, GetOnOrOff(_loadingText));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeSteamLeaderboardsTextSettings()
 	{
 		_steamLeaderboardsText = !_steamLeaderboardsText;
 			ChangeOptionText(steamLeaderboardsTextText, GetOnOrOff(_steamLeaderboardsText));
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeSteamNotificationTextSettings()
@@ -2021,7 +2021,7 @@ public class OptionsListener : WSRaycast {
 			_steamNotificationPosText = ENotificationPosition.k_EPositionTopLeft;
 		}
 		ChangeSteamNotificationText();
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	private void ChangeMaxSoundsSettings()
@@ -2034,7 +2034,7 @@ public class OptionsListener : WSRaycast {
 			_maxNumberOfSounds = 10;
 		}
 		ChangeOptionText(maxNumberOfSoundsText,_maxNumberOfSounds.ToString());
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 
 	/// <summary>
@@ -2053,7 +2053,7 @@ public class OptionsListener : WSRaycast {
 		{
 			_currentSlider = soundEffectsSlider;
 		}
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 	}
 	
 	/// <summary>
@@ -2067,7 +2067,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "P1";
 			TranslateToolTip(playerSkillButton1.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2079,7 +2079,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "P2";
 			TranslateToolTip(playerSkillButton2.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2091,7 +2091,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "P3";
 			TranslateToolTip(playerSkillButton3.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2103,7 +2103,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "P4";
 			TranslateToolTip(playerSkillButton4.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2115,7 +2115,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "S1";
 			TranslateToolTip(spiritSkillButton1.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2127,7 +2127,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "S1_2";
 			TranslateToolTip(spiritSkillButton1_2.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2139,7 +2139,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "S2";
 			TranslateToolTip(spiritSkillButton2.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2151,7 +2151,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "S2_2";
 			TranslateToolTip(spiritSkillButton2_2.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2163,7 +2163,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "S3";
 			TranslateToolTip(spiritSkillButton3.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2175,7 +2175,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "S3_2";
 			TranslateToolTip(spiritSkillButton3_2.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2187,7 +2187,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "S4";
 			TranslateToolTip(spiritSkillButton4.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2199,7 +2199,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "S4_2";
 			TranslateToolTip(spiritSkillButton4_2.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2211,7 +2211,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "StrategicPause";
 			TranslateToolTip(strategicPauseButton.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2223,7 +2223,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "NextWave";
 			TranslateToolTip(startNextWaveButton.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2235,7 +2235,7 @@ public class OptionsListener : WSRaycast {
 			_beginChangeKey = true;
 			_keyToChange = "PlayerTransform";
 			TranslateToolTip(transformationButton.transform.localPosition.y);
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 	}
 	
@@ -2311,11 +2311,11 @@ public class OptionsListener : WSRaycast {
 			
 			currentResolutionText.text = currentResolutionList[t];
 			currentResolutionText.Commit();
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		}
 		else
 		{
-            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.cd_error, MelvoVioDefence.Instance.GameOptionsAndSettings.CD_Error, true, false);
+            WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.cd_error, WingedSakuraDefence.Instance.GameOptionsAndSettings.CD_Error, true, false);
 		}
 	}
 	
@@ -2331,13 +2331,13 @@ public class OptionsListener : WSRaycast {
 				// text belongs to the other list, so ChangeResolution falls back to the first
 				// entry of the new list.
 				_aspectRatio = 1.6f;
-                WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+                WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 
 				ChangeResolution();
 			}
 			else
 			{
-                WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.cd_error, MelvoVioDefence.Instance.GameOptionsAndSettings.CD_Error, true, false);
+                WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.cd_error, WingedSakuraDefence.Instance.GameOptionsAndSettings.CD_Error, true, false);
 			}
 		}
 		else
@@ -2346,13 +2346,13 @@ public class OptionsListener : WSRaycast {
 			{
 				// 1.7 is the lowest value that still selects the 16:9 list and label.
 				_aspectRatio = 1.7f;
-                WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+                WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 
 				ChangeResolution();
 			}
 			else
 			{
-                WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.cd_error, MelvoVioDefence.Instance.GameOptionsAndSettings.CD_Error, true, false);
+                WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.cd_error, WingedSakuraDefence.Instance.GameOptionsAndSettings.CD_Error, true, false);
 			}
 		}
 		UpdateAspectRatio();
@@ -2363,7 +2363,7 @@ public class OptionsListener : WSRaycast {
 	/// </summary>
 	private void ChangeScreenMode()
 	{
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		_isFullScreen = !_isFullScreen;
 		UpdateScreen();
 	}
@@ -2429,11 +2429,11 @@ public class OptionsListener : WSRaycast {
 	/// </summary>
 	private IEnumerator ConfirmSettings()
 	{
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 
 		// All working copies are written into the shared settings before any yield, so they are in
 		// place even while the coroutine waits on a resolution change.
-		MelvoVioDefence.Instance.OptionHasChanged = true;
+		WingedSakuraDefence.Instance.OptionHasChanged = true;
 			_settings.SelectedHealthBarOption = _healthBarOptions;
 			_settings.SelectedSummoningOption = _summoningOption;
 			_settings.SelectedDesummonOption = _depleteOption;
@@ -2589,7 +2589,7 @@ public class OptionsListener : WSRaycast {
 	
 	private void DefaultSettings()
 	{
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		
 		// Defaults change only the working copies and labels, and nothing is saved until Confirm.
 		// Steam options, run-in-background and screen settings are left as they are.
@@ -2644,11 +2644,11 @@ public class OptionsListener : WSRaycast {
 
 		// Default volumes are pushed to the audio manager and sliders at once, as a slider drag
 		// does. Cancel undoes this from the stored settings.
-		_backgroundMusicVolume = MelvoVioDefence.Instance.GameOptionsAndSettings.DEFAULT_BGM_VOLUME;
+		_backgroundMusicVolume = WingedSakuraDefence.Instance.GameOptionsAndSettings.DEFAULT_BGM_VOLUME;
         WSAudioManager.Instance.ChangeBGMMasterVolume(_backgroundMusicVolume);
 		backgroundMusicSlider.Value = _backgroundMusicVolume;
 
-		_soundEffectVolume = MelvoVioDefence.Instance.GameOptionsAndSettings.DEFAULT_SFX_VOLUME;
+		_soundEffectVolume = WingedSakuraDefence.Instance.GameOptionsAndSettings.DEFAULT_SFX_VOLUME;
         WSAudioManager.Instance.ChangeSFXMasterVolume(_soundEffectVolume);
 		soundEffectsSlider.Value = _soundEffectVolume;
 
@@ -2700,13 +2700,13 @@ public class OptionsListener : WSRaycast {
 	
 	private void CancelSettings()
 	{
-        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, MelvoVioDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
+        WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.menu_click, WingedSakuraDefence.Instance.GameOptionsAndSettings.Menu_Click, true, false);
 		// Only volumes need undoing because they are the only values applied live. Every other
 		// working copy is reloaded from settings by Initialize on the next OnEnable.
-		WSAudioManager.Instance.ChangeBGMMasterVolume(MelvoVioDefence.Instance.GameOptionsAndSettings.BackgroundMusicVolume);
-		WSAudioManager.Instance.ChangeSFXMasterVolume(MelvoVioDefence.Instance.GameOptionsAndSettings.SFXVolume);
-		backgroundMusicSlider.Value = MelvoVioDefence.Instance.GameOptionsAndSettings.BackgroundMusicVolume;
-		soundEffectsSlider.Value = MelvoVioDefence.Instance.GameOptionsAndSettings.SFXVolume;
+		WSAudioManager.Instance.ChangeBGMMasterVolume(WingedSakuraDefence.Instance.GameOptionsAndSettings.BackgroundMusicVolume);
+		WSAudioManager.Instance.ChangeSFXMasterVolume(WingedSakuraDefence.Instance.GameOptionsAndSettings.SFXVolume);
+		backgroundMusicSlider.Value = WingedSakuraDefence.Instance.GameOptionsAndSettings.BackgroundMusicVolume;
+		soundEffectsSlider.Value = WingedSakuraDefence.Instance.GameOptionsAndSettings.SFXVolume;
 
 		TurnObjectOff(true);
 	}

@@ -61,9 +61,9 @@ public class OreItem : Upgrade
                     this._buyPrice += i.BuyPrice;
             }
             // Grade B example: 200 + 200 = 400, then scaled by the modifier and rounded.
-            this._buyPrice = Mathf.RoundToInt(this._buyPrice * RuneKingdoms.Constants.Items.BUY_PRICE_MODIFIER);
+            this._buyPrice = Mathf.RoundToInt(this._buyPrice * BUY_PRICE_MODIFIER);
         }
-        this._sellPrice = Mathf.RoundToInt(this._buyPrice * RuneKingdoms.Constants.Items.SELL_PRICE_MODIFIER);
+        this._sellPrice = Mathf.RoundToInt(this._buyPrice * SELL_PRICE_MODIFIER);
         #endregion
     }
 

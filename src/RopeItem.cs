@@ -65,9 +65,9 @@ public class RopeItem : Item
             }
             // Grade B example: two grade C ropes sum to 188 + 188 = 376, which is then scaled by
             // the modifier and rounded.
-            this._buyPrice = Mathf.RoundToInt(this._buyPrice * RuneKingdoms.Constants.Items.BUY_PRICE_MODIFIER);
+            this._buyPrice = Mathf.RoundToInt(this._buyPrice * BUY_PRICE_MODIFIER);
         }
-        this._sellPrice = Mathf.RoundToInt(this._buyPrice * RuneKingdoms.Constants.Items.SELL_PRICE_MODIFIER);
+        this._sellPrice = Mathf.RoundToInt(this._buyPrice * SELL_PRICE_MODIFIER);
         #endregion
     }
 

@@ -64,9 +64,9 @@ public class ScrewItem : Item
             }
             // Grade B example: two grade C screws sum to 235 + 235 = 470, which is then scaled by
             // the modifier and rounded.
-            this._buyPrice = Mathf.RoundToInt(this._buyPrice * RuneKingdoms.Constants.Items.BUY_PRICE_MODIFIER);
+            this._buyPrice = Mathf.RoundToInt(this._buyPrice * BUY_PRICE_MODIFIER);
         }
-        this._sellPrice = Mathf.RoundToInt(this._buyPrice * RuneKingdoms.Constants.Items.SELL_PRICE_MODIFIER);
+        this._sellPrice = Mathf.RoundToInt(this._buyPrice * SELL_PRICE_MODIFIER);
         #endregion
     }
 

@@ -1018,9 +1018,9 @@ public class SecondEntranceHandler : EntranceHandler {
         }
         int eAmount = 0;
         int eRAmount = 0;
-        // The bonus depends on LevelMode. PRINCESSCATHERINE gives 200 Energy and 5 regen. Every
+        // The bonus depends on LevelMode. Easy gives 200 Energy and 5 regen. Every
         // other mode gives 100 and 3.
-        if (WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.Levels.PRINCESSCATHERINE) {
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy) {
             eAmount = 200;
             eRAmount = 5;
         } else {

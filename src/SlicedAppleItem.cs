@@ -64,10 +64,10 @@ public class SlicedAppleItem : Item
                     this._buyPrice += i.BuyPrice;
             }
             // Grade B example: 245 + 245 = 490, then scaled by the modifier and rounded.
-            this._buyPrice = Mathf.RoundToInt(this._buyPrice * RuneKingdoms.Constants.Items.BUY_PRICE_MODIFIER);
+            this._buyPrice = Mathf.RoundToInt(this._buyPrice * BUY_PRICE_MODIFIER);
         }
         // The sell price is derived from the final buy price, so it must stay after both branches.
-        this._sellPrice = Mathf.RoundToInt(this._buyPrice * RuneKingdoms.Constants.Items.SELL_PRICE_MODIFIER);
+        this._sellPrice = Mathf.RoundToInt(this._buyPrice * SELL_PRICE_MODIFIER);
         #endregion
     }
 

@@ -20,8 +20,8 @@ public class SneakyCat : Spirit
 	public const int PRICE = 5;						//Normal Price of the unit
 	public const float COOLDOWN = 1.5f;				//COOLDOWN Time
 
-    public const float AREA_WIDTH = 8.0f * WSDUtility.TILE_WIDTH;		//Area attack width
-    public const float AREA_HEIGHT = 1.0f * WSDUtility.TILE_HEIGHT;		//Area attack height
+    public const float AREA_WIDTH = 8.0f * WSStatic.TILE_WIDTH;		//Area attack width
+    public const float AREA_HEIGHT = 1.0f * WSStatic.TILE_HEIGHT;		//Area attack height
     public const float AREA_Y_ADJUST = 0.0f;				//Area attack adjust the Y to be below or above the middle of the area.
 
     public const string SPECIAL = "None";

@@ -182,8 +182,8 @@ public abstract class Spirit : MonoBehaviour {
 		Transform deathAnimationTransform = _deathAnimation.transform;
 		// Centres the death animation on the tile, with y taken from the row counted from the top.
 		// For example, row 2 gives 4 * TILE_HEIGHT. tile must be assigned before Start.
-		deathAnimationTransform.position = new Vector3(this.tile.MyTransform.position.x + WSDUtility.TILE_WIDTH / 2.0f,
-			WSDUtility.TILE_HEIGHT * (6 - OnRowNumber),
+		deathAnimationTransform.position = new Vector3(this.tile.MyTransform.position.x + WSStatic.TILE_WIDTH / 2.0f,
+			WSStatic.TILE_HEIGHT * (6 - OnRowNumber),
 			deathAnimationTransform.position.z);
         _hasSetTile = false;
         _hasPlayedSummonSFX = false;

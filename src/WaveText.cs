@@ -31,7 +31,7 @@ public class WaveText : MonoBehaviour
 	
 	public void SetWave(int waveNumber)
 	{
-		if(WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Extras)
+		if(WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Story)
 		{
 			firstdigit.SetSprite("W_" + waveNumber.ToString("00").Substring(0, 1));
 			seconddigit.SetSprite("W_" + waveNumber.ToString("00").Substring(1, 1));
@@ -81,8 +81,8 @@ public class WaveText : MonoBehaviour
 	
 	public void SetFinalWave(int waveNumber)
 	{
-		// Only Extras uses the third and fourth digits for the final wave, as two digits.
-		if(WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Extras)
+		// Only Story uses the third and fourth digits for the final wave, as two digits.
+		if(WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Story)
 		{
 			thirddigit.SetSprite("W_" + waveNumber.ToString("00").Substring(0, 1));
 			fourthdigit.SetSprite("W_" + waveNumber.ToString("00").Substring(1));
