@@ -690,7 +690,7 @@ public class BaseHandler : Handler {
 		// Until this point StoryEvent is still The_Beginning, so a fresh Start would run this
 		// whole scene again.
 		PlayerController.Instance.Player.StoryEvent = PlayerCharacter.StoryEvents.After_The_Beginning;
-		PlayerController.Instance.Player.Achievements.UnlockAchievement(PlayerCharacter.AchievementKeys.AvenueBlvd);
+		PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_PROLOGUE + 1);
 		TranslateButtonsOffCamera(false);
 		_conversation.TurnObjectsOff();
 		WSBaseRaycast.DisableEscapeKey = false;
@@ -923,8 +923,8 @@ public class BaseHandler : Handler {
 		}
 		//Start conversation.
 		yield return StartCoroutine(_conversation.Initialize(ChapterOneScripts.Part34_ChapterOne()));
-		//Unlock cute achievement.
-		PlayerController.Instance.Player.Achievements.UnlockAchievement(PlayerCharacter.AchievementKeys.ItsSoCute);
+		//Unlock A Broken Cycle achievement.
+		PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_A_BROKEN_CYCLE + 1);
 		// Fade to Black
 		_fadeController.FadeOut(1f, 1f, 810);
 		//lower the volume of th bgm
@@ -1110,8 +1110,8 @@ public class BaseHandler : Handler {
 		SetBGImage(3, "lobby_hallway");
 		// continue talking in the hallway
 		yield return StartCoroutine(_conversation.Initialize(ChapterTwoScripts.Part32_ChapterTwo()));
-		// unlock Of All Worries achievement
-		PlayerController.Instance.Player.Achievements.UnlockAchievement(PlayerCharacter.AchievementKeys.OfAllWorries);
+		// unlock Abandoned achievement
+		PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_ABANDONED + 1);
 		// ChapterThreeEvents has no case for Begin_TE_Level1, so with this state the base screen
 		// only fades in.
 		PlayerController.Instance.Player.Cutscene = "BeginTE1Room";
@@ -1187,8 +1187,8 @@ public class BaseHandler : Handler {
 	private IEnumerator AfterTE6(){
 		WSBaseRaycast.DisableEscapeKey = true;
 		TranslateButtonsOffCamera(true);
-		// unlock It's Ogre achievement
-		PlayerController.Instance.Player.Achievements.UnlockAchievement(PlayerCharacter.AchievementKeys.Its_Ogre);
+		// unlock A Full Party achievement
+		PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_A_FULL_PARTY + 1);
 		yield return StartCoroutine(_conversation.Initialize(ChapterThreeScripts.Part17_ChapterThree()));
 		PlayerController.Instance.Player.Cutscene = string.Empty;
 		PlayerController.Instance.Player.StoryEvent = PlayerCharacter.StoryEvents.Begin_TE_Level7;
@@ -1282,8 +1282,8 @@ public class BaseHandler : Handler {
 		WSBaseRaycast.DisableEscapeKey = true;
 		TranslateButtonsOffCamera(true);
 		yield return StartCoroutine(_conversation.Initialize(ChapterThreeScripts.Part36_ChapterThree()));
-		// unlock Im SO Lonely achievement
-		PlayerController.Instance.Player.Achievements.UnlockAchievement(PlayerCharacter.AchievementKeys.ImSoLonely);
+		// unlock The Forbidden Spells achievement
+		PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_THE_FORBIDDEN_SPELLS + 1);
 		// The Begin_4E_Level1 case here only plays on "Begin4E1Lobby", so this value does not
 		// start Begin4E1Lobby on return to this screen.
 		PlayerController.Instance.Player.Cutscene = "Begin4E1";
@@ -1518,8 +1518,8 @@ public class BaseHandler : Handler {
 		SetBGImage(4, "city");
 		// The city sprite is set before the background is switched back on.
 		backgroundImg.gameObject.SetActive(true);
-		// unlock Tada achievement
-		PlayerController.Instance.Player.Achievements.UnlockAchievement(PlayerCharacter.AchievementKeys.Tada);
+		// unlock A New Sakura achievement
+		PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_A_NEW_SAKURA + 1);
 		// continue talking in the city
 		yield return StartCoroutine(_conversation.Initialize(ChapterFourScripts.Part32_ChapterFour()));
 		// fade to black
@@ -1555,8 +1555,8 @@ public class BaseHandler : Handler {
 		backgroundImg.gameObject.SetActive(true);
 		// continue talking
 		yield return StartCoroutine(_conversation.Initialize(ChapterFourScripts.Part33_ChapterFour()));
-		// unlock ALSOnia achievement
-		PlayerController.Instance.Player.Achievements.UnlockAchievement(PlayerCharacter.AchievementKeys.ALSOnia);
+		// unlock The Battle of Hysteria achievement
+		PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_THE_BATTLE_OF_HYSTERIA + 1);
 		// fade to black but don't turn off audio
 		_fadeController.FadeOut(1f, 1f, -1);
 		while(!_fadeController.TweenComplete){

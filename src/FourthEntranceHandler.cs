@@ -1751,7 +1751,7 @@ public class FourthEntranceHandler : EntranceHandler
         TurnThingsOn();
         // The unlock happens before the conversation starts, so it is granted even if the scene
         // coroutine is stopped partway.
-        PlayerController.Instance.Player.Achievements.UnlockAchievement((int)GameAchievements.ID.Read_due_to_this);
+        PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_THE_FINAL_TEST + 1);
         yield return StartCoroutine(_conversation.Initialize(ChapterFourScripts.Part29_ChapterFour()));
         TurnThingsOff();
         TurnSomeUIStuff(true);

@@ -60,9 +60,9 @@ public class LevelConfirmationHelper : MonoBehaviour {
 		Start();
 
 		// && binds tighter than ||, so Normal is forced when the saved mode is Insane before
-		// TRANSFORMED, or for any saved mode before KEY_CONTRACT. Otherwise the saved mode is used
+		// After_TE_Level10, or for any saved mode before After_SE_Level12. Otherwise the saved mode is used
 		// as is.
-		if(_playerController.Player.StoryEvent < StoryTransform.TRANSFORMED && WingedSakuraDefence.Instance.GameOptionsAndSettings.LevelMode == LevelModes.Insane || _playerController.Player.StoryEvent < StoryTransform.KEY_CONTRACT) {
+		if(_playerController.Player.StoryEvent < PlayerCharacter.StoryEvents.After_TE_Level10 && WingedSakuraDefence.Instance.GameOptionsAndSettings.LevelMode == LevelModes.Insane || _playerController.Player.StoryEvent < PlayerCharacter.StoryEvents.After_SE_Level12) {
 			WingedSakuraDefence.Instance.LevelMode = LevelModes.Normal;
 		}else{
 			WingedSakuraDefence.Instance.LevelMode = WingedSakuraDefence.Instance.GameOptionsAndSettings.LevelMode;
@@ -92,7 +92,7 @@ public class LevelConfirmationHelper : MonoBehaviour {
 			}
 		}
 		
-		if(_playerController.Player.StoryEvent >= StoryTransform.TRANSFORMED) {
+		if(_playerController.Player.StoryEvent >= PlayerCharacter.StoryEvents.After_TE_Level10) {
 			// An index of -1 marks the mode as locked. Modes 3 and 2 are gated by the same story
 			// thresholds that limit LevelMode above.
 			selectModes[3].SetOriginalColorMaintainAlpha(WSStatic.MODE_INACTIVE_COLOR);
@@ -102,7 +102,7 @@ public class LevelConfirmationHelper : MonoBehaviour {
 			selectModes[3].index = -1;
 		}
 		
-		if(_playerController.Player.StoryEvent >= StoryTransform.KEY_CONTRACT) {
+		if(_playerController.Player.StoryEvent >= PlayerCharacter.StoryEvents.After_SE_Level12) {
 			selectModes[2].SetOriginalColorMaintainAlpha(WSStatic.MODE_INACTIVE_COLOR);
 			selectModes[2].index = 2;
 		}else{

@@ -559,7 +559,7 @@ public class LevelFinish : MonoBehaviour {
         {
             // Level progress and these achievements update only after the prologue, and never in
             // survival.
-            if(_playerController.Player.StoryEvent > PlayerCharacter.StoryEvents.PrologueComplete
+            if(_playerController.Player.StoryEvent > PlayerCharacter.StoryEvents.After_Prologue_Tutorial_2
             && WingedSakuraDefence.Instance.ContentBeingPlayed != LevelSelectMenu.Content.Survival)
             {
                 _playerController.Player.LevelProgressData[(int) WingedSakuraDefence.Instance.ChosenEntrance]
@@ -583,7 +583,7 @@ public class LevelFinish : MonoBehaviour {
 
             // Blossom counts are set only after the prologue. Before that the count keeps its
             // previous value, which is 0 on a new component.
-            if(_playerController.Player.StoryEvent > PlayerCharacter.StoryEvents.PrologueComplete)
+            if(_playerController.Player.StoryEvent > PlayerCharacter.StoryEvents.After_Prologue_Tutorial_2)
             {
                 if(WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Story)
                 {
@@ -1196,7 +1196,7 @@ public class LevelFinish : MonoBehaviour {
         
         // Saved before the cutscene coroutines move StoryEvent on, so the save holds the event as
         // it stood when the level ended.
-        if(_playerController.Player.StoryEvent>=PlayerCharacter.StoryEvents.PrologueComplete)
+        if(_playerController.Player.StoryEvent>=PlayerCharacter.StoryEvents.After_Prologue_Tutorial_2)
             _playerController.Player.SavePlayerData("WSMA_AutoSave.wsdat");
         
         // A chapter is chosen by both the story range and the entrance played. An entrance outside
@@ -1819,7 +1819,7 @@ public class LevelFinish : MonoBehaviour {
     {
         HOTween.To(nextButtonAlpha, 0.25f, new TweenParms().Prop("AlphaValue",1f).OnComplete(NextButtonTweenCompleteActive));     
 
-        if(SteamManager.Initialized && PlayerController.Instance.Player.StoryEvent >= PlayerCharacter.StoryEvents.PrologueComplete)
+        if(SteamManager.Initialized && PlayerController.Instance.Player.StoryEvent >= PlayerCharacter.StoryEvents.After_Prologue_Tutorial_2)
         {
             HOTween.To(nextButtonAlpha, 0.25f, new TweenParms().Prop("position", new Vector3(nextButtonAlpha.position.x - 68,nextButtonAlpha.position.y,nextButtonAlpha.position.z)));     
             HOTween.To(leaderboardButtonAlpha, 0.25f, new TweenParms().Prop("AlphaValue",1f).OnComplete(LeaderboardButtonTweenCompleteActive));

@@ -729,9 +729,9 @@ public abstract class LevelManager : MonoBehaviour
             else
             {
                 // A clear time is only submitted when the auto-submit option is on, story progress
-                // is at MetTheCelestialAngels or later, and SteamManager is initialized.
+                // is at After_Prologue_Tutorial_2 or later, and SteamManager is initialized.
                 if (WingedSakuraDefence.Instance.GameOptionsAndSettings.AutoSteamLeaderboardSubmit &&
-                    _playerController.Player.StoryEvent >= StoryEvents.MetTheCelestialAngels &&
+                    _playerController.Player.StoryEvent >= PlayerCharacter.StoryEvents.After_Prologue_Tutorial_2 &&
                     SteamManager.Initialized)
                 {
                     var boardName = string.Empty;

@@ -302,7 +302,7 @@ public class RoomHandler : Handler
 			PlayerController.Instance.Player.NewSpirit = true;
 			// The achievement unlocks in the same step that adds Cecilia, so it fires only while
 			// Cecilia is still absent.
-			PlayerController.Instance.Player.Achievements.UnlockAchievement(Achievement.RequirementType.SeventhSpirit);
+			PlayerController.Instance.Player.Achievements.UnlockAchievement((int)Achievement.AchievementName.ACH_WINGED_SAKURA + 1);
 			PlayerController.Instance.Player.InActiveSpirits.AddToAllySpiritContainer(WSStatic.CreatePreGenSpirit("Cecilia"));
 		}
 	}
