@@ -238,7 +238,7 @@ public class AllySpirit
     /// <summary>
     /// There is no Leapie exception here, so Leapie still reports cooldown, field time and energy.
     /// </summary>
-    public float GetCD(bool allowNegative)
+    public float GetCD(bool allowNegative = false)
     {
         float weaponBonusCD = 0;
         float accessoryBonusCD = 0;
@@ -297,7 +297,7 @@ public class AllySpirit
         return retVal;
     }
 
-    public int GetSE(bool allowNegative)
+    public int GetSE(bool allowNegative = false)
     {
         int weaponBonusSE = 0;
         int accessoryBonusSE = 0;

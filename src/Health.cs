@@ -84,7 +84,7 @@ public class Health : MonoBehaviour
         }
     }
 
-    public void SetUp(float hp_, float xOffSet_)
+    public void SetUp(float hp_, float xOffSet_ = 0f)
     {    
         _maxHealth = hp_;
         _health = hp_;

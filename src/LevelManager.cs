@@ -550,7 +550,7 @@ public abstract class LevelManager : MonoBehaviour
     /// <summary>
     /// This matches the prefab overload, but hands the Spawner enemy names instead of prefabs.
     /// </summary>
-    public void SpawnEnemySpirit (string enemyName, int amount, int rowNumber, float spawnInterval, float initialSpawnDelay, int enemyLevel, float mSpeed)
+    public void SpawnEnemySpirit (string enemyName, int amount, int rowNumber, float spawnInterval, float initialSpawnDelay, int enemyLevel, float mSpeed = 1f)
     {
         var arrayOfStrings = new string[amount];
 

@@ -1393,7 +1393,7 @@ public class PlayerCharacter {
         /// </summary>
         public void EquipItemForSpirit(AllySpirit spiritToEquip, Item itemToEquip) {
             Item removedItem = null;
-            if (itemToEquip.ItemType_ == Weapon.ItemType.Weapons) {
+            if (itemToEquip.ItemType_ == Item.ItemType.Weapon) {
                 if (spiritToEquip.WeaponSlot != null) {
                     //already has item then remove it
                     removedItem = spiritToEquip.WeaponSlot;
@@ -1438,7 +1438,7 @@ public class PlayerCharacter {
         public void UnEquip(Item item) {
             AllySpirit ally = null;
             Item itemToBeUneq = null;
-            if (item.ItemType_ == Weapon.ItemType.Weapons) {
+            if (item.ItemType_ == Item.ItemType.Weapon) {
                 ally = GetSpirit(((Weapon)item).EquippedBy.Replace(" ", String.Empty));
                 itemToBeUneq = ally.WeaponSlot;
                 ((Weapon)itemToBeUneq).EquippedBy = String.Empty;

@@ -2483,7 +2483,7 @@ public class ProfileMenu : WSRaycast
                     {
                         if (string.IsNullOrEmpty(((Equipment)item).EquippedBy))
                         {
-                            if (((Weapon)item).Restriction == Weapon.SpiritRestriction.None || ((Weapon)item).Restriction.ToString().Equals(_clickedSpirit.Name_))
+                            if (((Weapon)item).Restriction == Weapon.RestrictToSpirit.None || ((Weapon)item).Restriction.ToString().Equals(_clickedSpirit.Name_))
                             {
                                 pass = true;
                                 oneItemAvailable = "W";

@@ -384,11 +384,11 @@ public class RoomHandler : Handler
 		_conversation.TurnObjectsOff();
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(1470, 700, 0),
 			"Let's get our new Spirit!"
 		);
-		PlayerController.Instance.miniChatHandler.TweenForward((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenForward(3);
 		
 		// Example: on 16:10 the first arrow sits at y = 850 + 85 = 935. On other ratios it stays
 		// at 850.
@@ -412,7 +412,7 @@ public class RoomHandler : Handler
 			extraY = 70;
 		profileMenu.DisableControls = true;
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 820 + extraY, 0),
 			"Click on \"SPIRITS\" to change tabs."
 		);
@@ -429,7 +429,7 @@ public class RoomHandler : Handler
 		
 		profileMenu.DisableSwap = true;
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 500 + extraY, 0),
 			"Click on our new Spirit (Leapie)."
 		);
@@ -445,7 +445,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(450, 254, 0),
 			"The \"H\" allows you to change Spirits\nor Skills. Click on this icon."
 		);
@@ -461,7 +461,7 @@ public class RoomHandler : Handler
 		
 		profileMenu.DisableH = true;
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(450, 254, 0),
 			"Drag the icon to any slot. You can also\nswap their positions."
 		);
@@ -478,7 +478,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 820 + extraY, 0),
 			"Let's equip a weapon for Sneaky Cat\nPress ESC twice to go back."
 		);
@@ -495,7 +495,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 820 + extraY, 0),
 			"Press ESC one more time to go back\nto the main Spirit Menu."
 		);
@@ -510,7 +510,7 @@ public class RoomHandler : Handler
 		
 		profileMenu.DisableControls = true;
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 500 + extraY, 0),
 			"Click on Sneaky Cat to view its stats."
 		);
@@ -528,7 +528,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 500 + extraY, 0),
 			"This is your Weapon Slot. Beside is the\nAccessory Slot. Click on the Weapon Slot."
 		);
@@ -544,7 +544,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 300, 0),
 			"Click on the item to equip."
 		);
@@ -564,7 +564,7 @@ public class RoomHandler : Handler
 		// save next.
 		mindyIcon.gameObject.SetActive(false);
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 500 + extraY, 0),
 			"Exit the menu when you're done."
 		);
@@ -575,7 +575,7 @@ public class RoomHandler : Handler
 		profileMenu._cheapTutorial = ProfileMenu.CheapTutorial.None;
 		
 		yield return new WaitForSeconds(1.5f);
-		PlayerController.Instance.miniChatHandler.TweenBackwards((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenBackwards(3);
 		
 		while(true)
 		{
@@ -591,11 +591,11 @@ public class RoomHandler : Handler
 			extraY = 80;
 		saveIcon.gameObject.SetActive(true);
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(1470, 700 + extraY, 0),
 			"(Click here to save the game)"
 		);
-		PlayerController.Instance.miniChatHandler.TweenForward((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenForward(3);
 		arrowGuide.SetArrowLocation(new Vector3(1525, 850 + extraY, 0), 0);
 		arrowGuide.UpdateArrow = true;
 		
@@ -618,7 +618,7 @@ public class RoomHandler : Handler
 		
 				if (_is1610AspectRatio)
 			extraY = 70;
-		PlayerController.Instance.miniChatHandler.TweenBackwards((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenBackwards(3);
 		arrowGuide.UpdateArrow = false;
 		
 		while(true)
@@ -999,11 +999,11 @@ public class RoomHandler : Handler
 		shopIcon.gameObject.SetActive(false);
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(1470, 700, 0),
 			"(Let's distribute skill points!\nClick on this icon)"
 		);
-		PlayerController.Instance.miniChatHandler.TweenForward((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenForward(3);
 		
 		float extraY = 0;
 		if (_is1610AspectRatio)
@@ -1020,7 +1020,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 820 + extraY, 0),
 			"(Click on SKILLS)"
 		);
@@ -1036,7 +1036,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 540 + extraY, 0),
 			"Left click to distribute skill point.\nRight click to remove a skill point."
 		);
@@ -1053,7 +1053,7 @@ public class RoomHandler : Handler
 		
 		arrowGuide.UpdateArrow = false;
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 540 + extraY, 0),
 			"You get a skill point every 2 levels.\nRemember to re-visit this page!"
 		);
@@ -1078,7 +1078,7 @@ public class RoomHandler : Handler
 		}
 		
 		profileMenu._cheapTutorial = ProfileMenu.CheapTutorial.None;
-		PlayerController.Instance.miniChatHandler.TweenBackwards((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenBackwards(3);
 		
 		saveIcon.gameObject.SetActive(true);
 		shopIcon.gameObject.SetActive(true);
@@ -1113,11 +1113,11 @@ public class RoomHandler : Handler
 		mindyIcon.gameObject.SetActive(false);
 
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(1470, 700, 0),
 			"Let's upgrade our weapon!\nClick on this icon to enter the store."
 		);
-		PlayerController.Instance.miniChatHandler.TweenForward((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenForward(3);
 
 		float extraY = 0;
 		if (_is1610AspectRatio)
@@ -1133,7 +1133,7 @@ public class RoomHandler : Handler
 			yield return _waitForSeconds;
 		}
 
-		PlayerController.Instance.miniChatHandler.TweenBackwards((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenBackwards(3);
 		
 		// SneakyCat must already be owned, or the WeaponSlot read throws.
 		AllySpirit cat = PlayerController.Instance.Player.GetSpirit("SneakyCat");
@@ -1192,7 +1192,7 @@ public class RoomHandler : Handler
 		arrowGuide.UpdateArrow = false;
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 540 + extraY, 0),
 			"Congratulations! Your weapon is now\nstronger."
 		);
@@ -1206,7 +1206,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 540 + extraY, 0),
 			"You can also craft items if you've\nunlocked its recipe."
 		);
@@ -1224,7 +1224,7 @@ public class RoomHandler : Handler
 		}
 		
 		PlayerController.Instance.miniChatHandler.SetMiniChat(
-			(int)MiniChatHandler.Index.Tip,
+			3,
 			new Vector3(780, 540 + extraY, 0),
 			"Recipes are sold from the store under\nthe UNL category."
 		);
@@ -1244,7 +1244,7 @@ public class RoomHandler : Handler
 			yield return null;
 		}
 		
-		PlayerController.Instance.miniChatHandler.TweenBackwards((int)MiniChatHandler.Index.Tip);
+		PlayerController.Instance.miniChatHandler.TweenBackwards(3);
 		
 		while(true)
 		{

@@ -361,7 +361,7 @@ public class SummonBar : MonoBehaviour
         SetBarRender(false);
     }
 
-    public void SetUp(float summonTime_, float fieldTime_, float xOffSet_)
+    public void SetUp(float summonTime_, float fieldTime_, float xOffSet_ = 0f)
     {
         _summonTime = summonTime_;
         _fieldTime  = fieldTime_;

@@ -662,7 +662,7 @@ public class WSAudioManager : MonoBehaviour
     /// <param name='isLoop'>
     /// Set the audio clip to looped or not.
     /// </param>
-    public AudioSource PlaySFX(SfxAudioName clip, float volumeScale, bool playThoughPause, bool isLoop)
+    public AudioSource PlaySFX(SfxAudioName clip, float volumeScale, bool playThoughPause = false, bool isLoop = false)
     {
         // Once the pausable list reaches MaxNumberOfSounds, further one-shot pausable requests
         // return null. Looping and play-through-pause requests ignore the cap, and callers must
