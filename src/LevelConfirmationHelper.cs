@@ -1,12 +1,6 @@
 using UnityEngine;
 using System.Collections.Generic;
 using Modes;
-using SpiritsData;
-using Entities;
-using Menu;
-using Enemies;
-using Sins;
-using Animations;
 
 /// <summary>
 /// Sets up the pre-level screen: blossoms for won challenges, mode buttons locked by story

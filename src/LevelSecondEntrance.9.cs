@@ -2,9 +2,6 @@ using UnityEngine;
 using System.Collections.Generic;
 using System.Xml.Serialization;
 using System.Collections;
-using HutongGames.PlayMaker;
-using Prime31;
-using Game.Utilities;
 
 public partial class LevelSecondEntrance : LevelManager
 {

@@ -1,4 +1,3 @@
-using UnityEngine.UI;
 
 /// <summary>
 /// Shop item that adds bag slots when bought. Its price depends on the player's current bag size.

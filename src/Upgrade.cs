@@ -1,6 +1,5 @@
 using UnityEngine;
 using System.Xml.Serialization;
-using UnityEngine.UI;
 
 /// <summary>
 /// Every Upgrade subclass must be listed here for XmlSerializer to handle it through a base

@@ -1,6 +1,5 @@
 using UnityEngine;
 using Steamworks;
-using HutongGames.PlayMaker;
 using System.Xml;
 using System.Xml.Serialization;
 using System.IO;
