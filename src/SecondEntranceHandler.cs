@@ -1047,7 +1047,7 @@ public class SecondEntranceHandler : EntranceHandler {
         tempLevelManger.SpawnEnemySpirit("SneakyCat", 10, 2, 1, 0, WSStatic.GetScaleSpiritLevel(10));
         tempLevelManger.SpawnEnemySpirit("EvilBunny", 10, 4, 1, 0, WSStatic.GetScaleSpiritLevel(10));
         // The text is built from the same variables that were granted. It reads "+200 Energy, +5
-        // Energy Regen" in PRINCESSCATHERINE mode and "+100 Energy, +3 Energy Regen" otherwise.
+        // Energy Regen" in Easy mode and "+100 Energy, +3 Energy Regen" otherwise.
         PlayerController.Instance.miniChatHandler.SetMiniChat("Cecilia, thank you!\n(+" + eAmount + " Energy, +" + eRAmount + " Energy Regen)", 1);
         PlayerController.Instance.miniChatHandler.TweenForward(1);
         yield return StartCoroutine(WaitForActiveSeconds(1f));
