@@ -550,7 +550,7 @@ public abstract class LevelManager : MonoBehaviour
     /// <summary>
     /// This matches the prefab overload, but hands the Spawner enemy names instead of prefabs.
     /// </summary>
-    public void SpawnEnemySpirit (string enemyName, int amount, int rowNumber, float spawnInterval, float initialSpawnDelay, int enemyLevel, float mSpeed)
+    public void SpawnEnemySpirit (string enemyName, int amount, int rowNumber, float spawnInterval, float initialSpawnDelay, int enemyLevel, float mSpeed = 1f)
     {
         var arrayOfStrings = new string[amount];
 
@@ -622,7 +622,7 @@ public abstract class LevelManager : MonoBehaviour
             // conversation here.
             StartCoroutine (convo.Initialize (ChapterOneScripts.GameOver()));
 
-            if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Entrance)
+            if (WingedSakuraDefence.Instance.ContentBeingPlayed == LevelSelectMenu.Content.Story)
             {
                 if (WingedSakuraDefence.Instance.IsTutorial)
                 {
@@ -729,9 +729,9 @@ public abstract class LevelManager : MonoBehaviour
             else
             {
                 // A clear time is only submitted when the auto-submit option is on, story progress
-                // is at MetTheCelestialAngels or later, and SteamManager is initialized.
+                // is at After_Prologue_Tutorial_2 or later, and SteamManager is initialized.
                 if (WingedSakuraDefence.Instance.GameOptionsAndSettings.AutoSteamLeaderboardSubmit &&
-                    _playerController.Player.StoryEvent >= StoryEvents.MetTheCelestialAngels &&
+                    _playerController.Player.StoryEvent >= PlayerCharacter.StoryEvents.After_Prologue_Tutorial_2 &&
                     SteamManager.Initialized)
                 {
                     var boardName = string.Empty;
