@@ -768,7 +768,7 @@ public class StoreMenu : WSRaycast
 
     /// <summary>
     /// A bag raises the bag space, is repriced for the next one and counts towards the bag
-    /// achievements (20 first bag, 21 ten bags).
+    /// achievements.
     /// </summary>
     private void BuyItem(Item item)
     {
@@ -779,14 +779,10 @@ public class StoreMenu : WSRaycast
         if (bag != null)
         {
             bag.Refresh();
-            if (!player.Achievements.IsAchievementUnlocked(20))
+            UnlockAchievement(Achievement.AchievementName.ACH_NOT_ENOUGH_ROOM);
+            if (player.BagSpace_ - PlayerCharacter.STARTING_BAG_SPACE >= BAGS_FOR_A_BIGGER_BAG)
             {
-                player.Achievements.UnlockAchievement(20);
-            }
-            if (!player.Achievements.IsAchievementUnlocked(21) &&
-                player.BagSpace_ - PlayerCharacter.STARTING_BAG_SPACE >= BAGS_FOR_A_BIGGER_BAG)
-            {
-                player.Achievements.UnlockAchievement(21);
+                UnlockAchievement(Achievement.AchievementName.ACH_A_BIGGER_BAG);
             }
         }
         AfterStoreAction();
@@ -803,53 +799,52 @@ public class StoreMenu : WSRaycast
     }
 
     /// <summary>
-    /// Uses up the recipe's materials and adds a new item of its type and grade. Achievement 9 is
-    /// the first craft, 11 the first SSS craft.
+    /// Uses up the recipe's materials and adds a new item of its type and grade.
     /// </summary>
     private void CraftItem(Item recipe)
     {
-        PlayerCharacter player = _playerController.Player;
         RemoveFromBag(recipe.GetCraftingItems());
-        player.AddItemToBag((Item)Activator.CreateInstance(recipe.GetType(), new object[] { recipe.Grade_ }));
+        _playerController.Player.AddItemToBag((Item)Activator.CreateInstance(recipe.GetType(), new object[] { recipe.Grade_ }));
 
-        if (!player.Achievements.IsAchievementUnlocked(9))
+        UnlockAchievement(Achievement.AchievementName.ACH_CRAFTING_TIME);
+        if (recipe.Grade_ == Item.Grade.SSS)
         {
-            player.Achievements.UnlockAchievement(9);
-        }
-        if (recipe.Grade_ == Item.Grade.SSS && !player.Achievements.IsAchievementUnlocked(11))
-        {
-            player.Achievements.UnlockAchievement(11);
+            UnlockAchievement(Achievement.AchievementName.ACH_CRAFTING_PRO);
         }
         AfterStoreAction();
     }
 
     /// <summary>
-    /// Uses up the upgrade materials and enchants the item once. Achievement 12 is the first
-    /// upgrade, 13 an item at +10, 14 an SSS item at +10.
+    /// Uses up the upgrade materials and enchants the item once.
     /// </summary>
     private void UpgradeItem(Equipment equipment)
     {
-        PlayerCharacter player = _playerController.Player;
         // The materials depend on the upgrade count, so they are taken before Enchant raises it.
         RemoveFromBag(equipment.GetUpgradeMaterials());
         equipment.Enchant();
 
-        if (!player.Achievements.IsAchievementUnlocked(12))
-        {
-            player.Achievements.UnlockAchievement(12);
-        }
+        UnlockAchievement(Achievement.AchievementName.ACH_ENCHANTING_TIME);
         if (equipment.NumberOfUpgrades >= ENCHANTS_FOR_ADDICT)
         {
-            if (!player.Achievements.IsAchievementUnlocked(13))
+            UnlockAchievement(Achievement.AchievementName.ACH_ENCHANTING_ADDICT);
+            if (equipment.Grade_ == Item.Grade.SSS)
             {
-                player.Achievements.UnlockAchievement(13);
-            }
-            if (equipment.Grade_ == Item.Grade.SSS && !player.Achievements.IsAchievementUnlocked(14))
-            {
-                player.Achievements.UnlockAchievement(14);
+                UnlockAchievement(Achievement.AchievementName.ACH_ENCHANTING_PRO);
             }
         }
         AfterStoreAction();
+    }
+
+    /// <summary>
+    /// The achievement id is the name's value plus one.
+    /// </summary>
+    private void UnlockAchievement(Achievement.AchievementName achievementName)
+    {
+        AchievementContainer achievements = _playerController.Player.Achievements;
+        if (!achievements.IsAchievementUnlocked((int)achievementName + 1))
+        {
+            achievements.UnlockAchievement((int)achievementName + 1);
+        }
     }
 
     /// <summary>
@@ -948,7 +943,6 @@ public class StoreMenu : WSRaycast
     {
         _currentTab.ChangeFontData(false);
         _currentTab = null;
-        buySellConfirmation.gameObject.SetActive(false);
         gameObject.SetActive(false);
         _isExitingMenu = false;
     }
