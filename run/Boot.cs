@@ -1,0 +1,170 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The objects that live through every scene, as the first scene of the game holds them: the
+/// camera with its fade and tk2d camera, the game singleton with its options menu, the player
+/// object with its controllers, and the audio manager prefab under Resources.
+/// </summary>
+public static class Boot
+{
+    /// <summary>
+    /// Lays out the boot objects. Each is kept through scene loads.
+    /// </summary>
+    public static void LayOut()
+    {
+        // A static flag of the player object outlives the engine's reset; the first PlayerController
+        // of a run must see it cleared, as at the start of the program.
+        PlayerController.IsAwake = false;
+
+        RegisterAudioManagerPrefab();
+
+        EngineHost.Layout(() =>
+        {
+            GameObject camera = LayOutCamera();
+            UnityEngine.Object.DontDestroyOnLoad(camera);
+        });
+
+        EngineHost.Layout(() =>
+        {
+            GameObject game = LayOutGameSingleton();
+            UnityEngine.Object.DontDestroyOnLoad(game);
+        });
+
+        EngineHost.Layout(() =>
+        {
+            GameObject player = LayOutPlayer();
+            UnityEngine.Object.DontDestroyOnLoad(player);
+        });
+    }
+
+    #region Camera
+    private static GameObject LayOutCamera()
+    {
+        GameObject camera = new GameObject("Main Camera");
+        camera.tag = "MainCamera";
+        camera.transform.position = new Vector3(0, 0, -10);
+        camera.AddComponent<Camera>();
+        camera.AddComponent<tk2dCamera>();
+        FadeController fade = camera.AddComponent<FadeController>();
+        EngineHost.FillUnsetReferences(fade);
+        return camera;
+    }
+    #endregion
+
+    #region Game singleton
+    private static GameObject LayOutGameSingleton()
+    {
+        GameObject game = new GameObject("WingedSakuraDefence");
+        WingedSakuraDefence wsd = game.AddComponent<WingedSakuraDefence>();
+        GameObject options = OptionsMenu.LayOut(game.transform);
+        wsd.optionsMenu = options;
+        return game;
+    }
+    #endregion
+
+    #region Player
+    private static GameObject LayOutPlayer()
+    {
+        GameObject player = new GameObject("Player");
+        player.tag = "Player";
+        PlayerController controller = player.AddComponent<PlayerController>();
+        player.AddComponent<SteamLeaderboards>();
+
+        // Spirit controller: its first child is the ally placement indicator.
+        GameObject spirit = Child(player.transform, "PlayerSpiritController");
+        PlayerSpiritController spiritController = spirit.AddComponent<PlayerSpiritController>();
+        GameObject spiritIndicator = Child(spirit.transform, "AllySpiritPlacementIndicator");
+        AllySpiritPlacementIndicator allyIndicator = spiritIndicator.AddComponent<AllySpiritPlacementIndicator>();
+        allyIndicator.spiritController = spiritController;
+        spiritController.allySpiritPlacementIndicator = allyIndicator;
+        spiritIndicator.SetActive(false);
+
+        GameObject skill = Child(player.transform, "PlayerSkillController");
+        PlayerSkillController skillController = skill.AddComponent<PlayerSkillController>();
+        GameObject skillIndicator = Child(skill.transform, "SkillPlacementIndicator");
+        AllySpiritPlacementIndicator skillPlacement = skillIndicator.AddComponent<AllySpiritPlacementIndicator>();
+        skillController.playerSpiritController = spiritController;
+        skillController.skillPlacementIndicator = skillPlacement;
+        skillIndicator.SetActive(false);
+
+        // Both controllers wait inactive until a level turns them on (ActivateControllers).
+        spirit.SetActive(false);
+        skill.SetActive(false);
+
+        GameObject cache = Child(player.transform, "SkillObjectsCache");
+        SkillObjectsCache skillCache = cache.AddComponent<SkillObjectsCache>();
+
+        controller.playerSpiritController = spirit;
+        controller.playerSkillController = skill;
+        controller.skillObjectCache = skillCache;
+        controller.miniChatHandler = LayOutMinichat(player.transform);
+
+        EngineHost.FillUnsetReferences(allyIndicator);
+        EngineHost.FillUnsetReferences(skillPlacement);
+        return player;
+    }
+
+    private static Minichat LayOutMinichat(Transform parent)
+    {
+        GameObject chats = Child(parent, "Minichat");
+        Minichat minichat = chats.AddComponent<Minichat>();
+        minichat.minichat1 = ChatBubble(chats.transform, "Minichat1", new Vector3(-600, -300, 0), out minichat.minichat1NameSprite, out minichat.minichat1TM);
+        minichat.minichat2 = ChatBubble(chats.transform, "Minichat2", new Vector3(-600, -180, 0), out minichat.minichat2NameSprite, out minichat.minichat2TM);
+        minichat.minichat3 = ChatBubble(chats.transform, "Minichat3", new Vector3(600, -300, 0), out minichat.minichat3NameSprite, out minichat.minichat3TM);
+        tk2dSprite unused;
+        minichat.tooltipLargeTransform = ChatBubble(chats.transform, "TooltipLarge", new Vector3(0, -300, 0), out unused, out minichat.tooltipLargeTM);
+        return minichat;
+    }
+
+    private static Transform ChatBubble(Transform parent, string name, Vector3 position, out tk2dSprite nameSprite, out tk2dTextMesh text)
+    {
+        GameObject bubble = Child(parent, name);
+        bubble.transform.localPosition = position;
+        // Bubbles rest closed; the minichat tweens their scale up to 1 to open them.
+        bubble.transform.localScale = new Vector3(0, 0, 1);
+        nameSprite = Child(bubble.transform, "Name").AddComponent<tk2dSprite>();
+        text = Child(bubble.transform, "Text").AddComponent<tk2dTextMesh>();
+        return bubble.transform;
+    }
+    #endregion
+
+    #region Audio
+    /// <summary>
+    /// WSAudioManager.Instance instantiates the "WSAudioManager" prefab from Resources. Its clip
+    /// arrays are indexed by the BgmAudioName and SfxAudioName values, so each gets a blank clip
+    /// named after its enum name.
+    /// </summary>
+    private static void RegisterAudioManagerPrefab()
+    {
+        GameObject prefab = new GameObject("WSAudioManager");
+        WSAudioManager manager = prefab.AddComponent<WSAudioManager>();
+        manager.bgmAudioClips = BlankClips(typeof(WSAudioManager.BgmAudioName));
+        manager.sfxClips = BlankClips(typeof(WSAudioManager.SfxAudioName));
+        EngineHost.Prefab(prefab);
+        EngineHost.RegisterResource("WSAudioManager", prefab);
+    }
+
+    private static AudioClip[] BlankClips(Type names)
+    {
+        string[] clipNames = Enum.GetNames(names);
+        AudioClip[] clips = new AudioClip[clipNames.Length];
+        for (int i = 0; i < clipNames.Length; i++)
+        {
+            clips[(int)Enum.Parse(names, clipNames[i])] = EngineHost.BlankClip(clipNames[i]);
+        }
+        return clips;
+    }
+    #endregion
+
+    /// <summary>
+    /// A new GameObject placed under the given parent.
+    /// </summary>
+    public static GameObject Child(Transform parent, string name)
+    {
+        GameObject child = new GameObject(name);
+        child.transform.parent = parent;
+        child.transform.localPosition = Vector3.zero;
+        return child;
+    }
+}

@@ -1,0 +1,89 @@
+using UnityEngine;
+
+/// <summary>
+/// The scene layouts the program registers with the engine, each laid out when
+/// Application.LoadLevel loads its name.
+/// </summary>
+public static class Scenes
+{
+    public const string TITLE_SCREEN = "Title_Screen";
+
+    /// <summary>
+    /// Layer of the title buttons (TitleScreenHandler raycasts layer 13).
+    /// </summary>
+    public const int BUTTON_LAYER = 13;
+
+    public static void Register()
+    {
+        EngineHost.RegisterScene(TITLE_SCREEN, TitleScreen);
+    }
+
+    /// <summary>
+    /// Title_Screen: the handler with its logo, background, the four menu buttons under the button
+    /// container, the button text and the profile menu (closed).
+    /// </summary>
+    public static void TitleScreen()
+    {
+        GameObject root = new GameObject("TitleScreen");
+        TitleScreenHandler handler = root.AddComponent<TitleScreenHandler>();
+
+        GameObject background = Boot.Child(root.transform, "Background");
+        background.AddComponent<tk2dSprite>();
+        handler.backgroundImage = background.transform;
+
+        // The logo covers the screen on the first boot and fades out.
+        GameObject logo = Boot.Child(root.transform, "Logo");
+        logo.AddComponent<tk2dSprite>();
+        handler.logo = logo.AddComponent<Alpha>();
+
+        GameObject copyright = Boot.Child(root.transform, "Copyright");
+        copyright.transform.localPosition = new Vector3(0, -500, 0);
+        handler.copyrightImage = copyright.AddComponent<tk2dSprite>();
+
+        // Buttons sit in a column on the left; their order is the order of the hover tweens.
+        GameObject buttons = Boot.Child(root.transform, "Buttons");
+        buttons.transform.localPosition = new Vector3(-650, 0, 0);
+        handler.buttonContainer = buttons.transform;
+        string[] names = { "NewGame", "LoadGame", "Options", "Exit" };
+        for (int i = 0; i < names.Length; i++)
+        {
+            MenuButton(buttons.transform, names[i], new Vector3(0, 150 - i * 100, 0));
+        }
+
+        GameObject buttonText = Boot.Child(root.transform, "ButtonText");
+        buttonText.transform.localPosition = buttons.transform.localPosition;
+        for (int i = 0; i < names.Length; i++)
+        {
+            GameObject text = Boot.Child(buttonText.transform, names[i] + "Text");
+            text.transform.localPosition = new Vector3(0, 150 - i * 100, -1);
+            tk2dTextMesh mesh = text.AddComponent<tk2dTextMesh>();
+            mesh.text = names[i];
+        }
+        handler.buttonTextContainer = buttonText;
+
+        GameObject profile = Boot.Child(root.transform, "ProfileMenu");
+        profile.SetActive(false);
+        ProfileMenu profileMenu = profile.AddComponent<ProfileMenu>();
+        EngineHost.FillUnsetReferences(profileMenu);
+        handler.profileMenu = profileMenu;
+
+        EngineHost.FillUnsetReferences(handler);
+    }
+
+    /// <summary>
+    /// A title button: ButtonInfo and Alpha with a box collider on the button layer.
+    /// </summary>
+    private static GameObject MenuButton(Transform parent, string name, Vector3 localPosition)
+    {
+        GameObject button = Boot.Child(parent, name);
+        button.transform.localPosition = localPosition;
+        button.layer = BUTTON_LAYER;
+        button.AddComponent<tk2dSprite>();
+        BoxCollider box = button.AddComponent<BoxCollider>();
+        box.size = new Vector3(300, 80, 10);
+        ButtonInfo info = button.AddComponent<ButtonInfo>();
+        button.AddComponent<Alpha>();
+        EngineHost.FillUnsetReferences(info);
+        return button;
+    }
+}
