@@ -14,14 +14,14 @@ namespace UnityEngine
         internal bool _onEnableSent;
         internal bool _started;
 
-        internal override string GetName() { return _gameObject != null ? _gameObject.name : ""; }
-        internal override void SetName(string value) { if (_gameObject != null) { _gameObject.name = value; } }
+        internal override string GetName() { return (object)_gameObject != null ? _gameObject.name : ""; }
+        internal override void SetName(string value) { if ((object)_gameObject != null) { _gameObject.name = value; } }
 
         /// <summary>Whether the component counts as enabled (Behaviours, Colliders and Renderers can be switched off).</summary>
         internal virtual bool IsEnabledFlag { get { return true; } }
 
         public GameObject gameObject { get { return _gameObject; } }
-        public Transform transform { get { return _gameObject != null ? _gameObject._transform : null; } }
+        public Transform transform { get { return (object)_gameObject != null ? _gameObject._transform : null; } }
         public string tag { get { return _gameObject.tag; } set { _gameObject.tag = value; } }
 
         public Renderer renderer { get { return _gameObject.renderer; } }

@@ -22,7 +22,7 @@ namespace UnityEngine
         private static readonly Dictionary<string, Object> _resources = new Dictionary<string, Object>();
         private static List<ContactPair> _contacts = new List<ContactPair>();
 
-        private static readonly Dictionary<string, MethodInfo> _methodCache = new Dictionary<string, MethodInfo>();
+        private static readonly Dictionary<(Type, string, bool), MethodInfo> _methodCache = new Dictionary<(Type, string, bool), MethodInfo>();
         private static readonly Dictionary<Type, FieldInfo[]> _fieldCache = new Dictionary<Type, FieldInfo[]>();
         private static readonly Dictionary<string, Type> _componentTypes = new Dictionary<string, Type>();
 
@@ -205,7 +205,7 @@ namespace UnityEngine
         /// <summary>The instance method of that name, public or private, most derived type first; zeroOnly asks for no parameters.</summary>
         private static MethodInfo FindMethod(Type type, string name, bool zeroOnly)
         {
-            string key = type.AssemblyQualifiedName + "|" + name + "|" + zeroOnly;
+            (Type, string, bool) key = (type, name, zeroOnly);
             MethodInfo found;
             if (_methodCache.TryGetValue(key, out found))
             {
@@ -973,10 +973,14 @@ namespace UnityEngine
 
         #region Physics
 
-        private struct ContactPair
+        private struct ContactPair : IEquatable<ContactPair>
         {
             public Collider A;
             public Collider B;
+
+            public bool Equals(ContactPair other) { return ReferenceEquals(A, other.A) && ReferenceEquals(B, other.B); }
+            public override bool Equals(object obj) { return obj is ContactPair && Equals((ContactPair)obj); }
+            public override int GetHashCode() { return A._instanceId * 31 + B._instanceId; }
         }
 
         private static bool Usable(Collider c)
@@ -1033,15 +1037,6 @@ namespace UnityEngine
             return sorted;
         }
 
-        private static bool Overlap2D(Bounds a, Bounds b)
-        {
-            Vector3 amin = a.min;
-            Vector3 amax = a.max;
-            Vector3 bmin = b.min;
-            Vector3 bmax = b.max;
-            return amin.x <= bmax.x && amax.x >= bmin.x && amin.y <= bmax.y && amax.y >= bmin.y;
-        }
-
         /// <summary>
         /// Enabled colliders of live, active objects whose bounds overlap in x,y, where one has a Rigidbody (on itself or
         /// a parent) and they do not share it: OnTriggerEnter the first frame, OnTriggerStay after, OnTriggerExit when
@@ -1058,37 +1053,49 @@ namespace UnityEngine
                     colliders.Add(c);
                 }
             }
-            Bounds[] bounds = new Bounds[colliders.Count];
-            Rigidbody[] bodies = new Rigidbody[colliders.Count];
-            for (int i = 0; i < colliders.Count; i++)
+            int n = colliders.Count;
+            float[] minX = new float[n];
+            float[] maxX = new float[n];
+            float[] minY = new float[n];
+            float[] maxY = new float[n];
+            Rigidbody[] bodies = new Rigidbody[n];
+            for (int i = 0; i < n; i++)
             {
-                bounds[i] = colliders[i].bounds;
+                Bounds b = colliders[i].bounds;
+                Vector3 min = b.min;
+                Vector3 max = b.max;
+                minX[i] = min.x;
+                maxX[i] = max.x;
+                minY[i] = min.y;
+                maxY[i] = max.y;
                 bodies[i] = colliders[i].attachedRigidbody;
             }
             List<ContactPair> current = new List<ContactPair>();
-            for (int i = 0; i < colliders.Count; i++)
+            for (int i = 0; i < n; i++)
             {
-                for (int j = i + 1; j < colliders.Count; j++)
+                if ((object)bodies[i] == null)
                 {
-                    if (colliders[i]._gameObject == (object)colliders[j]._gameObject)
+                    continue;
+                }
+                for (int j = 0; j < n; j++)
+                {
+                    // Overlap in x,y; a pair of two bodies is met twice, so it is taken once, from its first collider.
+                    if (minX[i] > maxX[j] || maxX[i] < minX[j] || minY[i] > maxY[j] || maxY[i] < minY[j])
                     {
                         continue;
                     }
-                    if ((object)bodies[i] == null && (object)bodies[j] == null)
+                    if (j == i || ((object)bodies[j] != null && j < i))
                     {
                         continue;
                     }
-                    if ((object)bodies[i] == bodies[j])
+                    if ((object)colliders[i]._gameObject == colliders[j]._gameObject || (object)bodies[i] == bodies[j])
                     {
                         continue;
                     }
-                    if (Overlap2D(bounds[i], bounds[j]))
-                    {
-                        ContactPair p;
-                        p.A = colliders[i];
-                        p.B = colliders[j];
-                        current.Add(p);
-                    }
+                    ContactPair p;
+                    p.A = i < j ? colliders[i] : colliders[j];
+                    p.B = i < j ? colliders[j] : colliders[i];
+                    current.Add(p);
                 }
             }
             HashSet<ContactPair> before = new HashSet<ContactPair>(_contacts);
