@@ -24,8 +24,6 @@ namespace UnityEngine
 
         public int GetInstanceID() { return _instanceId; }
 
-        internal bool IsAlive { get { return !_destroyed; } }
-
         private static bool IsNull(Object o)
         {
             return (object)o == null || o._destroyed;

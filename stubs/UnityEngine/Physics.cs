@@ -57,15 +57,8 @@ namespace UnityEngine
 
     public class Rigidbody : Component
     {
-        private bool _isSleeping;
-
-        public bool isKinematic { get; set; }
-        public bool useGravity { get; set; } = true;
-        public Vector3 velocity { get; set; }
-
-        public void WakeUp() { _isSleeping = false; }
-        public void Sleep() { _isSleeping = true; }
-        public bool IsSleeping() { return _isSleeping; }
+        /// <summary>Nothing sleeps here: contacts are checked every frame.</summary>
+        public void WakeUp() { }
     }
 
     public static class Physics

@@ -36,8 +36,6 @@ namespace UnityEngine
     public sealed class Camera : Behaviour
     {
         public float orthographicSize { get; set; } = 540f;
-        public bool orthographic { get; set; } = true;
-        public float depth { get; set; }
 
         /// <summary>The enabled camera on the first live, active object tagged MainCamera.</summary>
         public static Camera main
