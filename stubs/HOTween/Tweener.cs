@@ -67,7 +67,7 @@ namespace Holoville.HOTween
                 member.field = targetType.GetField(name, MemberFlags);
                 if (member.field == null)
                 {
-                    Debug.Log("HOTween: " + targetType.Name + " has no field or property named " + name + "; it is not tweened");
+                    Debug.LogWarning("HOTween: " + targetType.Name + " has no field or property named " + name + "; it is not tweened");
                     return;
                 }
                 member.type = member.field.FieldType;

@@ -46,6 +46,6 @@ public class tk2dUIItem : MonoBehaviour
         }
         RaycastHit hit;
         Ray ray = cam.ScreenPointToRay(Input.mousePosition);
-        return Physics.Raycast(ray, out hit, Mathf.Infinity, -1) && hit.collider == collider;
+        return Physics.Raycast(ray, out hit, Mathf.Infinity, Physics.DefaultRaycastLayers) && hit.collider == collider;
     }
 }
