@@ -1018,9 +1018,9 @@ public class SecondEntranceHandler : EntranceHandler {
         }
         int eAmount = 0;
         int eRAmount = 0;
-        // The bonus depends on LevelMode. PRINCESSCATHERINE gives 200 Energy and 5 regen. Every
+        // The bonus depends on LevelMode. Easy gives 200 Energy and 5 regen. Every
         // other mode gives 100 and 3.
-        if (WingedSakuraDefence.Instance.LevelMode == WingedSakuraDefence.Levels.PRINCESSCATHERINE) {
+        if (WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Easy) {
             eAmount = 200;
             eRAmount = 5;
         } else {
@@ -1047,7 +1047,7 @@ public class SecondEntranceHandler : EntranceHandler {
         tempLevelManger.SpawnEnemySpirit("SneakyCat", 10, 2, 1, 0, WSStatic.GetScaleSpiritLevel(10));
         tempLevelManger.SpawnEnemySpirit("EvilBunny", 10, 4, 1, 0, WSStatic.GetScaleSpiritLevel(10));
         // The text is built from the same variables that were granted. It reads "+200 Energy, +5
-        // Energy Regen" in PRINCESSCATHERINE mode and "+100 Energy, +3 Energy Regen" otherwise.
+        // Energy Regen" in Easy mode and "+100 Energy, +3 Energy Regen" otherwise.
         PlayerController.Instance.miniChatHandler.SetMiniChat("Cecilia, thank you!\n(+" + eAmount + " Energy, +" + eRAmount + " Energy Regen)", 1);
         PlayerController.Instance.miniChatHandler.TweenForward(1);
         yield return StartCoroutine(WaitForActiveSeconds(1f));
