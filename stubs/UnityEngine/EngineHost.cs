@@ -82,5 +82,8 @@ namespace UnityEngine
         /// arrays and lists are left alone. On a prefab the blanks are prefabs too.
         /// </summary>
         public static void FillUnsetReferences(Component c) { Engine.FillUnsetReferences(c); }
+
+        /// <summary>Names a project layer (Unity keeps these in the project's tag manager settings).</summary>
+        public static void DefineLayer(int layer, string name) { LayerMask.DefineLayer(layer, name); }
     }
 }

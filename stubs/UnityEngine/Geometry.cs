@@ -111,26 +111,21 @@ namespace UnityEngine
         public static implicit operator LayerMask(int intVal) { LayerMask m; m._mask = intVal; return m; }
 
         /// <summary>
-        /// Built-in layer names keep Unity's numbers; any other name gets the next free layer (8 on) the
-        /// first time it is asked for, so a layout and the game agree on it. An empty name gives -1.
+        /// Built-in layer names keep Unity's numbers; the project's own layers are named by the host
+        /// (EngineHost.DefineLayer), as the project's tag manager settings do. An unknown name gives -1.
         /// </summary>
         public static int NameToLayer(string layerName)
         {
-            if (string.IsNullOrEmpty(layerName))
+            return string.IsNullOrEmpty(layerName) ? -1 : _names.IndexOf(layerName);
+        }
+
+        internal static void DefineLayer(int layer, string layerName)
+        {
+            while (_names.Count <= layer)
             {
-                return -1;
+                _names.Add("");
             }
-            int index = _names.IndexOf(layerName);
-            if (index >= 0)
-            {
-                return index;
-            }
-            if (_names.Count >= 32)
-            {
-                return -1;
-            }
-            _names.Add(layerName);
-            return _names.Count - 1;
+            _names[layer] = layerName;
         }
 
         public static string LayerToName(int layer)
