@@ -35,13 +35,13 @@ public class PrologueHandler : DialogueHandler
     /// <returns></returns>
     IEnumerator Scripts()
     {
-        yield return this.StartCoroutine(this._conversation.Initialize(ConversationPrologue.Part1()));
+        yield return this.StartCoroutine(this._conversation.Initialize(PrologueScripts.Part1_Tutorial()));
 
         // NOTE: Plays The Heart Beat SFX, Making The Initial Cutscene Transition Less Boring
         WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.heartbeat, WingedSakuraDefence.Instance.GameOptionsAndSettings.Heartbeat, true, false);
 
         yield return this.StartCoroutine(this.cgHandler.FadeCutscene(this._fadeController, 1, 0.5f));
-        yield return this.StartCoroutine(this._conversation.Initialize(ConversationPrologue.Part2()));
+        yield return this.StartCoroutine(this._conversation.Initialize(PrologueScripts.Part2_Tutorial()));
 
         // NOTE: Waits for the current song to stop fading to stop, then continues with the conversation
         while (WSAudioManager.Instance.IsFadePlay) { yield return null; }
@@ -54,7 +54,7 @@ public class PrologueHandler : DialogueHandler
         // The second jingle starts before Part3. The IsFadePlay wait after Part3 holds the
         // heartbeat until that music fade ends.
         WSAudioManager.Instance.PlayBGM(WSAudioManager.BgmAudioName.prologue_jingle_2, 0.5f);
-        yield return this.StartCoroutine(this._conversation.Initialize(ConversationPrologue.Part3()));
+        yield return this.StartCoroutine(this._conversation.Initialize(PrologueScripts.Part3_Tutorial()));
 
         // NOTE: Waits for the current song to stop fading to stop, then continues with the conversation
         while (WSAudioManager.Instance.IsFadePlay) { yield return null; }
@@ -63,7 +63,7 @@ public class PrologueHandler : DialogueHandler
         WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.heartbeat, WingedSakuraDefence.Instance.GameOptionsAndSettings.Heartbeat, true, false);
 
         yield return this.StartCoroutine(this.cgHandler.FadeCutscene(this._fadeController, 2, 0.5f));
-        yield return this.StartCoroutine(this._conversation.Initialize(ConversationPrologue.Part4()));
+        yield return this.StartCoroutine(this._conversation.Initialize(PrologueScripts.Part4_InHallway()));
 
         // NOTE: Waits for the current song to stop fading to stop, then continues with the conversation
         while (WSAudioManager.Instance.IsFadePlay) { yield return null; }
@@ -72,7 +72,7 @@ public class PrologueHandler : DialogueHandler
         WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.heartbeat, WingedSakuraDefence.Instance.GameOptionsAndSettings.Heartbeat, true, false);
 
         yield return this.StartCoroutine(this.cgHandler.FadeCutscene(this._fadeController, 2, 0.5f));
-        yield return this.StartCoroutine(this._conversation.Initialize(ConversationPrologue.Part5()));
+        yield return this.StartCoroutine(this._conversation.Initialize(PrologueScripts.Part5_Tutorial()));
 
         // NOTE: Pauses the current BGM song
         WSAudioManager.Instance.FadeBGMVolumeTo0();
