@@ -2,6 +2,7 @@
 // Keeps what is set (sprite id or name, colour, scale, flip); the art is absent, so bounds are empty.
 using UnityEngine;
 
+[RequireComponent(typeof(MeshRenderer))]
 public class tk2dBaseSprite : MonoBehaviour
 {
     private Color _color = Color.white;

@@ -1,6 +1,7 @@
 // Stand-in for 2D Toolkit's tk2dTextMesh (a text label; Commit() applies pending changes to the mesh).
 using UnityEngine;
 
+[RequireComponent(typeof(MeshRenderer))]
 public class tk2dTextMesh : MonoBehaviour
 {
     private string _text = "";
