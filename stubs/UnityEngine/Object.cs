@@ -118,7 +118,10 @@ namespace UnityEngine
         /// <summary>All live components (or GameObjects) of the type on active objects.</summary>
         public static Object[] FindObjectsOfType(Type type)
         {
-            return Engine.FindObjectsOfType(type).ToArray();
+            List<Object> found = Engine.FindObjectsOfType(type);
+            Object[] result = (Object[])Array.CreateInstance(type, found.Count);
+            found.CopyTo(result);
+            return result;
         }
 
         public static Object FindObjectOfType(Type type)
