@@ -1,0 +1,67 @@
+using System.Collections.Generic;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// J1 (title screen), J2 (new game) and J20 (exit) through the title's own buttons.
+/// </summary>
+public class TitleScreenTests : EngineTest
+{
+    private static float AlphaOf(string button)
+    {
+        return Play.Find(button).GetComponent<Alpha>().AlphaValue;
+    }
+
+    [Fact]
+    public void FirstBootShowsTheLogoThenTheMenuDimsAllButTheHoveredButton()
+    {
+        Assert.Equal(Scenes.TITLE_SCREEN, Application.loadedLevelName);
+        Assert.NotNull(Play.Find("Logo"));
+
+        PassLogo();
+        Assert.False(WingedSakuraDefence.Instance.FirstBoot);
+
+        Play.Hover("Options");
+        EngineHost.Step(30);
+
+        Assert.Equal(1f, AlphaOf("Options"), 2);
+        Assert.Equal(0.5f, AlphaOf("NewGame"), 2);
+        Assert.Equal(0.5f, AlphaOf("Exit"), 2);
+    }
+
+    [Fact]
+    public void OptionsOpensTheOptionsMenu()
+    {
+        PassLogo();
+        Assert.False(WingedSakuraDefence.Instance.optionsMenu.activeSelf);
+
+        Play.Click("Options");
+
+        Assert.True(WingedSakuraDefence.Instance.optionsMenu.activeSelf);
+    }
+
+    [Fact]
+    public void NewGameStartsANewProfileAndLoadsThePrologue()
+    {
+        PassLogo();
+        List<string> loaded = new List<string>();
+        EngineHost.SceneLoaded += loaded.Add;
+        PlayerCharacter before = PlayerController.Instance.Player;
+
+        Play.Click("NewGame");
+
+        Assert.True(Play.Until(() => loaded.Contains("Prologue"), 600), "Prologue never loaded");
+        Assert.NotSame(before, PlayerController.Instance.Player);
+        Assert.Equal(PlayerCharacter.StoryEvents.Prologue_Tutorial_1, PlayerController.Instance.Player.StoryEvent);
+    }
+
+    [Fact]
+    public void ExitQuitsTheGame()
+    {
+        PassLogo();
+
+        Play.Click("Exit");
+
+        Assert.True(EngineHost.QuitRequested);
+    }
+}
