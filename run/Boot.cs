@@ -43,11 +43,13 @@ public static class Boot
     {
         GameObject camera = new GameObject("Main Camera");
         camera.tag = "MainCamera";
-        camera.transform.position = new Vector3(0, 0, -10);
+        camera.transform.position = new Vector3(960, 540, -10);
         camera.AddComponent<Camera>();
         camera.AddComponent<tk2dCamera>();
         FadeController fade = camera.AddComponent<FadeController>();
-        EngineHost.FillUnsetReferences(fade);
+        GameObject overlay = Child(camera.transform, "FadeOverlay");
+        overlay.transform.localPosition = new Vector3(0, 0, 1);
+        fade.fadeSprite = Art<tk2dSprite>(overlay);
         return camera;
     }
     #endregion
@@ -123,8 +125,8 @@ public static class Boot
         bubble.transform.localPosition = position;
         // Bubbles rest closed; the minichat tweens their scale up to 1 to open them.
         bubble.transform.localScale = new Vector3(0, 0, 1);
-        nameSprite = Child(bubble.transform, "Name").AddComponent<tk2dSprite>();
-        text = Child(bubble.transform, "Text").AddComponent<tk2dTextMesh>();
+        nameSprite = Art<tk2dSprite>(Child(bubble.transform, "Name"));
+        text = Art<tk2dTextMesh>(Child(bubble.transform, "Text"));
         return bubble.transform;
     }
     #endregion
@@ -137,11 +139,14 @@ public static class Boot
     /// </summary>
     private static void RegisterAudioManagerPrefab()
     {
-        GameObject prefab = new GameObject("WSAudioManager");
-        WSAudioManager manager = prefab.AddComponent<WSAudioManager>();
-        manager.bgmAudioClips = BlankClips(typeof(WSAudioManager.BgmAudioName));
-        manager.sfxClips = BlankClips(typeof(WSAudioManager.SfxAudioName));
-        EngineHost.Prefab(prefab);
+        GameObject prefab = EngineHost.Layout(() =>
+        {
+            GameObject go = new GameObject("WSAudioManager");
+            WSAudioManager manager = go.AddComponent<WSAudioManager>();
+            manager.bgmAudioClips = BlankClips(typeof(WSAudioManager.BgmAudioName));
+            manager.sfxClips = BlankClips(typeof(WSAudioManager.SfxAudioName));
+            return EngineHost.Prefab(go);
+        });
         EngineHost.RegisterResource("WSAudioManager", prefab);
     }
 
@@ -151,11 +156,53 @@ public static class Boot
         AudioClip[] clips = new AudioClip[clipNames.Length];
         for (int i = 0; i < clipNames.Length; i++)
         {
-            clips[(int)Enum.Parse(names, clipNames[i])] = EngineHost.BlankClip(clipNames[i]);
+            clips[(int)Enum.Parse(names, clipNames[i])] = new AudioClip(clipNames[i]);
         }
         return clips;
     }
     #endregion
+
+    /// <summary>
+    /// Adds a tk2d sprite or text mesh with the MeshRenderer it draws through (the game reads
+    /// renderer.enabled and renderer.bounds of these).
+    /// </summary>
+    public static T Art<T>(GameObject go) where T : Component
+    {
+        if (go.GetComponent<MeshRenderer>() == null)
+        {
+            go.AddComponent<MeshRenderer>();
+        }
+        return go.AddComponent<T>();
+    }
+
+    /// <summary>
+    /// Fills the component's unset inspector references with blank objects, placed under the
+    /// component's own object so that they share its life (kept, or destroyed with its scene) and its
+    /// active state.
+    /// </summary>
+    public static void FillUnset(Component component)
+    {
+        System.Collections.Generic.HashSet<GameObject> before = new System.Collections.Generic.HashSet<GameObject>();
+        foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
+        {
+            before.Add(go);
+        }
+        EngineHost.FillUnsetReferences(component);
+        foreach (System.Reflection.FieldInfo field in component.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+        {
+            object value = field.GetValue(component);
+            GameObject blank = value as GameObject;
+            if (blank == null && value is Component)
+            {
+                blank = ((Component)value).gameObject;
+            }
+            if (blank != null && blank.transform.parent == null && !before.Contains(blank))
+            {
+                blank.transform.parent = component.transform;
+                before.Add(blank);
+            }
+        }
+    }
 
     /// <summary>
     /// A new GameObject placed under the given parent.

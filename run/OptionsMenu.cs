@@ -155,7 +155,6 @@ public static class OptionsMenu
         hotkeys.gameObject.SetActive(false);
         screen.gameObject.SetActive(false);
 
-        EngineHost.FillUnsetReferences(options);
         return menu;
     }
 
@@ -216,22 +215,21 @@ public static class OptionsMenu
         GameObject button = Boot.Child(parent, name);
         button.layer = OptionLayer;
         button.transform.localPosition = localPosition;
-        button.AddComponent<tk2dSprite>();
+        Boot.Art<tk2dSprite>(button);
         BoxCollider box = button.AddComponent<BoxCollider>();
         box.size = new Vector3(150, 50, 10);
-        ButtonInfo info = button.AddComponent<ButtonInfo>();
-        EngineHost.FillUnsetReferences(info);
+        button.AddComponent<ButtonInfo>();
     }
 
     private static tk2dSlicedSprite Sliced(GameObject go, Vector2 dimensions)
     {
-        tk2dSlicedSprite sprite = go.AddComponent<tk2dSlicedSprite>();
+        tk2dSlicedSprite sprite = Boot.Art<tk2dSlicedSprite>(go);
         sprite.dimensions = dimensions;
         return sprite;
     }
 
     private static tk2dTextMesh TextMesh(GameObject go)
     {
-        return go.AddComponent<tk2dTextMesh>();
+        return Boot.Art<tk2dTextMesh>(go);
     }
 }

@@ -25,20 +25,22 @@ public static class Scenes
     public static void TitleScreen()
     {
         GameObject root = new GameObject("TitleScreen");
+        // Screen and world units are the same: the scene is centred on a 1920x1080 screen.
+        root.transform.position = new Vector3(960, 540, 0);
         TitleScreenHandler handler = root.AddComponent<TitleScreenHandler>();
 
         GameObject background = Boot.Child(root.transform, "Background");
-        background.AddComponent<tk2dSprite>();
+        Boot.Art<tk2dSprite>(background);
         handler.backgroundImage = background.transform;
 
         // The logo covers the screen on the first boot and fades out.
         GameObject logo = Boot.Child(root.transform, "Logo");
-        logo.AddComponent<tk2dSprite>();
+        Boot.Art<tk2dSprite>(logo);
         handler.logo = logo.AddComponent<Alpha>();
 
         GameObject copyright = Boot.Child(root.transform, "Copyright");
         copyright.transform.localPosition = new Vector3(0, -500, 0);
-        handler.copyrightImage = copyright.AddComponent<tk2dSprite>();
+        handler.copyrightImage = Boot.Art<tk2dSprite>(copyright);
 
         // Buttons sit in a column on the left; their order is the order of the hover tweens.
         GameObject buttons = Boot.Child(root.transform, "Buttons");
@@ -56,7 +58,7 @@ public static class Scenes
         {
             GameObject text = Boot.Child(buttonText.transform, names[i] + "Text");
             text.transform.localPosition = new Vector3(0, 150 - i * 100, -1);
-            tk2dTextMesh mesh = text.AddComponent<tk2dTextMesh>();
+            tk2dTextMesh mesh = Boot.Art<tk2dTextMesh>(text);
             mesh.text = names[i];
         }
         handler.buttonTextContainer = buttonText;
@@ -64,10 +66,9 @@ public static class Scenes
         GameObject profile = Boot.Child(root.transform, "ProfileMenu");
         profile.SetActive(false);
         ProfileMenu profileMenu = profile.AddComponent<ProfileMenu>();
-        EngineHost.FillUnsetReferences(profileMenu);
+        Boot.FillUnset(profileMenu);
         handler.profileMenu = profileMenu;
 
-        EngineHost.FillUnsetReferences(handler);
     }
 
     /// <summary>
@@ -78,12 +79,11 @@ public static class Scenes
         GameObject button = Boot.Child(parent, name);
         button.transform.localPosition = localPosition;
         button.layer = BUTTON_LAYER;
-        button.AddComponent<tk2dSprite>();
+        Boot.Art<tk2dSprite>(button);
         BoxCollider box = button.AddComponent<BoxCollider>();
         box.size = new Vector3(300, 80, 10);
-        ButtonInfo info = button.AddComponent<ButtonInfo>();
+        button.AddComponent<ButtonInfo>();
         button.AddComponent<Alpha>();
-        EngineHost.FillUnsetReferences(info);
         return button;
     }
 }
