@@ -1,4 +1,5 @@
 using System;
+using System.Collections.Generic;
 using System.IO;
 using UnityEngine;
 using Xunit;
@@ -14,8 +15,20 @@ public abstract class EngineTest : IDisposable
 {
     protected readonly string DataPath;
 
+    /// <summary>
+    /// Exceptions the game's scripts threw (the engine logs them and goes on, as Unity does).
+    /// </summary>
+    protected readonly List<string> ScriptErrors = new List<string>();
+
+    /// <summary>
+    /// Scenes loaded since the test began.
+    /// </summary>
+    protected readonly List<string> LoadedScenes = new List<string>();
+
     protected EngineTest()
     {
+        EngineHost.Logged += OnLogged;
+        EngineHost.SceneLoaded += LoadedScenes.Add;
         DataPath = Path.Combine(Path.GetTempPath(), "wsd-test-" + Guid.NewGuid().ToString("N"));
         Directory.CreateDirectory(DataPath);
         Boot();
@@ -45,8 +58,18 @@ public abstract class EngineTest : IDisposable
         get { return WingedSakuraDefence.Instance.GameOptionsAndSettings; }
     }
 
+    private void OnLogged(string line)
+    {
+        if (line.StartsWith("System.") && line.Contains("Exception"))
+        {
+            ScriptErrors.Add(line);
+        }
+    }
+
     public void Dispose()
     {
+        EngineHost.Logged -= OnLogged;
+        EngineHost.SceneLoaded -= LoadedScenes.Add;
         EngineHost.Reset();
         try
         {
@@ -55,5 +78,7 @@ public abstract class EngineTest : IDisposable
         catch (IOException)
         {
         }
+        // Every path these tests take runs without a script throwing.
+        Assert.Empty(ScriptErrors);
     }
 }

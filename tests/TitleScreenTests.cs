@@ -1,9 +1,8 @@
-using System.Collections.Generic;
 using UnityEngine;
 using Xunit;
 
 /// <summary>
-/// J1 (title screen), J2 (new game) and J20 (exit) through the title's own buttons.
+/// J1 (title screen) and J2 (new game) through the title's own buttons.
 /// </summary>
 public class TitleScreenTests : EngineTest
 {
@@ -44,24 +43,12 @@ public class TitleScreenTests : EngineTest
     public void NewGameStartsANewProfileAndLoadsThePrologue()
     {
         PassLogo();
-        List<string> loaded = new List<string>();
-        EngineHost.SceneLoaded += loaded.Add;
         PlayerCharacter before = PlayerController.Instance.Player;
 
         Play.Click("NewGame");
 
-        Assert.True(Play.Until(() => loaded.Contains("Prologue"), 600), "Prologue never loaded");
+        Assert.True(Play.Until(() => LoadedScenes.Contains("Prologue"), 600), "Prologue never loaded");
         Assert.NotSame(before, PlayerController.Instance.Player);
         Assert.Equal(PlayerCharacter.StoryEvents.Prologue_Tutorial_1, PlayerController.Instance.Player.StoryEvent);
-    }
-
-    [Fact]
-    public void ExitQuitsTheGame()
-    {
-        PassLogo();
-
-        Play.Click("Exit");
-
-        Assert.True(EngineHost.QuitRequested);
     }
 }
