@@ -18,6 +18,7 @@ public static class Boot
         PlayerController.IsAwake = false;
 
         RegisterAudioManagerPrefab();
+        RegisterArtData();
 
         EngineHost.Layout(() =>
         {
@@ -148,6 +149,36 @@ public static class Boot
             return EngineHost.Prefab(go);
         });
         EngineHost.RegisterResource("WSAudioManager", prefab);
+    }
+
+    /// <summary>
+    /// The sprite collections that CGs ("CG&lt;n&gt;Data", CGHandler.Initialize) and backgrounds
+    /// ("BG&lt;n&gt;Data", BaseHandler.SetBGImage) load from Resources: each a prefab holding a blank
+    /// collection.
+    /// </summary>
+    private static void RegisterArtData()
+    {
+        int[] cgs = { 1, 2, 3, 4, 5, 7, 8, 9, 10 };
+        foreach (int cg in cgs)
+        {
+            RegisterCollection("CG" + cg + "Data");
+        }
+        for (int bg = 1; bg <= 4; bg++)
+        {
+            RegisterCollection("BG" + bg + "Data");
+        }
+    }
+
+    private static void RegisterCollection(string path)
+    {
+        GameObject prefab = EngineHost.Layout(() =>
+        {
+            GameObject go = new GameObject(path);
+            SpriteCollectionDataHolder holder = go.AddComponent<SpriteCollectionDataHolder>();
+            holder.spriteCollectionData = go.AddComponent<tk2dSpriteCollectionData>();
+            return EngineHost.Prefab(go);
+        });
+        EngineHost.RegisterResource(path, prefab);
     }
 
     private static AudioClip[] BlankClips(Type names)

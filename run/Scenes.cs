@@ -7,6 +7,7 @@ using UnityEngine;
 public static class Scenes
 {
     public const string TITLE_SCREEN = "Title_Screen";
+    public const string PROLOGUE = "Prologue";
 
     /// <summary>
     /// Layer of the title buttons (TitleScreenHandler raycasts layer 13).
@@ -16,6 +17,7 @@ public static class Scenes
     public static void Register()
     {
         EngineHost.RegisterScene(TITLE_SCREEN, TitleScreen);
+        EngineHost.RegisterScene(PROLOGUE, Prologue);
     }
 
     /// <summary>
@@ -69,6 +71,42 @@ public static class Scenes
         Boot.FillUnset(profileMenu);
         handler.profileMenu = profileMenu;
 
+    }
+
+    /// <summary>
+    /// Prologue: the handler with its conversation box (which is also the chat container), its CG
+    /// (shown by the script) and the background.
+    /// </summary>
+    public static void Prologue()
+    {
+        GameObject root = new GameObject("Prologue");
+        root.transform.position = new Vector3(960, 540, 0);
+        PrologueHandler handler = root.AddComponent<PrologueHandler>();
+
+        GameObject background = Boot.Child(root.transform, "Background");
+        Boot.Art<tk2dSprite>(background);
+        handler.background = background;
+
+        GameObject conversation = Boot.Child(root.transform, "Conversation");
+        handler._conversation = conversation.AddComponent<Conversation>();
+        handler.chatContainer = conversation;
+
+        handler.cgHandler = CG(root.transform);
+    }
+
+    /// <summary>
+    /// A CG handler with its sprite; hidden until a script shows a CG.
+    /// </summary>
+    public static CGHandler CG(Transform parent)
+    {
+        GameObject cg = Boot.Child(parent, "CG");
+        CGHandler handler = cg.AddComponent<CGHandler>();
+        GameObject sprite = Boot.Child(cg.transform, "CGSprite");
+        handler.sprite = Boot.Art<tk2dSprite>(sprite);
+        handler.sprite.color = new Color(1, 1, 1, 0);
+        handler.spriteTransform = sprite.transform;
+        cg.SetActive(false);
+        return handler;
     }
 
     /// <summary>

@@ -40,15 +40,25 @@ public class TitleScreenTests : EngineTest
     }
 
     [Fact]
-    public void NewGameStartsANewProfileAndLoadsThePrologue()
+    public void NewGameStartsANewProfileAndThePrologueRunsOnKeysToTheFirstEntrance()
     {
         PassLogo();
         PlayerCharacter before = PlayerController.Instance.Player;
 
         Play.Click("NewGame");
 
-        Assert.True(Play.Until(() => LoadedScenes.Contains("Prologue"), 600), "Prologue never loaded");
+        Assert.True(Play.Until(() => LoadedScenes.Contains(Scenes.PROLOGUE), 600), "Prologue never loaded");
         Assert.NotSame(before, PlayerController.Instance.Player);
+
+        // Each line and the last CG wait for a key or a click.
+        for (int i = 0; i < 500 && !LoadedScenes.Contains("FirstEntrance"); i++)
+        {
+            Play.Key(KeyCode.Space);
+            EngineHost.Step(20);
+        }
+
+        Assert.Contains("FirstEntrance", LoadedScenes);
+        Assert.True(WingedSakuraDefence.Instance.IsNewGame);
         Assert.Equal(PlayerCharacter.StoryEvents.Prologue_Tutorial_1, PlayerController.Instance.Player.StoryEvent);
     }
 }
