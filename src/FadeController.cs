@@ -73,6 +73,7 @@ public class FadeController : MonoBehaviour
             GameObject overlay = new GameObject("FadeOverlay");
             overlay.transform.parent = transform;
             overlay.transform.localPosition = new Vector3(0f, 0f, OVERLAY_DISTANCE);
+            overlay.AddComponent<MeshRenderer>();
             fadeSprite = overlay.AddComponent<tk2dSprite>();
         }
 
@@ -112,7 +113,7 @@ public class FadeController : MonoBehaviour
     {
         if (_isLoadingLevel)
             return;
-        if (fadeSprite != null)
+        if (fadeSprite != null && fadeSprite.renderer != null)
             fadeSprite.renderer.sortingOrder = depth;
         StartFade(_fadeAlpha, alpha, duration, 0f, null);
     }
@@ -212,7 +213,8 @@ public class FadeController : MonoBehaviour
             return;
 
         fadeSprite.color = new Color(_fadeColor.r, _fadeColor.g, _fadeColor.b, _fadeAlpha);
-        fadeSprite.renderer.enabled = !_disableFade && _fadeAlpha > 0f;
+        if (fadeSprite.renderer != null)
+            fadeSprite.renderer.enabled = !_disableFade && _fadeAlpha > 0f;
     }
     #endregion
 }

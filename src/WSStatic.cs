@@ -202,10 +202,10 @@ public static class WSStatic
             if (item == null)
                 continue;
 
-            string name = item.GetDisplayName();
+            string name = item.GetDisplayName().Replace('\n', ' ');
             UnlockRecipe recipe = item as UnlockRecipe;
             if (recipe != null)
-                name = "Recipe: " + recipe.recipeItem.GetDisplayName();
+                name = "Recipe: " + recipe.recipeItem.GetDisplayName().Replace('\n', ' ');
             if (isDataFragment)
                 name = "Data Fragment: " + name;
 
