@@ -68,8 +68,8 @@ public static class WSStatic
 
     #region Levels
     /// <summary>
-    /// The level an enemy is spawned at. Survival adds one level for every 15 waves cleared.
-    /// Hard and Insane raise every enemy at or below the heroine's level to one above it.
+    /// The level an enemy is spawned at. Hard and Insane raise every enemy at or below the
+    /// heroine's level to one above it; survival then adds one level for every 15 waves cleared.
     /// </summary>
     public static int GetScaleSpiritLevel(int level)
     {
@@ -77,15 +77,15 @@ public static class WSStatic
         PlayerController controller = PlayerController.Instance;
         PlayerCharacter player = controller != null ? controller.Player : null;
 
-        if (wsd == null)
+        if (wsd == null || player == null)
             return level;
 
-        if (wsd.ContentBeingPlayed == LevelSelectMenu.Content.Survival && player != null)
-            level += Math.Max(0, player.SurvivalCurrentWaveNumber - 1) / WAVES_PER_SURVIVAL_LEVEL;
-
         if ((wsd.LevelMode == Modes.LevelModes.Hard || wsd.LevelMode == Modes.LevelModes.Insane) &&
-            player != null && level <= player.Level_)
+            level <= player.Level_)
             level = player.Level_ + 1;
+
+        if (wsd.ContentBeingPlayed == LevelSelectMenu.Content.Survival)
+            level += Math.Max(0, player.SurvivalCurrentWaveNumber - 1) / WAVES_PER_SURVIVAL_LEVEL;
 
         return level;
     }
