@@ -47,10 +47,8 @@ public static class Boot
         camera.transform.position = new Vector3(960, 540, -10);
         camera.AddComponent<Camera>();
         camera.AddComponent<tk2dCamera>();
-        FadeController fade = camera.AddComponent<FadeController>();
-        GameObject overlay = Child(camera.transform, "FadeOverlay");
-        overlay.transform.localPosition = new Vector3(0, 0, 1);
-        fade.fadeSprite = Art<tk2dSprite>(overlay);
+        // The fade makes its own overlay sprite when none is set.
+        camera.AddComponent<FadeController>();
         return camera;
     }
     #endregion
