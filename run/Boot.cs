@@ -20,22 +20,13 @@ public static class Boot
         RegisterAudioManagerPrefab();
         RegisterArtData();
 
+        // One layout, as one scene: every boot object exists before the first Awake runs (the
+        // fade reads the game singleton's FirstBoot in its Awake).
         EngineHost.Layout(() =>
         {
-            GameObject camera = LayOutCamera();
-            UnityEngine.Object.DontDestroyOnLoad(camera);
-        });
-
-        EngineHost.Layout(() =>
-        {
-            GameObject game = LayOutGameSingleton();
-            UnityEngine.Object.DontDestroyOnLoad(game);
-        });
-
-        EngineHost.Layout(() =>
-        {
-            GameObject player = LayOutPlayer();
-            UnityEngine.Object.DontDestroyOnLoad(player);
+            UnityEngine.Object.DontDestroyOnLoad(LayOutGameSingleton());
+            UnityEngine.Object.DontDestroyOnLoad(LayOutCamera());
+            UnityEngine.Object.DontDestroyOnLoad(LayOutPlayer());
         });
     }
 

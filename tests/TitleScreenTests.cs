@@ -15,7 +15,9 @@ public class TitleScreenTests : EngineTest
     public void FirstBootShowsTheLogoThenTheMenuDimsAllButTheHoveredButton()
     {
         Assert.Equal(Scenes.TITLE_SCREEN, Application.loadedLevelName);
-        Assert.NotNull(Play.Find("Logo"));
+        // The logo stays a second before it fades.
+        EngineHost.Step(50);
+        Assert.Equal(1f, Play.Find("Logo").GetComponent<Alpha>().AlphaValue, 2);
 
         PassLogo();
         Assert.False(WingedSakuraDefence.Instance.FirstBoot);
