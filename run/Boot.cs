@@ -17,6 +17,7 @@ public static class Boot
         // of a run must see it cleared, as at the start of the program.
         PlayerController.IsAwake = false;
 
+        DefineLayers();
         RegisterAudioManagerPrefab();
         RegisterArtData();
 
@@ -28,6 +29,21 @@ public static class Boot
             UnityEngine.Object.DontDestroyOnLoad(LayOutCamera());
             UnityEngine.Object.DontDestroyOnLoad(LayOutPlayer());
         });
+    }
+
+    /// <summary>
+    /// The project's named layers, as its tag manager settings hold them. "Button" (13) and
+    /// "AllowToolTip" (17) are the numbers the scripts also use directly; the others are free
+    /// numbers, read only through their names.
+    /// </summary>
+    public static void DefineLayers()
+    {
+        EngineHost.DefineLayer(8, "Option");
+        EngineHost.DefineLayer(9, "Tile");
+        EngineHost.DefineLayer(10, "Ally");
+        EngineHost.DefineLayer(11, "Enemy");
+        EngineHost.DefineLayer(13, "Button");
+        EngineHost.DefineLayer(17, "AllowToolTip");
     }
 
     #region Camera
@@ -115,8 +131,8 @@ public static class Boot
         bubble.transform.localPosition = position;
         // Bubbles rest closed; the minichat tweens their scale up to 1 to open them.
         bubble.transform.localScale = new Vector3(0, 0, 1);
-        nameSprite = Art<tk2dSprite>(Child(bubble.transform, "Name"));
-        text = Art<tk2dTextMesh>(Child(bubble.transform, "Text"));
+        nameSprite = Child(bubble.transform, "Name").AddComponent<tk2dSprite>();
+        text = Child(bubble.transform, "Text").AddComponent<tk2dTextMesh>();
         return bubble.transform;
     }
     #endregion
@@ -181,19 +197,6 @@ public static class Boot
         return clips;
     }
     #endregion
-
-    /// <summary>
-    /// Adds a tk2d sprite or text mesh with the MeshRenderer it draws through (the game reads
-    /// renderer.enabled and renderer.bounds of these).
-    /// </summary>
-    public static T Art<T>(GameObject go) where T : Component
-    {
-        if (go.GetComponent<MeshRenderer>() == null)
-        {
-            go.AddComponent<MeshRenderer>();
-        }
-        return go.AddComponent<T>();
-    }
 
     /// <summary>
     /// Fills the component's unset inspector references with blank objects, placed under the

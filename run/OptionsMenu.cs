@@ -215,7 +215,7 @@ public static class OptionsMenu
         GameObject button = Boot.Child(parent, name);
         button.layer = OptionLayer;
         button.transform.localPosition = localPosition;
-        Boot.Art<tk2dSprite>(button);
+        button.AddComponent<tk2dSprite>();
         BoxCollider box = button.AddComponent<BoxCollider>();
         box.size = new Vector3(150, 50, 10);
         button.AddComponent<ButtonInfo>();
@@ -223,13 +223,13 @@ public static class OptionsMenu
 
     private static tk2dSlicedSprite Sliced(GameObject go, Vector2 dimensions)
     {
-        tk2dSlicedSprite sprite = Boot.Art<tk2dSlicedSprite>(go);
+        tk2dSlicedSprite sprite = go.AddComponent<tk2dSlicedSprite>();
         sprite.dimensions = dimensions;
         return sprite;
     }
 
     private static tk2dTextMesh TextMesh(GameObject go)
     {
-        return Boot.Art<tk2dTextMesh>(go);
+        return go.AddComponent<tk2dTextMesh>();
     }
 }

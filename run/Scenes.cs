@@ -32,17 +32,17 @@ public static class Scenes
         TitleScreenHandler handler = root.AddComponent<TitleScreenHandler>();
 
         GameObject background = Boot.Child(root.transform, "Background");
-        Boot.Art<tk2dSprite>(background);
+        background.AddComponent<tk2dSprite>();
         handler.backgroundImage = background.transform;
 
         // The logo covers the screen on the first boot and fades out.
         GameObject logo = Boot.Child(root.transform, "Logo");
-        Boot.Art<tk2dSprite>(logo);
+        logo.AddComponent<tk2dSprite>();
         handler.logo = logo.AddComponent<Alpha>();
 
         GameObject copyright = Boot.Child(root.transform, "Copyright");
         copyright.transform.localPosition = new Vector3(0, -500, 0);
-        handler.copyrightImage = Boot.Art<tk2dSprite>(copyright);
+        handler.copyrightImage = copyright.AddComponent<tk2dSprite>();
 
         // Buttons sit in a column on the left; their order is the order of the hover tweens.
         GameObject buttons = Boot.Child(root.transform, "Buttons");
@@ -60,7 +60,7 @@ public static class Scenes
         {
             GameObject text = Boot.Child(buttonText.transform, names[i] + "Text");
             text.transform.localPosition = new Vector3(0, 150 - i * 100, -1);
-            tk2dTextMesh mesh = Boot.Art<tk2dTextMesh>(text);
+            tk2dTextMesh mesh = text.AddComponent<tk2dTextMesh>();
             mesh.text = names[i];
         }
         handler.buttonTextContainer = buttonText;
@@ -84,7 +84,7 @@ public static class Scenes
         PrologueHandler handler = root.AddComponent<PrologueHandler>();
 
         GameObject background = Boot.Child(root.transform, "Background");
-        Boot.Art<tk2dSprite>(background);
+        background.AddComponent<tk2dSprite>();
         handler.background = background;
 
         GameObject conversation = Boot.Child(root.transform, "Conversation");
@@ -102,7 +102,7 @@ public static class Scenes
         GameObject cg = Boot.Child(parent, "CG");
         CGHandler handler = cg.AddComponent<CGHandler>();
         GameObject sprite = Boot.Child(cg.transform, "CGSprite");
-        handler.sprite = Boot.Art<tk2dSprite>(sprite);
+        handler.sprite = sprite.AddComponent<tk2dSprite>();
         handler.sprite.color = new Color(1, 1, 1, 0);
         handler.spriteTransform = sprite.transform;
         cg.SetActive(false);
@@ -117,7 +117,7 @@ public static class Scenes
         GameObject button = Boot.Child(parent, name);
         button.transform.localPosition = localPosition;
         button.layer = BUTTON_LAYER;
-        Boot.Art<tk2dSprite>(button);
+        button.AddComponent<tk2dSprite>();
         BoxCollider box = button.AddComponent<BoxCollider>();
         box.size = new Vector3(300, 80, 10);
         button.AddComponent<ButtonInfo>();
