@@ -17,25 +17,33 @@ public static class Boot
         // of a run must see it cleared, as at the start of the program.
         PlayerController.IsAwake = false;
 
+        DefineLayers();
         RegisterAudioManagerPrefab();
+        RegisterArtData();
 
+        // One layout, as one scene: every boot object exists before the first Awake runs (the
+        // fade reads the game singleton's FirstBoot in its Awake).
         EngineHost.Layout(() =>
         {
-            GameObject camera = LayOutCamera();
-            UnityEngine.Object.DontDestroyOnLoad(camera);
+            UnityEngine.Object.DontDestroyOnLoad(LayOutGameSingleton());
+            UnityEngine.Object.DontDestroyOnLoad(LayOutCamera());
+            UnityEngine.Object.DontDestroyOnLoad(LayOutPlayer());
         });
+    }
 
-        EngineHost.Layout(() =>
-        {
-            GameObject game = LayOutGameSingleton();
-            UnityEngine.Object.DontDestroyOnLoad(game);
-        });
-
-        EngineHost.Layout(() =>
-        {
-            GameObject player = LayOutPlayer();
-            UnityEngine.Object.DontDestroyOnLoad(player);
-        });
+    /// <summary>
+    /// The project's named layers, as its tag manager settings hold them. "Button" (13) and
+    /// "AllowToolTip" (17) are the numbers the scripts also use directly; the others are free
+    /// numbers, read only through their names.
+    /// </summary>
+    public static void DefineLayers()
+    {
+        EngineHost.DefineLayer(8, "Option");
+        EngineHost.DefineLayer(9, "Tile");
+        EngineHost.DefineLayer(10, "Ally");
+        EngineHost.DefineLayer(11, "Enemy");
+        EngineHost.DefineLayer(13, "Button");
+        EngineHost.DefineLayer(17, "AllowToolTip");
     }
 
     #region Camera
@@ -43,11 +51,11 @@ public static class Boot
     {
         GameObject camera = new GameObject("Main Camera");
         camera.tag = "MainCamera";
-        camera.transform.position = new Vector3(0, 0, -10);
+        camera.transform.position = new Vector3(960, 540, -10);
         camera.AddComponent<Camera>();
         camera.AddComponent<tk2dCamera>();
-        FadeController fade = camera.AddComponent<FadeController>();
-        EngineHost.FillUnsetReferences(fade);
+        // The fade makes its own overlay sprite when none is set.
+        camera.AddComponent<FadeController>();
         return camera;
     }
     #endregion
@@ -137,12 +145,45 @@ public static class Boot
     /// </summary>
     private static void RegisterAudioManagerPrefab()
     {
-        GameObject prefab = new GameObject("WSAudioManager");
-        WSAudioManager manager = prefab.AddComponent<WSAudioManager>();
-        manager.bgmAudioClips = BlankClips(typeof(WSAudioManager.BgmAudioName));
-        manager.sfxClips = BlankClips(typeof(WSAudioManager.SfxAudioName));
-        EngineHost.Prefab(prefab);
+        GameObject prefab = EngineHost.Layout(() =>
+        {
+            GameObject go = new GameObject("WSAudioManager");
+            WSAudioManager manager = go.AddComponent<WSAudioManager>();
+            manager.bgmAudioClips = BlankClips(typeof(WSAudioManager.BgmAudioName));
+            manager.sfxClips = BlankClips(typeof(WSAudioManager.SfxAudioName));
+            return EngineHost.Prefab(go);
+        });
         EngineHost.RegisterResource("WSAudioManager", prefab);
+    }
+
+    /// <summary>
+    /// The sprite collections that CGs ("CG&lt;n&gt;Data", CGHandler.Initialize) and backgrounds
+    /// ("BG&lt;n&gt;Data", BaseHandler.SetBGImage) load from Resources: each a prefab holding a blank
+    /// collection.
+    /// </summary>
+    private static void RegisterArtData()
+    {
+        int[] cgs = { 1, 2, 3, 4, 5, 7, 8, 9, 10 };
+        foreach (int cg in cgs)
+        {
+            RegisterCollection("CG" + cg + "Data");
+        }
+        for (int bg = 1; bg <= 4; bg++)
+        {
+            RegisterCollection("BG" + bg + "Data");
+        }
+    }
+
+    private static void RegisterCollection(string path)
+    {
+        GameObject prefab = EngineHost.Layout(() =>
+        {
+            GameObject go = new GameObject(path);
+            SpriteCollectionDataHolder holder = go.AddComponent<SpriteCollectionDataHolder>();
+            holder.spriteCollectionData = go.AddComponent<tk2dSpriteCollectionData>();
+            return EngineHost.Prefab(go);
+        });
+        EngineHost.RegisterResource(path, prefab);
     }
 
     private static AudioClip[] BlankClips(Type names)
@@ -151,11 +192,40 @@ public static class Boot
         AudioClip[] clips = new AudioClip[clipNames.Length];
         for (int i = 0; i < clipNames.Length; i++)
         {
-            clips[(int)Enum.Parse(names, clipNames[i])] = EngineHost.BlankClip(clipNames[i]);
+            clips[(int)Enum.Parse(names, clipNames[i])] = new AudioClip(clipNames[i]);
         }
         return clips;
     }
     #endregion
+
+    /// <summary>
+    /// Fills the component's unset inspector references with blank objects, placed under the
+    /// component's own object so that they share its life (kept, or destroyed with its scene) and its
+    /// active state.
+    /// </summary>
+    public static void FillUnset(Component component)
+    {
+        System.Collections.Generic.HashSet<GameObject> before = new System.Collections.Generic.HashSet<GameObject>();
+        foreach (GameObject go in UnityEngine.Object.FindObjectsOfType(typeof(GameObject)))
+        {
+            before.Add(go);
+        }
+        EngineHost.FillUnsetReferences(component);
+        foreach (System.Reflection.FieldInfo field in component.GetType().GetFields(System.Reflection.BindingFlags.Public | System.Reflection.BindingFlags.NonPublic | System.Reflection.BindingFlags.Instance))
+        {
+            object value = field.GetValue(component);
+            GameObject blank = value as GameObject;
+            if (blank == null && value is Component)
+            {
+                blank = ((Component)value).gameObject;
+            }
+            if (blank != null && blank.transform.parent == null && !before.Contains(blank))
+            {
+                blank.transform.parent = component.transform;
+                before.Add(blank);
+            }
+        }
+    }
 
     /// <summary>
     /// A new GameObject placed under the given parent.

@@ -155,7 +155,6 @@ public static class OptionsMenu
         hotkeys.gameObject.SetActive(false);
         screen.gameObject.SetActive(false);
 
-        EngineHost.FillUnsetReferences(options);
         return menu;
     }
 
@@ -219,8 +218,7 @@ public static class OptionsMenu
         button.AddComponent<tk2dSprite>();
         BoxCollider box = button.AddComponent<BoxCollider>();
         box.size = new Vector3(150, 50, 10);
-        ButtonInfo info = button.AddComponent<ButtonInfo>();
-        EngineHost.FillUnsetReferences(info);
+        button.AddComponent<ButtonInfo>();
     }
 
     private static tk2dSlicedSprite Sliced(GameObject go, Vector2 dimensions)

@@ -7,6 +7,7 @@ using UnityEngine;
 public static class Scenes
 {
     public const string TITLE_SCREEN = "Title_Screen";
+    public const string PROLOGUE = "Prologue";
 
     /// <summary>
     /// Layer of the title buttons (TitleScreenHandler raycasts layer 13).
@@ -16,6 +17,7 @@ public static class Scenes
     public static void Register()
     {
         EngineHost.RegisterScene(TITLE_SCREEN, TitleScreen);
+        EngineHost.RegisterScene(PROLOGUE, Prologue);
     }
 
     /// <summary>
@@ -25,6 +27,8 @@ public static class Scenes
     public static void TitleScreen()
     {
         GameObject root = new GameObject("TitleScreen");
+        // Screen and world units are the same: the scene is centred on a 1920x1080 screen.
+        root.transform.position = new Vector3(960, 540, 0);
         TitleScreenHandler handler = root.AddComponent<TitleScreenHandler>();
 
         GameObject background = Boot.Child(root.transform, "Background");
@@ -64,10 +68,45 @@ public static class Scenes
         GameObject profile = Boot.Child(root.transform, "ProfileMenu");
         profile.SetActive(false);
         ProfileMenu profileMenu = profile.AddComponent<ProfileMenu>();
-        EngineHost.FillUnsetReferences(profileMenu);
+        Boot.FillUnset(profileMenu);
         handler.profileMenu = profileMenu;
 
-        EngineHost.FillUnsetReferences(handler);
+    }
+
+    /// <summary>
+    /// Prologue: the handler with its conversation box (which is also the chat container), its CG
+    /// (shown by the script) and the background.
+    /// </summary>
+    public static void Prologue()
+    {
+        GameObject root = new GameObject("Prologue");
+        root.transform.position = new Vector3(960, 540, 0);
+        PrologueHandler handler = root.AddComponent<PrologueHandler>();
+
+        GameObject background = Boot.Child(root.transform, "Background");
+        background.AddComponent<tk2dSprite>();
+        handler.background = background;
+
+        GameObject conversation = Boot.Child(root.transform, "Conversation");
+        handler._conversation = conversation.AddComponent<Conversation>();
+        handler.chatContainer = conversation;
+
+        handler.cgHandler = CG(root.transform);
+    }
+
+    /// <summary>
+    /// A CG handler with its sprite; hidden until a script shows a CG.
+    /// </summary>
+    public static CGHandler CG(Transform parent)
+    {
+        GameObject cg = Boot.Child(parent, "CG");
+        CGHandler handler = cg.AddComponent<CGHandler>();
+        GameObject sprite = Boot.Child(cg.transform, "CGSprite");
+        handler.sprite = sprite.AddComponent<tk2dSprite>();
+        handler.sprite.color = new Color(1, 1, 1, 0);
+        handler.spriteTransform = sprite.transform;
+        cg.SetActive(false);
+        return handler;
     }
 
     /// <summary>
@@ -81,9 +120,8 @@ public static class Scenes
         button.AddComponent<tk2dSprite>();
         BoxCollider box = button.AddComponent<BoxCollider>();
         box.size = new Vector3(300, 80, 10);
-        ButtonInfo info = button.AddComponent<ButtonInfo>();
+        button.AddComponent<ButtonInfo>();
         button.AddComponent<Alpha>();
-        EngineHost.FillUnsetReferences(info);
         return button;
     }
 }
