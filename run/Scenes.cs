@@ -18,6 +18,7 @@ public static class Scenes
     {
         EngineHost.RegisterScene(TITLE_SCREEN, TitleScreen);
         EngineHost.RegisterScene(PROLOGUE, Prologue);
+        LevelScenes.Register();
     }
 
     /// <summary>

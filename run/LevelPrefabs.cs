@@ -1,0 +1,242 @@
+using System;
+using UnityEngine;
+
+/// <summary>
+/// The prefabs a level instantiates: the "ReusableObjects" pool under Resources with its enemy and
+/// ally spirits, projectile, damage text, ice block and tornado; the spawn point; the mine. Each is
+/// laid out as the game's scripts read it: the spirit's class, its sprite, animator, collider,
+/// shadow and death animation, its health or summon bar.
+/// </summary>
+public static class LevelPrefabs
+{
+    /// <summary>
+    /// Enemy prefab names in the pool's index order (ReusableObjects.enemySpiritPrefabs): 0 to 11
+    /// the regular enemies, 1 to 5 the early ones, then the four bosses.
+    /// </summary>
+    public static readonly string[] EnemyNames =
+    {
+        "Fury", "SneakyCat", "Magicat", "Leapie", "EvilBunny", "MysticSquirrel",
+        "CyborgBabyDragon", "RoboGuard", "RoboRocketeer", "SkeletonDragon", "SkeletonHellhound", "SkeletonIceMage",
+        "KingAlistair", "Kangaroo", "GrimReaper", "Cecilia"
+    };
+
+    /// <summary>
+    /// Ally prefab names (AllySpirit.Name_), each a Spirit class of that name.
+    /// </summary>
+    public static readonly string[] AllyNames =
+    {
+        "SneakyCat", "Magicat", "Fury", "Leapie", "EvilBunny", "MysticSquirrel", "CyborgBabyDragon",
+        "RoboGuard", "RoboRocketeer", "SkeletonDragon", "SkeletonHellhound", "SkeletonIceMage",
+        "KingAlistair", "Kangaroo", "GrimReaper", "Cecilia"
+    };
+
+    private const float SPIRIT_WIDTH = 100f;
+    private const float SPIRIT_HEIGHT = 120f;
+
+    private static GameObject _spawner;
+    private static GameObject _mine;
+    private static GameObject _pool;
+
+    /// <summary>
+    /// The spawn point LevelManager.SpawnEnemySpirit instantiates.
+    /// </summary>
+    public static GameObject Spawner
+    {
+        get { return _spawner; }
+    }
+
+    /// <summary>
+    /// The Mine skill's object (SkillObjectsCache.mineGO).
+    /// </summary>
+    public static GameObject Mine
+    {
+        get { return _mine; }
+    }
+
+    /// <summary>
+    /// The pool prefab registered under Resources "ReusableObjects".
+    /// </summary>
+    public static GameObject Pool
+    {
+        get { return _pool; }
+    }
+
+    /// <summary>
+    /// Builds the prefabs and registers the pool with Resources. Call once per engine run.
+    /// </summary>
+    public static void Register()
+    {
+        _spawner = EngineHost.Layout(() =>
+        {
+            GameObject go = new GameObject("Spawner");
+            go.AddComponent<Spawner>();
+            return EngineHost.Prefab(go);
+        });
+
+        _mine = EngineHost.Layout(() =>
+        {
+            GameObject go = Sprite(null, "Mine");
+            go.AddComponent<tk2dSpriteAnimator>();
+            Box(go, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), new Vector3(WSStatic.TILE_WIDTH / 2f, WSStatic.TILE_HEIGHT / 2f, 0f), true);
+            go.AddComponent<Rigidbody>();
+            StandaloneMine mine = go.AddComponent<StandaloneMine>();
+            EngineHost.FillUnsetReferences(mine);
+            return EngineHost.Prefab(go);
+        });
+
+        _pool = EngineHost.Layout(() =>
+        {
+            GameObject go = new GameObject("ReusableObjects");
+            ReusableObjects pool = go.AddComponent<ReusableObjects>();
+            pool.enemySpiritPrefabs = new GameObject[EnemyNames.Length];
+            for (int i = 0; i < EnemyNames.Length; i++)
+            {
+                pool.enemySpiritPrefabs[i] = Enemy(EnemyNames[i]);
+            }
+            pool.allySpiritPrefabs = new GameObject[AllyNames.Length];
+            for (int i = 0; i < AllyNames.Length; i++)
+            {
+                pool.allySpiritPrefabs[i] = Ally(AllyNames[i]);
+            }
+            pool.projectilePrefab = Shot<Projectile>("Projectile");
+            pool.damageTextPrefab = DamageTextPrefab();
+            pool.frozenPrefab = Frozen();
+            pool.tornadoPrefab = Shot<TornadoProjectile>("Tornado");
+            return EngineHost.Prefab(go);
+        });
+        EngineHost.RegisterResource("ReusableObjects", _pool);
+    }
+
+    #region Spirits
+    /// <summary>
+    /// An enemy spirit: its class (name + "Enemy"; a plain EnemySpirit where the game has none),
+    /// Move, sprite, animator, a collider with a kinematic rigidbody (so shots and areas trigger on
+    /// it), a Health child with its bar, the shadow and the death animation.
+    /// </summary>
+    public static GameObject Enemy(string name)
+    {
+        GameObject go = Sprite(null, name);
+        go.AddComponent<tk2dSpriteAnimator>();
+        Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), true);
+        go.AddComponent<Rigidbody>();
+        go.AddComponent<Move>();
+
+        Type type = SpiritType(name + "Enemy", typeof(EnemySpirit)) ?? typeof(EnemySpirit);
+        EnemySpirit enemy = (EnemySpirit)go.AddComponent(type);
+        HealthChild(go);
+        enemy.shadow = Sprite(go.transform, "Shadow").GetComponent<tk2dSprite>();
+        GameObject death = Sprite(go.transform, "DeathAnimation");
+        enemy.deathAnimation = death.AddComponent<tk2dSpriteAnimator>();
+        death.SetActive(false);
+        EngineHost.FillUnsetReferences(enemy);
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// An ally spirit: its Spirit class, sprite, animator, collider, shadow, summon bar (bar and
+    /// timer), attack area (a trigger box with a kinematic rigidbody) and death animation.
+    /// </summary>
+    public static GameObject Ally(string name)
+    {
+        Type type = SpiritType(name, typeof(Spirit));
+        if (type == null)
+        {
+            return null;
+        }
+        GameObject go = Sprite(null, name);
+        go.AddComponent<tk2dSpriteAnimator>();
+        Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), false);
+        Spirit spirit = (Spirit)go.AddComponent(type);
+        spirit.shadow = Sprite(go.transform, "Shadow").GetComponent<tk2dSprite>();
+
+        GameObject bar = new GameObject("SummonBar");
+        bar.transform.parent = go.transform;
+        bar.AddComponent<MeshRenderer>();
+        bar.AddComponent<SummonBar>();
+        Boot.Art<tk2dClippedSprite>(Boot.Child(bar.transform, "Bar"));
+        Boot.Art<tk2dTextMesh>(Boot.Child(bar.transform, "Timer"));
+
+        GameObject area = Boot.Child(go.transform, "AreaCollider");
+        Box(area, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), Vector3.zero, true);
+        area.AddComponent<Rigidbody>();
+        spirit._areaCollider = area.AddComponent<AreaColliderScript>();
+
+        GameObject death = Sprite(go.transform, "DeathAnimation");
+        spirit._deathAnimation = death.AddComponent<tk2dSpriteAnimator>();
+        death.SetActive(false);
+
+        SneakyCat cat = spirit as SneakyCat;
+        if (cat != null)
+        {
+            cat.projectile = Shot<ProjectileWithTip>("Arrow");
+        }
+        EngineHost.FillUnsetReferences(spirit);
+        return EngineHost.Prefab(go);
+    }
+
+    private static Type SpiritType(string name, Type baseType)
+    {
+        Type type = typeof(Spirit).Assembly.GetType(name);
+        return type != null && baseType.IsAssignableFrom(type) ? type : null;
+    }
+
+    private static void HealthChild(GameObject parent)
+    {
+        GameObject health = Boot.Child(parent.transform, "Health");
+        health.AddComponent<MeshRenderer>();
+        health.AddComponent<Health>();
+        Boot.Art<tk2dClippedSprite>(Boot.Child(health.transform, "HealthBar"));
+    }
+    #endregion
+
+    #region Shots and effects
+    /// <summary>
+    /// A shot: the projectile class with its sprite, animator, shadow and a trigger collider.
+    /// </summary>
+    public static GameObject Shot<T>(string name) where T : Projectile
+    {
+        GameObject go = Sprite(null, name);
+        go.AddComponent<tk2dSpriteAnimator>();
+        Box(go, new Vector3(40f, 40f, 1f), Vector3.zero, true);
+        T shot = go.AddComponent<T>();
+        shot.shadow = Sprite(go.transform, "Shadow");
+        EngineHost.FillUnsetReferences(shot);
+        return EngineHost.Prefab(go);
+    }
+
+    private static GameObject DamageTextPrefab()
+    {
+        GameObject go = new GameObject("DamageText");
+        Boot.Art<tk2dTextMesh>(go);
+        go.AddComponent<DamageText>();
+        return EngineHost.Prefab(go);
+    }
+
+    private static GameObject Frozen()
+    {
+        GameObject go = Sprite(null, "Frozen");
+        go.AddComponent<tk2dSpriteAnimator>();
+        FreezeEffect freeze = go.AddComponent<FreezeEffect>();
+        EngineHost.FillUnsetReferences(freeze);
+        return EngineHost.Prefab(go);
+    }
+    #endregion
+
+    #region Helpers
+    private static GameObject Sprite(Transform parent, string name)
+    {
+        GameObject go = parent == null ? new GameObject(name) : Boot.Child(parent, name);
+        Boot.Art<tk2dSprite>(go);
+        return go;
+    }
+
+    public static BoxCollider Box(GameObject go, Vector3 size, Vector3 center, bool trigger)
+    {
+        BoxCollider box = go.AddComponent<BoxCollider>();
+        box.size = size;
+        box.center = center;
+        box.isTrigger = trigger;
+        return box;
+    }
+    #endregion
+}

@@ -1,0 +1,455 @@
+using System;
+using System.Collections.Generic;
+using UnityEngine;
+
+/// <summary>
+/// The level scenes (FirstEntrance … FourthEntrance, each with its LevelFinish page) and the Base's
+/// level select menu with its confirmation page. Each layout gives the scripts the objects their
+/// inspector fields name; fields their jobs never read are filled with blanks.
+/// </summary>
+public static class LevelScenes
+{
+    /// <summary>
+    /// Layer of the level's pause menu buttons (LevelRayCastForButtons raycasts layer 22).
+    /// </summary>
+    public const int LEVEL_UI_LAYER = 22;
+    public const int BUTTON_LAYER = 13;
+    public const int ALLOW_TOOLTIP_LAYER = 17;
+    public const int TEXT_BUTTON_LAYER = 20;
+
+    /// <summary>
+    /// The project's named layers the level scripts look up by name (LayerMask.NameToLayer).
+    /// </summary>
+    private static readonly KeyValuePair<string, int>[] Layers =
+    {
+        new KeyValuePair<string, int>("Button", BUTTON_LAYER),
+        new KeyValuePair<string, int>("AllowToolTip", ALLOW_TOOLTIP_LAYER),
+        new KeyValuePair<string, int>("Tile", 9),
+        new KeyValuePair<string, int>("Ally", 10),
+        new KeyValuePair<string, int>("Enemy", 11),
+    };
+
+    /// <summary>
+    /// Registers the four entrance scenes and the level prefabs, and names the layers they use.
+    /// </summary>
+    public static void Register()
+    {
+        DefineLayers();
+        LevelPrefabs.Register();
+        foreach (LevelSelectMenu.Entrance entrance in Enum.GetValues(typeof(LevelSelectMenu.Entrance)))
+        {
+            LevelSelectMenu.Entrance e = entrance;
+            EngineHost.RegisterScene(e.ToString(), () => Entrance(e));
+        }
+    }
+
+    /// <summary>
+    /// Names each layer at its number, unless the host already named it; a taken number moves the
+    /// name to the next free one.
+    /// </summary>
+    private static void DefineLayers()
+    {
+        foreach (KeyValuePair<string, int> layer in Layers)
+        {
+            if (LayerMask.NameToLayer(layer.Key) >= 0)
+            {
+                continue;
+            }
+            int number = layer.Value;
+            while (!string.IsNullOrEmpty(LayerMask.LayerToName(number)))
+            {
+                number++;
+            }
+            EngineHost.DefineLayer(number, layer.Key);
+        }
+    }
+
+    #region Entrance scenes
+    /// <summary>
+    /// An entrance scene: the level manager of that entrance with its handler, the map, the allies'
+    /// container, the field generator, the level UI (wave text, timer, icons, pause menu, popup)
+    /// and the finish page.
+    /// </summary>
+    public static void Entrance(LevelSelectMenu.Entrance entrance)
+    {
+        Camera camera = Camera.main;
+        if (camera.GetComponent<DragClickCamera>() == null)
+        {
+            camera.gameObject.AddComponent<DragClickCamera>();
+        }
+        SkillObjectsCache cache = PlayerController.Instance.skillObjectCache;
+        if (cache != null && cache.mineGO == null)
+        {
+            cache.mineGO = LevelPrefabs.Mine;
+        }
+
+        GameObject root = new GameObject(entrance.ToString());
+        root.transform.position = Vector3.zero;
+
+        GameObject map = Boot.Child(root.transform, "Map");
+        map.tag = "Map";
+        map.AddComponent<MapGenerator>();
+
+        GameObject allies = new GameObject("AlliesInPlayfield");
+        allies.tag = "AlliesInPlayfield";
+        allies.AddComponent<AlliesInPlayfield>();
+
+        FieldGenerator fieldGenerator = LayOutFieldGenerator(root.transform);
+
+        GameObject ui = Boot.Child(root.transform, "UIContent");
+        ui.tag = "UIContent";
+        BuySellConfirmation popup = LayOutYesNoPopup(ui.transform);
+        LevelUIListener uiListener = LayOutLevelUI(ui.transform, popup);
+
+        // The level manager has no children: the win check counts them (enemies are put under it).
+        GameObject managerGO = new GameObject("LevelManager");
+        managerGO.tag = "LevelManager";
+        GameObject handlerGO = Boot.Child(root.transform, "EntranceHandler");
+        handlerGO.tag = "Handler";
+
+        LevelManager manager;
+        EntranceHandler handler;
+        switch (entrance)
+        {
+            case LevelSelectMenu.Entrance.FirstEntrance:
+                LevelFirstEntrance first = managerGO.AddComponent<LevelFirstEntrance>();
+                first.handler = handlerGO.AddComponent<FirstEntranceHandler>();
+                manager = first;
+                handler = first.handler;
+                break;
+            case LevelSelectMenu.Entrance.SecondEntrance:
+                LevelSecondEntrance second = managerGO.AddComponent<LevelSecondEntrance>();
+                second.handler = handlerGO.AddComponent<SecondEntranceHandler>();
+                second.handler.levelUIListener = uiListener;
+                manager = second;
+                handler = second.handler;
+                break;
+            case LevelSelectMenu.Entrance.ThirdEntrance:
+                LevelThirdEntrance third = managerGO.AddComponent<LevelThirdEntrance>();
+                third.handler = handlerGO.AddComponent<ThirdEntranceHandler>();
+                third.handler.cgHandler = Scenes.CG(root.transform);
+                manager = third;
+                handler = third.handler;
+                break;
+            default:
+                LevelFourthEntrance fourth = managerGO.AddComponent<LevelFourthEntrance>();
+                fourth.handler = handlerGO.AddComponent<FourthEntranceHandler>();
+                manager = fourth;
+                handler = fourth.handler;
+                break;
+        }
+
+        manager.spawnerPrefab = LevelPrefabs.Spawner;
+        manager.FieldGen = fieldGenerator;
+        manager.yesNoPopup = popup;
+        GameObject conversation = Boot.Child(root.transform, "Conversation");
+        manager.convo = conversation.AddComponent<Conversation>();
+        Boot.FillUnset(manager.convo);
+        conversation.SetActive(false);
+        manager.waveText = LayOutWaveText(ui.transform);
+        GameObject bonus = Boot.Child(ui.transform, "SENextLevelText");
+        Boot.Art<tk2dTextMesh>(bonus);
+        manager.seNextLevelText = bonus.AddComponent<SENextLevelText>();
+        bonus.SetActive(false);
+        manager.uiStuff = Boot.Child(ui.transform, "UIStuff");
+        manager.skillUiStuff = Boot.Child(ui.transform, "SkillUIStuff");
+        manager.levelFinishPage = LayOutLevelFinish(root.transform, popup);
+
+        handler.SkillContent = Boot.Child(ui.transform, "SkillContent").transform;
+        GameObject arrow = Boot.Child(ui.transform, "ArrowGuide");
+        Boot.Art<tk2dSprite>(arrow);
+        handler.arrowGuide = arrow.AddComponent<ArrowGuideScript>();
+        Boot.FillUnset(handler.arrowGuide);
+        arrow.SetActive(false);
+        handler._conversation = manager.convo;
+        Boot.FillUnset(handler);
+    }
+
+    /// <summary>
+    /// The field generator the enemies hit when they leak: tag FieldGenerator, its Health child and
+    /// the damage text it shows.
+    /// </summary>
+    private static FieldGenerator LayOutFieldGenerator(Transform parent)
+    {
+        GameObject go = Boot.Child(parent, "FieldGenerator");
+        go.tag = "FieldGenerator";
+        go.transform.position = new Vector3(0f, 405f, 0f);
+        MeshRenderer renderer = go.AddComponent<MeshRenderer>();
+        renderer.sortingLayerName = "PRow3";
+        FieldGenerator fieldGenerator = go.AddComponent<FieldGenerator>();
+        fieldGenerator.damageTextPrefab = LevelPrefabs.Pool.GetComponent<ReusableObjects>().damageTextPrefab;
+        GameObject health = Boot.Child(go.transform, "Health");
+        health.AddComponent<MeshRenderer>();
+        health.AddComponent<Health>();
+        Boot.Art<tk2dClippedSprite>(Boot.Child(health.transform, "HealthBar"));
+        return fieldGenerator;
+    }
+
+    /// <summary>
+    /// Wave number: two digits for the wave, a dash, two for the last wave.
+    /// </summary>
+    private static WaveText LayOutWaveText(Transform parent)
+    {
+        GameObject go = Boot.Child(parent, "WaveText");
+        go.transform.position = new Vector3(150f, 1030f, 0f);
+        WaveText wave = go.AddComponent<WaveText>();
+        wave.waveTextTransform = go.transform;
+        wave.firstdigit = Digit(go.transform, "FirstDigit", 0);
+        wave.seconddigit = Digit(go.transform, "SecondDigit", 45);
+        wave.dash = Boot.Child(go.transform, "Dash");
+        Boot.Art<tk2dSprite>(wave.dash);
+        wave.thirddigit = Digit(go.transform, "ThirdDigit", 135);
+        wave.fourthdigit = Digit(go.transform, "FourthDigit", 180);
+        wave.digitPrefab = EngineHost.Prefab(Sprite("Digit"));
+        return wave;
+    }
+
+    private static tk2dSprite Digit(Transform parent, string name, float x)
+    {
+        GameObject digit = Boot.Child(parent, name);
+        digit.transform.localPosition = new Vector3(x, 0f, 0f);
+        return Boot.Art<tk2dSprite>(digit);
+    }
+
+    /// <summary>
+    /// The level HUD: LevelUIListener with the spirit and skill icons and the wave timer (colliders
+    /// on the Button layer), the S-Pause content, and the pause menu (PauseMenuListener and
+    /// LevelRayCastForButtons; its buttons on layer 22).
+    /// </summary>
+    private static LevelUIListener LayOutLevelUI(Transform parent, BuySellConfirmation popup)
+    {
+        GameObject go = Boot.Child(parent, "LevelUI");
+        LevelUIListener listener = go.AddComponent<LevelUIListener>();
+
+        GameObject timer = Boot.Child(go.transform, "NextWaveTimer");
+        timer.transform.position = new Vector3(1800f, 1030f, 0f);
+        timer.layer = BUTTON_LAYER;
+        LevelPrefabs.Box(timer, new Vector3(200f, 60f, 1f), Vector3.zero, false);
+        GameObject timerText = Boot.Child(timer.transform, "NextWaveTimerText");
+        Boot.Art<tk2dTextMesh>(timerText);
+        timerText.AddComponent<NextWaveTimerText>();
+
+        listener.spiritIcons = new SkillIconHandler[8];
+        for (int i = 0; i < listener.spiritIcons.Length; i++)
+        {
+            listener.spiritIcons[i] = Icon(go.transform, "SpiritIcon" + i, new Vector3(200f + i * 110f, 60f, 0f));
+        }
+        listener.skillIcons = new SkillIconHandler[4];
+        for (int i = 0; i < listener.skillIcons.Length; i++)
+        {
+            listener.skillIcons[i] = Icon(go.transform, "SkillIcon" + i, new Vector3(1200f + i * 110f, 60f, 0f));
+        }
+
+        listener.sPauseContent = Boot.Child(go.transform, "SPauseContent");
+        Boot.Art<tk2dSprite>(listener.sPauseContent);
+
+        GameObject pause = Boot.Child(go.transform, "PauseMenu");
+        PauseMenuListener pauseListener = pause.AddComponent<PauseMenuListener>();
+        GameObject content = Boot.Child(pause.transform, "PauseMenuContent");
+        content.transform.position = new Vector3(960f, 540f, 0f);
+        pauseListener.pauseMenuContent = content;
+        listener.pauseMenuListener = pauseListener;
+
+        LevelRayCastForButtons buttons = pause.AddComponent<LevelRayCastForButtons>();
+        buttons.pauseModeListener = pauseListener;
+        buttons.levelUIListener = listener;
+        buttons.yesNoPopup = popup;
+        string[] names = { "ResumeButton", "OptionButton", "RestartButton", "LobbyButton", "QuitButton" };
+        for (int i = 0; i < names.Length; i++)
+        {
+            tk2dSprite sprite = LevelButton(content.transform, names[i], new Vector3(0f, 200f - i * 100f, 0f));
+            if (names[i] == "RestartButton")
+            {
+                buttons.restartButtonSprite = sprite;
+            }
+            else if (names[i] == "LobbyButton")
+            {
+                buttons.lobbyButtonSprite = sprite;
+            }
+        }
+        // The S-Pause button stays on the HUD, outside the pause menu.
+        buttons.spauseButtonSprite = LevelButton(go.transform, "SPauseButton", new Vector3(1650f, 1030f, 0f));
+        return listener;
+    }
+
+    /// <summary>
+    /// A HUD icon: SkillIconHandler with its cover, texts and picture, clickable on the Button layer.
+    /// </summary>
+    private static SkillIconHandler Icon(Transform parent, string name, Vector3 position)
+    {
+        GameObject go = Boot.Child(parent, name);
+        go.transform.position = position;
+        go.layer = BUTTON_LAYER;
+        LevelPrefabs.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
+        SkillIconHandler icon = go.AddComponent<SkillIconHandler>();
+        icon.icon = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "Icon"));
+        icon.cooldownCover = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "CooldownCover"));
+        icon.cdTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "CDText"));
+        icon.energyTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "EnergyText"));
+        icon.hotkeyTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "HotkeyText"));
+        return icon;
+    }
+
+    /// <summary>
+    /// A level UI button on layer 22 (ButtonInfo and a collider); returns its sprite, a child, as
+    /// LevelRayCastForButtons reads the button through the sprite's parent.
+    /// </summary>
+    private static tk2dSprite LevelButton(Transform parent, string name, Vector3 localPosition)
+    {
+        GameObject button = Boot.Child(parent, name);
+        button.transform.localPosition = localPosition;
+        button.layer = LEVEL_UI_LAYER;
+        LevelPrefabs.Box(button, new Vector3(300f, 80f, 1f), Vector3.zero, false);
+        ButtonInfo info = button.AddComponent<ButtonInfo>();
+        tk2dSprite sprite = Boot.Art<tk2dSprite>(Boot.Child(button.transform, name + "Sprite"));
+        info.sprite = sprite;
+        info.textMesh = Boot.Art<tk2dTextMesh>(Boot.Child(button.transform, name + "Text"));
+        return sprite;
+    }
+
+    /// <summary>
+    /// The yes/no popup (BuySellConfirmation for YesNo) with its Confirm and Cancel buttons on the
+    /// Button layer; closed.
+    /// </summary>
+    public static BuySellConfirmation LayOutYesNoPopup(Transform parent)
+    {
+        GameObject go = Boot.Child(parent, "YesNoPopup");
+        go.transform.position = new Vector3(960f, 540f, 0f);
+        BuySellConfirmation popup = go.AddComponent<BuySellConfirmation>();
+        popup.confirmationFor = BuySellConfirmation.ConfirmationFor.YesNo;
+        popup.titleTM = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "Title"));
+        popup.bodyTM = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "Body"));
+        popup.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "ItemIcon"));
+        popup.confirmButtonTM = PopupButton(go.transform, "Confirm", -150f);
+        popup.cancelButtonTM = PopupButton(go.transform, "Cancel", 150f);
+        Boot.FillUnset(popup);
+        go.SetActive(false);
+        return popup;
+    }
+
+    private static tk2dTextMesh PopupButton(Transform parent, string name, float x)
+    {
+        GameObject button = Boot.Child(parent, name);
+        button.transform.localPosition = new Vector3(x, -100f, -1f);
+        button.layer = BUTTON_LAYER;
+        LevelPrefabs.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
+        ButtonInfo info = button.AddComponent<ButtonInfo>();
+        info.sprite = Boot.Art<tk2dSprite>(Boot.Child(button.transform, name + "Sprite"));
+        // The button's text mesh sits on the button itself: InitYesNo moves and hides the button
+        // through it.
+        info.textMesh = Boot.Art<tk2dTextMesh>(button);
+        return info.textMesh;
+    }
+    #endregion
+
+    #region Level finish
+    /// <summary>
+    /// The victory page (inactive until the level ends): texts, EXP counters for the heroine and
+    /// the eight spirit slots, the XP and item sections it slides in and out, the Next and
+    /// Leaderboard buttons and the six item blossoms.
+    /// </summary>
+    private static LevelFinish LayOutLevelFinish(Transform parent, BuySellConfirmation popup)
+    {
+        GameObject go = Boot.Child(parent, "LevelFinish");
+        go.transform.position = new Vector3(960f, 540f, -5f);
+        LevelFinish finish = go.AddComponent<LevelFinish>();
+        finish.yesNoPopup = popup;
+
+        finish.titleTextMesh = Text(go.transform, "Title");
+        finish.titleTextMeshAlpha = finish.titleTextMesh.gameObject.AddComponent<Alpha>();
+        finish.baseExpTextMesh = Text(go.transform, "BaseExp");
+        finish.bonusExpTextMesh = Text(go.transform, "BonusExp");
+        finish.characterLevelTextMesh = Text(go.transform, "CharacterLevel");
+        finish.timeTextMesh = Text(go.transform, "Time");
+        finish.itemSelectionTextMesh = Text(go.transform, "ItemSelection");
+        finish.itemSelectionTextMeshAlpha = finish.itemSelectionTextMesh.gameObject.AddComponent<Alpha>();
+
+        finish.expIncNumber = Counter(go.transform, "ExpCounter");
+        finish.mainCharacter = Counter(go.transform, "MainCharacterCounter");
+        finish.allySpirits = new List<IncreaseNumber>();
+        for (int i = 0; i < 8; i++)
+        {
+            GameObject slot = Boot.Child(go.transform, "SpiritSlot" + i);
+            Boot.Art<tk2dSprite>(Boot.Child(slot.transform, "SpiritSprite"));
+            finish.allySpirits.Add(Counter(slot.transform, "SpiritCounter" + i));
+        }
+
+        finish.translateOutOfScreenObjects = new Transform[9];
+        for (int i = 0; i < finish.translateOutOfScreenObjects.Length; i++)
+        {
+            GameObject section = Sprite("XPSection" + i);
+            section.transform.parent = go.transform;
+            section.AddComponent<Alpha>();
+            finish.translateOutOfScreenObjects[i] = section.transform;
+        }
+
+        finish.nextButtonSprite = FinishButton(go.transform, "NextButton", new Vector3(700f, -400f, -1f));
+        finish.nextButtonAlpha = finish.nextButtonSprite.gameObject.AddComponent<Alpha>();
+        finish.leaderboardButtonSprite = FinishButton(go.transform, "LeaderboardButton", new Vector3(500f, -400f, -1f));
+        finish.leaderboardButtonAlpha = finish.leaderboardButtonSprite.gameObject.AddComponent<Alpha>();
+
+        // Blossoms sit at the centre and spread out into two rows of three when the item page
+        // comes in.
+        finish.translateOutOfScreenObjectsItems = new Transform[6];
+        for (int i = 0; i < 6; i++)
+        {
+            GameObject item = Boot.Child(go.transform, "Item" + i);
+            item.layer = BUTTON_LAYER;
+            LevelPrefabs.Box(item, new Vector3(200f, 120f, 1f), Vector3.zero, false);
+            LevelFinishItemSelect select = item.AddComponent<LevelFinishItemSelect>();
+            select.itemImg = Boot.Art<tk2dSprite>(Boot.Child(item.transform, "ItemImg"));
+            select.fillImg = Boot.Art<tk2dSprite>(Boot.Child(item.transform, "FillImg"));
+            item.AddComponent<Alpha>();
+            finish.translateOutOfScreenObjectsItems[i] = item.transform;
+        }
+
+        GameObject itemPopup = Boot.Child(go.transform, "ItemPopup");
+        finish.itemPopup = itemPopup.AddComponent<ItemPopup>();
+        Boot.FillUnset(finish.itemPopup);
+        itemPopup.SetActive(false);
+
+        Boot.FillUnset(finish);
+        foreach (Alpha alpha in new[] { finish.minzyAlpha, finish.mindyAlpha, finish.minzyV2Alpha, finish.mindyV2Alpha,
+                                        finish.mainCharLvlBar, finish.cherryBlossomAlpha, finish.botUI, finish.topUI,
+                                        finish.topRightUIAlpha, finish.topLeftUIAlpha })
+        {
+            if (alpha.GetComponent<Renderer>() == null)
+            {
+                alpha.gameObject.AddComponent<MeshRenderer>();
+            }
+        }
+        go.SetActive(false);
+        return finish;
+    }
+
+    private static tk2dTextMesh Text(Transform parent, string name)
+    {
+        return Boot.Art<tk2dTextMesh>(Boot.Child(parent, name));
+    }
+
+    private static IncreaseNumber Counter(Transform parent, string name)
+    {
+        GameObject go = Boot.Child(parent, name);
+        IncreaseNumber counter = go.AddComponent<IncreaseNumber>();
+        counter.textMesh = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "Text"));
+        Boot.FillUnset(counter);
+        return counter;
+    }
+
+    private static tk2dSprite FinishButton(Transform parent, string name, Vector3 localPosition)
+    {
+        GameObject button = Boot.Child(parent, name);
+        button.transform.localPosition = localPosition;
+        button.layer = BUTTON_LAYER;
+        LevelPrefabs.Box(button, new Vector3(160f, 100f, 1f), Vector3.zero, false);
+        return Boot.Art<tk2dSprite>(button);
+    }
+    #endregion
+
+    private static GameObject Sprite(string name)
+    {
+        GameObject go = new GameObject(name);
+        Boot.Art<tk2dSprite>(go);
+        return go;
+    }
+}
