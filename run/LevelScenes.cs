@@ -82,6 +82,11 @@ public static class LevelScenes
         {
             cache.mineGO = LevelPrefabs.Mine;
         }
+        // The player's placement indicators draw the card or skill under the cursor: a sprite,
+        // and the area helper's renderer.
+        PlayerController player = PlayerController.Instance;
+        Indicator(player.GetPlayerSpiritControllerComponent().allySpiritPlacementIndicator);
+        Indicator(player.GetPlayerSkillControllerComponent().skillPlacementIndicator);
 
         GameObject root = new GameObject(entrance.ToString());
         root.transform.position = Vector3.zero;
@@ -163,6 +168,23 @@ public static class LevelScenes
         arrow.SetActive(false);
         handler._conversation = manager.convo;
         Boot.FillUnset(handler);
+    }
+
+    private static void Indicator(AllySpiritPlacementIndicator indicator)
+    {
+        if (indicator == null)
+        {
+            return;
+        }
+        if (indicator.GetComponent<tk2dSprite>() == null)
+        {
+            Boot.Art<tk2dSprite>(indicator.gameObject);
+        }
+        // The area helper lives with the player (a blank left outside it goes with the first scene).
+        if (indicator.areaHelper == null)
+        {
+            indicator.areaHelper = Boot.Art<tk2dSlicedSprite>(Boot.Child(indicator.transform, "AreaHelper"));
+        }
     }
 
     /// <summary>

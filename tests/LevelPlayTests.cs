@@ -1,0 +1,141 @@
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// J10: playing an entrance level with the keys and the mouse.
+/// </summary>
+public class LevelPlayTests : LevelTest
+{
+    [Fact]
+    public void TheNextWaveKeyStartsTheFirstWaveAndItsEnemiesWalkTheirRow()
+    {
+        StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Easy);
+        EngineHost.Step(60);
+        Assert.Empty(LiveEnemies());
+        Assert.False(Controller.BeginLevel);
+
+        BeginFirstWave();
+        EngineHost.Step(90);
+
+        // Level1Easy's first wave: Furies on row 2, each on the row's spawn line.
+        var enemies = LiveEnemies();
+        Assert.NotEmpty(enemies);
+        Assert.All(enemies, e => Assert.Equal(2, e.OnRowNumber));
+        var first = enemies.OrderBy(e => e.transform.position.x).First();
+        float x = first.transform.position.x;
+        EngineHost.Step(60);
+        Assert.True(first.transform.position.x < x - 30f, "the enemy did not walk left");
+        Assert.Equal(2, Manager.WaveCounter);
+    }
+
+    [Fact]
+    public void ASpiritKeyThenAFreeTileSummonsTheAllyForItsEnergyAndTooLittleEnergyIsRefused()
+    {
+        StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Easy);
+        BeginFirstWave();
+        int energy = Controller.SpiritualEnergy;
+        int cost = Controller.Player.ActiveSpirits.AllySpiritList_[0].GetSE();
+
+        Play.Key(Settings.SpiritSkillSlot1);
+        Play.Click(Tile(3, 4));
+
+        Spirit ally = Assert.Single(Allies());
+        Assert.Equal("SneakyCat", ally.GetType().Name);
+        Assert.Same(Play.Find("AlliesInPlayfield").transform, ally.transform.parent);
+        Assert.Equal(3, ally.OnRowNumber);
+        Assert.True(ally.tile.occupied);
+        Assert.True(Controller.SpiritualEnergy <= energy - cost + 1, "the summon cost no energy");
+
+        // The card's cooldown passes; with less energy than the card costs, the key is refused.
+        EngineHost.Step(120);
+        Controller.SpiritualEnergy = cost - 1;
+        Play.Key(Settings.SpiritSkillSlot1);
+        Play.Click(Tile(4, 4));
+
+        Assert.Single(Allies());
+        Assert.False(Controller.GetPlayerSpiritControllerComponent().IsPerformingRayCast);
+    }
+
+    [Fact]
+    public void ASkillKeyThenAClickOnAnEnemyCastsTheSkillOnIt()
+    {
+        StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Easy);
+        BeginFirstWave();
+        Assert.True(Play.Until(() => LiveEnemies().Any(e => e.transform.position.x < 1700f), 300), "no enemy came on the field");
+        EnemySpirit target = LiveEnemies().OrderBy(e => e.transform.position.x).First();
+        double energy = Controller.Energy;
+
+        // Slot 1 holds Fire, an offensive skill: it aims at the Enemy layer.
+        Play.Key(Settings.PlayerSkillSlot1);
+        Play.Hover(target.name);
+        Input.PressMouse(0);
+        EngineHost.Step();
+        Input.ReleaseMouse(0);
+        EngineHost.Step();
+
+        Assert.NotNull(target.GetComponent<SkillFire>());
+        Assert.True(Controller.Energy < energy, "the cast cost no energy");
+        Assert.False(Controller.GetPlayerSkillControllerComponent().IsPerformingRayCast);
+    }
+
+    [Fact]
+    public void TheTransformKeyTransformsThePlayerOnceTheThirdEntrancesNinthLevelIsCleared()
+    {
+        // Transformation is earned by clearing the third entrance's ninth level.
+        PlayerController.Instance.Player.LevelProgressData[2].SetLevelComplete(10, Modes.LevelModes.Normal, false);
+        StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Easy);
+        BeginFirstWave();
+        Assert.True(Controller.Player.CanTransform);
+
+        Controller.SpiritualEnergy = Controller.TransformationSERequirement - 2;
+        Play.Key(Settings.PlayerTransform);
+        Assert.False(Controller.IsTransformed);
+
+        Controller.SpiritualEnergy = Controller.TransformationSERequirement + 50;
+        Play.Key(Settings.PlayerTransform);
+        Assert.True(Controller.IsTransformed);
+        Assert.InRange(Controller.SpiritualEnergy, Controller.TransformationSERequirement + 50 - Controller.TransformationCost, Controller.TransformationSERequirement + 51 - Controller.TransformationCost);
+    }
+
+    [Fact]
+    public void TheStrategicPauseKeyStopsTheFieldAndResumesIt()
+    {
+        StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Easy);
+        BeginFirstWave();
+        Assert.True(Play.Until(() => LiveEnemies().Count > 0, 120));
+
+        Play.Key(Settings.StrategicPause);
+        Assert.True(Game.IsSPaused);
+        Assert.True(Game.IsPaused);
+        EnemySpirit enemy = LiveEnemies().First();
+        Vector3 at = enemy.transform.position;
+        EngineHost.Step(60);
+        Assert.Equal(at, enemy.transform.position);
+
+        Play.Key(Settings.StrategicPause);
+        Assert.False(Game.IsPaused);
+        EngineHost.Step(30);
+        Assert.NotEqual(at, enemy.transform.position);
+    }
+
+    [Fact]
+    public void ThePauseMenusRestartReloadsTheLevelAfterYes()
+    {
+        StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Easy);
+        BeginFirstWave();
+        LevelManager before = Manager;
+
+        Play.Key(KeyCode.Escape);
+        Assert.True(Game.IsPaused);
+        Play.Click("RestartButton");
+        Assert.Equal("Restart the Level?", Play.Find("YesNoPopup").GetComponent<BuySellConfirmation>().titleTM.text);
+        Play.Click("Confirm");
+
+        Assert.True(Play.Until(() => LoadedScenes.Count(s => s == "FirstEntrance") == 2, 300), "the level was not reloaded");
+        EngineHost.Step(2);
+        Assert.NotSame(before, Manager);
+        Assert.False(Controller.BeginLevel);
+        Assert.Equal(1, Manager.WaveCounter);
+    }
+}
