@@ -18,6 +18,11 @@ public static class Scenes
     {
         EngineHost.RegisterScene(TITLE_SCREEN, TitleScreen);
         EngineHost.RegisterScene(PROLOGUE, Prologue);
+        EngineHost.RegisterScene(StoryScenes.BASE, StoryScenes.Base);
+        EngineHost.RegisterScene(StoryScenes.ROOM, StoryScenes.Room);
+        EngineHost.RegisterScene(StoryScenes.HALLWAY, StoryScenes.Hallway);
+        EngineHost.RegisterScene(StoryScenes.LIBRARY, StoryScenes.Library);
+        StoryScenes.RegisterEnding();
     }
 
     /// <summary>
