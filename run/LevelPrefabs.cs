@@ -128,7 +128,34 @@ public static class LevelPrefabs
         GameObject death = Sprite(go.transform, "DeathAnimation");
         enemy.deathAnimation = death.AddComponent<tk2dSpriteAnimator>();
         death.SetActive(false);
+
+        KingAlistairEnemy king = enemy as KingAlistairEnemy;
+        if (king != null)
+        {
+            king.callGlow = Animated(go.transform, "CallGlow").transform;
+            king.summoningCircle = Animated(go.transform, "SummoningCircle");
+            king.yarnBombGO = YarnBombPrefab();
+        }
         EngineHost.FillUnsetReferences(enemy);
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// An animated sprite child (effects the bosses play and draw on their own layer).
+    /// </summary>
+    private static tk2dSpriteAnimator Animated(Transform parent, string name)
+    {
+        return Sprite(parent, name).AddComponent<tk2dSpriteAnimator>();
+    }
+
+    private static GameObject YarnBombPrefab()
+    {
+        GameObject go = Sprite(null, "YarnBomb");
+        go.AddComponent<tk2dSpriteAnimator>();
+        Box(go, new Vector3(60f, 60f, 1f), Vector3.zero, true);
+        go.AddComponent<Rigidbody>();
+        YarnBomb bomb = go.AddComponent<YarnBomb>();
+        EngineHost.FillUnsetReferences(bomb);
         return EngineHost.Prefab(go);
     }
 
