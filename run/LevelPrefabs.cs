@@ -180,8 +180,8 @@ public static class LevelPrefabs
         bar.transform.parent = go.transform;
         bar.AddComponent<MeshRenderer>();
         bar.AddComponent<SummonBar>();
-        Boot.Art<tk2dClippedSprite>(Boot.Child(bar.transform, "Bar"));
-        Boot.Art<tk2dTextMesh>(Boot.Child(bar.transform, "Timer"));
+        Boot.Child(bar.transform, "Bar").AddComponent<tk2dClippedSprite>();
+        Boot.Child(bar.transform, "Timer").AddComponent<tk2dTextMesh>();
 
         GameObject area = Boot.Child(go.transform, "AreaCollider");
         Box(area, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), Vector3.zero, true);
@@ -212,7 +212,7 @@ public static class LevelPrefabs
         GameObject health = Boot.Child(parent.transform, "Health");
         health.AddComponent<MeshRenderer>();
         health.AddComponent<Health>();
-        Boot.Art<tk2dClippedSprite>(Boot.Child(health.transform, "HealthBar"));
+        Boot.Child(health.transform, "HealthBar").AddComponent<tk2dClippedSprite>();
     }
     #endregion
 
@@ -234,7 +234,7 @@ public static class LevelPrefabs
     private static GameObject DamageTextPrefab()
     {
         GameObject go = new GameObject("DamageText");
-        Boot.Art<tk2dTextMesh>(go);
+        go.AddComponent<tk2dTextMesh>();
         go.AddComponent<DamageText>();
         return EngineHost.Prefab(go);
     }
@@ -253,7 +253,7 @@ public static class LevelPrefabs
     private static GameObject Sprite(Transform parent, string name)
     {
         GameObject go = parent == null ? new GameObject(name) : Boot.Child(parent, name);
-        Boot.Art<tk2dSprite>(go);
+        go.AddComponent<tk2dSprite>();
         return go;
     }
 

@@ -153,7 +153,7 @@ public static class LevelScenes
         conversation.SetActive(false);
         manager.waveText = LayOutWaveText(ui.transform);
         GameObject bonus = Boot.Child(ui.transform, "SENextLevelText");
-        Boot.Art<tk2dTextMesh>(bonus);
+        bonus.AddComponent<tk2dTextMesh>();
         manager.seNextLevelText = bonus.AddComponent<SENextLevelText>();
         bonus.SetActive(false);
         manager.uiStuff = Boot.Child(ui.transform, "UIStuff");
@@ -162,7 +162,7 @@ public static class LevelScenes
 
         handler.SkillContent = Boot.Child(ui.transform, "SkillContent").transform;
         GameObject arrow = Boot.Child(ui.transform, "ArrowGuide");
-        Boot.Art<tk2dSprite>(arrow);
+        arrow.AddComponent<tk2dSprite>();
         handler.arrowGuide = arrow.AddComponent<ArrowGuideScript>();
         Boot.FillUnset(handler.arrowGuide);
         arrow.SetActive(false);
@@ -178,12 +178,12 @@ public static class LevelScenes
         }
         if (indicator.GetComponent<tk2dSprite>() == null)
         {
-            Boot.Art<tk2dSprite>(indicator.gameObject);
+            indicator.gameObject.AddComponent<tk2dSprite>();
         }
         // The area helper lives with the player (a blank left outside it goes with the first scene).
         if (indicator.areaHelper == null)
         {
-            indicator.areaHelper = Boot.Art<tk2dSlicedSprite>(Boot.Child(indicator.transform, "AreaHelper"));
+            indicator.areaHelper = Boot.Child(indicator.transform, "AreaHelper").AddComponent<tk2dSlicedSprite>();
         }
     }
 
@@ -203,7 +203,7 @@ public static class LevelScenes
         GameObject health = Boot.Child(go.transform, "Health");
         health.AddComponent<MeshRenderer>();
         health.AddComponent<Health>();
-        Boot.Art<tk2dClippedSprite>(Boot.Child(health.transform, "HealthBar"));
+        Boot.Child(health.transform, "HealthBar").AddComponent<tk2dClippedSprite>();
         return fieldGenerator;
     }
 
@@ -219,7 +219,7 @@ public static class LevelScenes
         wave.firstdigit = Digit(go.transform, "FirstDigit", 0);
         wave.seconddigit = Digit(go.transform, "SecondDigit", 45);
         wave.dash = Boot.Child(go.transform, "Dash");
-        Boot.Art<tk2dSprite>(wave.dash);
+        wave.dash.AddComponent<tk2dSprite>();
         wave.thirddigit = Digit(go.transform, "ThirdDigit", 135);
         wave.fourthdigit = Digit(go.transform, "FourthDigit", 180);
         wave.digitPrefab = EngineHost.Prefab(Sprite("Digit"));
@@ -230,7 +230,7 @@ public static class LevelScenes
     {
         GameObject digit = Boot.Child(parent, name);
         digit.transform.localPosition = new Vector3(x, 0f, 0f);
-        return Boot.Art<tk2dSprite>(digit);
+        return digit.AddComponent<tk2dSprite>();
     }
 
     /// <summary>
@@ -248,7 +248,7 @@ public static class LevelScenes
         timer.layer = BUTTON_LAYER;
         LevelPrefabs.Box(timer, new Vector3(200f, 60f, 1f), Vector3.zero, false);
         GameObject timerText = Boot.Child(timer.transform, "NextWaveTimerText");
-        Boot.Art<tk2dTextMesh>(timerText);
+        timerText.AddComponent<tk2dTextMesh>();
         timerText.AddComponent<NextWaveTimerText>();
 
         listener.spiritIcons = new SkillIconHandler[8];
@@ -263,7 +263,7 @@ public static class LevelScenes
         }
 
         listener.sPauseContent = Boot.Child(go.transform, "SPauseContent");
-        Boot.Art<tk2dSprite>(listener.sPauseContent);
+        listener.sPauseContent.AddComponent<tk2dSprite>();
 
         GameObject pause = Boot.Child(go.transform, "PauseMenu");
         PauseMenuListener pauseListener = pause.AddComponent<PauseMenuListener>();
@@ -304,11 +304,11 @@ public static class LevelScenes
         go.layer = BUTTON_LAYER;
         LevelPrefabs.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
         SkillIconHandler icon = go.AddComponent<SkillIconHandler>();
-        icon.icon = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "Icon"));
-        icon.cooldownCover = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "CooldownCover"));
-        icon.cdTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "CDText"));
-        icon.energyTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "EnergyText"));
-        icon.hotkeyTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "HotkeyText"));
+        icon.icon = Boot.Child(go.transform, "Icon").AddComponent<tk2dSprite>();
+        icon.cooldownCover = Boot.Child(go.transform, "CooldownCover").AddComponent<tk2dSprite>();
+        icon.cdTextMesh = Boot.Child(go.transform, "CDText").AddComponent<tk2dTextMesh>();
+        icon.energyTextMesh = Boot.Child(go.transform, "EnergyText").AddComponent<tk2dTextMesh>();
+        icon.hotkeyTextMesh = Boot.Child(go.transform, "HotkeyText").AddComponent<tk2dTextMesh>();
         return icon;
     }
 
@@ -323,9 +323,9 @@ public static class LevelScenes
         button.layer = LEVEL_UI_LAYER;
         LevelPrefabs.Box(button, new Vector3(300f, 80f, 1f), Vector3.zero, false);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
-        tk2dSprite sprite = Boot.Art<tk2dSprite>(Boot.Child(button.transform, name + "Sprite"));
+        tk2dSprite sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
         info.sprite = sprite;
-        info.textMesh = Boot.Art<tk2dTextMesh>(Boot.Child(button.transform, name + "Text"));
+        info.textMesh = Boot.Child(button.transform, name + "Text").AddComponent<tk2dTextMesh>();
         return sprite;
     }
 
@@ -339,9 +339,9 @@ public static class LevelScenes
         go.transform.position = new Vector3(960f, 540f, 0f);
         BuySellConfirmation popup = go.AddComponent<BuySellConfirmation>();
         popup.confirmationFor = BuySellConfirmation.ConfirmationFor.YesNo;
-        popup.titleTM = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "Title"));
-        popup.bodyTM = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "Body"));
-        popup.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "ItemIcon"));
+        popup.titleTM = Boot.Child(go.transform, "Title").AddComponent<tk2dTextMesh>();
+        popup.bodyTM = Boot.Child(go.transform, "Body").AddComponent<tk2dTextMesh>();
+        popup.itemIcon = Boot.Child(go.transform, "ItemIcon").AddComponent<tk2dSprite>();
         popup.confirmButtonTM = PopupButton(go.transform, "Confirm", -150f);
         popup.cancelButtonTM = PopupButton(go.transform, "Cancel", 150f);
         Boot.FillUnset(popup);
@@ -356,10 +356,10 @@ public static class LevelScenes
         button.layer = BUTTON_LAYER;
         LevelPrefabs.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
-        info.sprite = Boot.Art<tk2dSprite>(Boot.Child(button.transform, name + "Sprite"));
+        info.sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
         // The button's text mesh sits on the button itself: InitYesNo moves and hides the button
         // through it.
-        info.textMesh = Boot.Art<tk2dTextMesh>(button);
+        info.textMesh = button.AddComponent<tk2dTextMesh>();
         return info.textMesh;
     }
     #endregion
@@ -392,7 +392,7 @@ public static class LevelScenes
         for (int i = 0; i < 8; i++)
         {
             GameObject slot = Boot.Child(go.transform, "SpiritSlot" + i);
-            Boot.Art<tk2dSprite>(Boot.Child(slot.transform, "SpiritSprite"));
+            Boot.Child(slot.transform, "SpiritSprite").AddComponent<tk2dSprite>();
             finish.allySpirits.Add(Counter(slot.transform, "SpiritCounter" + i));
         }
 
@@ -419,8 +419,8 @@ public static class LevelScenes
             item.layer = BUTTON_LAYER;
             LevelPrefabs.Box(item, new Vector3(200f, 120f, 1f), Vector3.zero, false);
             LevelFinishItemSelect select = item.AddComponent<LevelFinishItemSelect>();
-            select.itemImg = Boot.Art<tk2dSprite>(Boot.Child(item.transform, "ItemImg"));
-            select.fillImg = Boot.Art<tk2dSprite>(Boot.Child(item.transform, "FillImg"));
+            select.itemImg = Boot.Child(item.transform, "ItemImg").AddComponent<tk2dSprite>();
+            select.fillImg = Boot.Child(item.transform, "FillImg").AddComponent<tk2dSprite>();
             item.AddComponent<Alpha>();
             finish.translateOutOfScreenObjectsItems[i] = item.transform;
         }
@@ -446,14 +446,14 @@ public static class LevelScenes
 
     private static tk2dTextMesh Text(Transform parent, string name)
     {
-        return Boot.Art<tk2dTextMesh>(Boot.Child(parent, name));
+        return Boot.Child(parent, name).AddComponent<tk2dTextMesh>();
     }
 
     private static IncreaseNumber Counter(Transform parent, string name)
     {
         GameObject go = Boot.Child(parent, name);
         IncreaseNumber counter = go.AddComponent<IncreaseNumber>();
-        counter.textMesh = Boot.Art<tk2dTextMesh>(Boot.Child(go.transform, "Text"));
+        counter.textMesh = Boot.Child(go.transform, "Text").AddComponent<tk2dTextMesh>();
         Boot.FillUnset(counter);
         return counter;
     }
@@ -464,7 +464,7 @@ public static class LevelScenes
         button.transform.localPosition = localPosition;
         button.layer = BUTTON_LAYER;
         LevelPrefabs.Box(button, new Vector3(160f, 100f, 1f), Vector3.zero, false);
-        return Boot.Art<tk2dSprite>(button);
+        return button.AddComponent<tk2dSprite>();
     }
     #endregion
 
@@ -498,7 +498,7 @@ public static class LevelScenes
         // The container slides 500 left as it comes in; the buttons end up in a row at y 540.
         GameObject entrances = Boot.Child(go.transform, "Entrances");
         entrances.transform.position = new Vector3(500f, 0f, 0f);
-        Boot.Art<tk2dSprite>(entrances);
+        entrances.AddComponent<tk2dSprite>();
         menu.entranceContainer = entrances.AddComponent<Alpha>();
         menu.entrances = new GameObject[4];
         for (int i = 0; i < 4; i++)
@@ -529,16 +529,16 @@ public static class LevelScenes
         helper.cherryBlossomSprites = new tk2dSprite[4];
         for (int i = 0; i < 4; i++)
         {
-            helper.cherryBlossomSprites[i] = Boot.Art<tk2dSprite>(Boot.Child(confirmation.transform, "Blossom" + i));
+            helper.cherryBlossomSprites[i] = Boot.Child(confirmation.transform, "Blossom" + i).AddComponent<tk2dSprite>();
         }
         GameObject top = Boot.Child(confirmation.transform, "TopSection");
         menu.topSectionContainerInConfirmationPage = top.transform;
         GameObject title = Boot.Child(top.transform, "Title");
         helper.titleContainer = title.transform;
-        helper.firstWord = Boot.Art<tk2dSprite>(Boot.Child(title.transform, "FirstWord"));
-        helper.firstDigit = Boot.Art<tk2dSprite>(Boot.Child(title.transform, "FirstDigit"));
-        helper.secondDigit = Boot.Art<tk2dSprite>(Boot.Child(title.transform, "SecondDigit"));
-        helper.titleMode = Boot.Art<tk2dSprite>(Boot.Child(title.transform, "TitleMode"));
+        helper.firstWord = Boot.Child(title.transform, "FirstWord").AddComponent<tk2dSprite>();
+        helper.firstDigit = Boot.Child(title.transform, "FirstDigit").AddComponent<tk2dSprite>();
+        helper.secondDigit = Boot.Child(title.transform, "SecondDigit").AddComponent<tk2dSprite>();
+        helper.titleMode = Boot.Child(title.transform, "TitleMode").AddComponent<tk2dSprite>();
         GameObject modes = Boot.Child(confirmation.transform, "Modes");
         menu.modeContainer = modes.transform;
         helper.selectModes = new ButtonInfo[4];
@@ -582,8 +582,8 @@ public static class LevelScenes
         #endregion
 
         GameObject tooltip = Boot.Child(go.transform, "Tooltip");
-        menu.tooltipBorder = Boot.Art<tk2dSlicedSprite>(tooltip);
-        menu.tooltipBG = Boot.Art<tk2dSlicedSprite>(Boot.Child(tooltip.transform, "BG"));
+        menu.tooltipBorder = tooltip.AddComponent<tk2dSlicedSprite>();
+        menu.tooltipBG = Boot.Child(tooltip.transform, "BG").AddComponent<tk2dSlicedSprite>();
         menu.tooltipTM = Text(tooltip.transform, "Text");
         tooltip.SetActive(false);
         return menu;
@@ -596,7 +596,7 @@ public static class LevelScenes
     {
         GameObject bar = Boot.Child(parent, name);
         bar.transform.position = position;
-        Boot.Art<tk2dSprite>(bar);
+        bar.AddComponent<tk2dSprite>();
         return bar.AddComponent<Alpha>();
     }
 
@@ -610,7 +610,7 @@ public static class LevelScenes
         button.layer = layer;
         LevelPrefabs.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
-        info.sprite = Boot.Art<tk2dSprite>(button);
+        info.sprite = button.AddComponent<tk2dSprite>();
         info.textMesh = Text(button.transform, name + "Text");
         return info;
     }
@@ -626,7 +626,7 @@ public static class LevelScenes
         button.layer = BUTTON_LAYER;
         LevelPrefabs.Box(button, new Vector3(300f, 120f, 1f), Vector3.zero, false);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
-        info.sprite = Boot.Art<tk2dSprite>(Boot.Child(button.transform, name + "Sprite"));
+        info.sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
         return info.sprite;
     }
 
@@ -639,7 +639,7 @@ public static class LevelScenes
         GameObject go = new GameObject("LevelSlot");
         go.layer = BUTTON_LAYER;
         LevelPrefabs.Box(go, new Vector3(400f, 200f, 1f), Vector3.zero, false);
-        Boot.Art<tk2dSprite>(go);
+        go.AddComponent<tk2dSprite>();
         Alpha alpha = go.AddComponent<Alpha>();
         ButtonInfo info = go.AddComponent<ButtonInfo>();
         info.filter = ButtonInfo.Filter.LevelSelecting;
@@ -648,13 +648,13 @@ public static class LevelScenes
         slot.alpha = alpha;
         slot.buttonInfo = info;
         slot.levelSprite = info.GetComponent<tk2dSprite>();
-        slot.levelText = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "LevelText"));
-        slot.firstDigit = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "FirstDigit"));
-        slot.secondDigit = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "SecondDigit"));
+        slot.levelText = Boot.Child(go.transform, "LevelText").AddComponent<tk2dSprite>();
+        slot.firstDigit = Boot.Child(go.transform, "FirstDigit").AddComponent<tk2dSprite>();
+        slot.secondDigit = Boot.Child(go.transform, "SecondDigit").AddComponent<tk2dSprite>();
         slot.blossomSprites = new tk2dSprite[4];
         for (int i = 0; i < 4; i++)
         {
-            slot.blossomSprites[i] = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "Blossom" + i));
+            slot.blossomSprites[i] = Boot.Child(go.transform, "Blossom" + i).AddComponent<tk2dSprite>();
         }
         return EngineHost.Prefab(go);
     }
@@ -674,7 +674,7 @@ public static class LevelScenes
         ButtonInfo info = go.AddComponent<ButtonInfo>();
         info.filter = filter;
         GameObject picture = Boot.Child(go.transform, "Icon");
-        info.sprite = Boot.Art<tk2dSprite>(picture);
+        info.sprite = picture.AddComponent<tk2dSprite>();
         Text(picture.transform, "Hotkey");
         Text(picture.transform, skill ? "ECons" : "SECons");
         if (filter == ButtonInfo.Filter.Spirit)
@@ -688,7 +688,7 @@ public static class LevelScenes
     private static GameObject Sprite(string name)
     {
         GameObject go = new GameObject(name);
-        Boot.Art<tk2dSprite>(go);
+        go.AddComponent<tk2dSprite>();
         return go;
     }
 }

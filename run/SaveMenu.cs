@@ -45,8 +45,8 @@ public static class SaveMenu
                 GameObject slot = Boot.Child(slots.transform, "Slot" + i);
                 bool left = i == 0 || i == 1 || i == 4 || i == 5;
                 slot.transform.position = new Vector3(left ? -300 : 2220, 700 - (i % 4) * 120, 0);
-                Boot.Art<tk2dSprite>(Boot.Child(slot.transform, "SpiritSprite"));
-                Boot.Art<tk2dTextMesh>(Boot.Child(slot.transform, "LevelText"));
+                Boot.Child(slot.transform, "SpiritSprite").AddComponent<tk2dSprite>();
+                Boot.Child(slot.transform, "LevelText").AddComponent<tk2dTextMesh>();
                 slot.AddComponent<BoxCollider>().size = new Vector3(100, 100, 10);
                 menu.translateOutOfScreenObjects[i] = slot.AddComponent<Alpha>();
             }
@@ -145,7 +145,7 @@ public static class SaveMenu
         confirmation.confirmationFor = use;
         confirmation.titleTM = Text(popup.transform, "Title", new Vector3(960, 9080, -5));
         confirmation.bodyTM = Text(popup.transform, "Body", new Vector3(960, 9030, -5));
-        confirmation.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(popup.transform, "ItemIcon"));
+        confirmation.itemIcon = Boot.Child(popup.transform, "ItemIcon").AddComponent<tk2dSprite>();
         confirmation.confirmButtonTM = Button(popup.transform, "Confirm", BUTTON_LAYER, new Vector3(810, 8900, -5)).GetComponent<tk2dTextMesh>();
         confirmation.cancelButtonTM = Button(popup.transform, "Cancel", BUTTON_LAYER, new Vector3(1110, 8900, -5)).GetComponent<tk2dTextMesh>();
         popup.SetActive(false);
@@ -160,7 +160,7 @@ public static class SaveMenu
         GameObject button = Boot.Child(parent, name);
         button.transform.position = position;
         button.layer = layer;
-        Boot.Art<tk2dTextMesh>(button).text = name;
+        button.AddComponent<tk2dTextMesh>().text = name;
         button.AddComponent<BoxCollider>().size = new Vector3(200, 80, 10);
         return button.AddComponent<ButtonInfo>();
     }
@@ -169,14 +169,14 @@ public static class SaveMenu
     {
         GameObject text = Boot.Child(parent, name);
         text.transform.position = position;
-        return Boot.Art<tk2dTextMesh>(text);
+        return text.AddComponent<tk2dTextMesh>();
     }
 
     private static Alpha Panel(Transform parent, string name, Vector3 position)
     {
         GameObject panel = Boot.Child(parent, name);
         panel.transform.position = position;
-        Boot.Art<tk2dSprite>(panel);
+        panel.AddComponent<tk2dSprite>();
         return panel.AddComponent<Alpha>();
     }
 

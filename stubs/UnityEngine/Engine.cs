@@ -861,7 +861,7 @@ namespace UnityEngine
                         continue;
                     }
                     bool isList = ft.IsGenericType && ft.GetGenericTypeDefinition() == typeof(List<>);
-                    if (!ft.IsArray && !isList && ft != typeof(string) && typeof(IEnumerable).IsAssignableFrom(ft))
+                    if (!ft.IsArray && !isList && ft != typeof(string) && !typeof(Object).IsAssignableFrom(ft) && typeof(IEnumerable).IsAssignableFrom(ft))
                     {
                         continue;
                     }
