@@ -1,15 +1,659 @@
 using UnityEngine;
 
 /// <summary>
-/// The Room scene's menus: the profile menu (profile mode) and the store menu, laid out under
-/// the Room and assigned to the RoomHandler's fields. Both start closed.
+/// The Room scene's menus: the profile menu (its profile and save modes) and the store menu, laid
+/// out under the Room and assigned to the RoomHandler's fields. Both start closed; the Room's
+/// "Profile", "Save" and "Store" buttons open them through RoomHandler.SetMenuVisible.
+/// Positions are world (screen) units; each menu sits in front of the Room (smaller z), its
+/// blocker between its buttons and the Room's, and its popups in front of it.
 /// </summary>
 public static class RoomMenus
 {
+    #region Layers and depths
+    /// <summary>
+    /// Layers the menus raycast (WSRaycast): buttons, text buttons (tabs) and raycast blockers.
+    /// </summary>
+    public const int BUTTON_LAYER = 13;
+    public const int TEXT_BUTTON_LAYER = 20;
+    public const int BLOCK_LAYER = 21;
+
+    private const float MENU_Z = -20.0F;
+    private const float BLOCK_Z = -12.0F;
+    private const float POPUP_Z = -40.0F;
+    #endregion
+
     /// <summary>
     /// Lays out the Room's profile and store menus and wires them to the handler.
     /// </summary>
     public static void LayOut(RoomHandler handler)
     {
+        handler.profileMenu = ProfileMenu(handler.transform);
+        handler.storeMenu = StoreMenu(handler.transform);
     }
+
+    #region Profile menu
+    /// <summary>
+    /// The profile menu: tabs, the eight team slots, the spirit, spirit info, bag, change equipment,
+    /// skill, change skill and achievement pages, the item and stat popups, and the save mode's tabs,
+    /// buttons and confirmation. Starts inactive.
+    /// </summary>
+    public static ProfileMenu ProfileMenu(Transform parent)
+    {
+        GameObject root = Root(parent, "ProfileMenu");
+        ProfileMenu menu = root.AddComponent<ProfileMenu>();
+        Transform t = root.transform;
+        Blocker(t);
+
+        // Page title, back, help and the level-up leaderboard (tweened up into view when Steam runs).
+        menu.directoryTextMesh = Text(t, "DirectoryText", new Vector3(960, 900, MENU_Z));
+        Button(t, "Back", BUTTON_LAYER, new Vector3(1800, 60, MENU_Z), new Vector3(160, 80, 10));
+        Button(t, "_Help", BUTTON_LAYER, new Vector3(1620, 60, MENU_Z), new Vector3(80, 80, 10));
+        GameObject leaderboard = Button(t, "_Leaderboards", BUTTON_LAYER, new Vector3(1400, -140, MENU_Z), new Vector3(160, 80, 10));
+        menu.leaderboardButton = leaderboard.AddComponent<Alpha>();
+
+        // Bars and the two main characters, tweened in as the menu opens.
+        menu.topUI = Sprite(t, "TopUI", new Vector3(960, 1380, MENU_Z)).AddComponent<Alpha>();
+        menu.botUI = Sprite(t, "BotUI", new Vector3(960, -300, MENU_Z)).AddComponent<Alpha>();
+        menu.minzyAlpha = Sprite(t, "Minzy", new Vector3(2100, 500, MENU_Z)).AddComponent<Alpha>();
+        menu.mindyAlpha = Sprite(t, "Mindy", new Vector3(-180, 500, MENU_Z)).AddComponent<Alpha>();
+
+        // Tabs: the profile tabs, and the save mode's slot tabs.
+        GameObject profileTabs = Boot.Child(t, "ProfileTextGroup");
+        string[] tabs = { "ProfileText", "BagText", "SkillsText", "SpiritsText", "AchievementsText" };
+        for (int i = 0; i < tabs.Length; i++)
+        {
+            GameObject tab = TextButton(profileTabs.transform, tabs[i], new Vector3(300 + 300 * i, 1000, MENU_Z));
+            if (i == 0)
+            {
+                menu._previousPage = tab.GetComponent<ButtonInfo>();
+            }
+        }
+        profileTabs.SetActive(false);
+        menu.profileTextGroup = profileTabs;
+
+        GameObject saveTabs = Boot.Child(t, "SaveTextGroup");
+        string[] saveTabNames = { "AutoSaveText", "Profile1Text", "Profile2Text" };
+        for (int i = 0; i < saveTabNames.Length; i++)
+        {
+            GameObject tab = TextButton(saveTabs.transform, saveTabNames[i], new Vector3(600 + 300 * i, 1000, MENU_Z));
+            if (i == 1)
+            {
+                menu.savePreviousPage = tab.GetComponent<ButtonInfo>();
+            }
+        }
+        saveTabs.SetActive(false);
+        menu.saveTextGroup = saveTabs;
+
+        LayOutProfileSection(menu, t);
+        LayOutSpiritPages(menu, t);
+        LayOutBagPages(menu, t);
+        LayOutSkillPages(menu, t);
+        LayOutAchievementPage(menu, t);
+        LayOutSaveSection(menu, t);
+        menu.itemPopup = ItemPopup(t);
+        menu.statPopup = Statpopup(t);
+
+        // Tooltip of the skill pages.
+        GameObject tooltip = Boot.Child(t, "Tooltip");
+        tooltip.transform.position = new Vector3(960, 540, POPUP_Z);
+        menu.tooltipBorder = Boot.Art<tk2dSlicedSprite>(tooltip);
+        menu.tooltipBG = Boot.Art<tk2dSlicedSprite>(Boot.Child(tooltip.transform, "TooltipBG"));
+        menu.tooltipTM = Boot.Art<tk2dTextMesh>(Boot.Child(tooltip.transform, "TooltipTM"));
+        tooltip.SetActive(false);
+
+        Boot.FillUnset(menu);
+        return menu;
+    }
+
+    /// <summary>
+    /// The profile page: the eight team slots (entries 0-7 of translateOutOfScreenObjects, each a
+    /// draggable spirit button whose index is its slot + 1), level, coins and game time.
+    /// </summary>
+    private static void LayOutProfileSection(ProfileMenu menu, Transform t)
+    {
+        GameObject xp = Boot.Child(t, "XPSection");
+        menu.xpSectionContainer = xp;
+        menu.translateOutOfScreenObjects = new Alpha[8];
+        for (int i = 0; i < 8; i++)
+        {
+            // Slots 0, 1, 4 and 5 tween in 500 to the right, the others 500 to the left.
+            float x = 300 + 190 * i;
+            float start = (i == 0 || i == 1 || i == 4 || i == 5) ? x - 500 : x + 500;
+            GameObject slot = SpiritButton(xp.transform, "Slot" + i, new Vector3(start, 250, MENU_Z));
+            ButtonInfo info = slot.GetComponent<ButtonInfo>();
+            info.filter = ButtonInfo.Filter.Spirit;
+            info.index = i + 1;
+            info.draggable = true;
+            Alpha alpha = slot.GetComponent<Alpha>();
+            alpha.AlphaValue = 0.0F;
+            menu.translateOutOfScreenObjects[i] = alpha;
+        }
+
+        GameObject lvlText = Boot.Child(xp.transform, "LevelText");
+        menu.lvlTextContainer = lvlText.transform;
+        menu.mainCharLevelText = Text(lvlText.transform, "MainCharLevel", new Vector3(300, 500, MENU_Z));
+        menu.currencyText = Text(xp.transform, "Currency", new Vector3(800, 500, MENU_Z));
+        menu.gameTimer = Text(xp.transform, "GameTimer", new Vector3(1300, 500, MENU_Z));
+    }
+
+    /// <summary>
+    /// The spirit page (a button per owned spirit, built from profileSpiritButtonPrefab), the spirit
+    /// info page (display button, name, experience, six stat boxes, weapon and accessory slots, the
+    /// "H" button to assign spirits), the hotkey labels of the assign page and the drag proxy.
+    /// </summary>
+    private static void LayOutSpiritPages(ProfileMenu menu, Transform t)
+    {
+        menu.profileSpiritButtonPrefab = EngineHost.Prefab(SpiritButton(null, "ProfileSpiritButton", Vector3.zero));
+        menu.profileSpiritButtonPrefab.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.Spirit;
+
+        GameObject spirits = Boot.Child(t, "SpiritContainer");
+        spirits.transform.position = new Vector3(0, 700, MENU_Z);
+        menu.spiritContainer = spirits.transform;
+        spirits.SetActive(false);
+
+        GameObject scroll = Button(t, "Scroll", BUTTON_LAYER, new Vector3(960, 150, MENU_Z), new Vector3(700, 40, 10));
+        scroll.AddComponent<Alpha>();
+        scroll.GetComponent<ButtonInfo>().draggable = true;
+        menu.scroll = scroll.transform;
+        GameObject thumb = Sprite(scroll.transform, "Thumbnail", new Vector3(690, 150, MENU_Z - 1));
+        menu.thumb = thumb.transform;
+        scroll.SetActive(false);
+
+        GameObject display = Boot.Child(t, "SpiritDisplayContainer");
+        display.transform.position = new Vector3(600, 700, MENU_Z);
+        menu.spiritDisplayContainer = display.transform;
+        menu.infoExpTextMesh = Text(display.transform, "InfoExp", new Vector3(300, 400, MENU_Z));
+        menu.infoExpTextMesh.gameObject.AddComponent<Alpha>();
+        menu.nameTextMesh = Text(display.transform, "Name", new Vector3(300, 800, MENU_Z));
+        menu.nameTextMesh.gameObject.AddComponent<Alpha>();
+        menu.spiritDescriptionTM = Text(display.transform, "SpiritDescription", new Vector3(960, 100, MENU_Z));
+
+        // Stat boxes are instantiated under the stat container, which tweens 500 to the left.
+        GameObject stats = Boot.Child(display.transform, "StatContainer");
+        stats.transform.position = new Vector3(500, 700, MENU_Z);
+        stats.AddComponent<Alpha>();
+        menu.statContainer = stats.transform;
+        menu.spiritInfoBox = EngineHost.Prefab(StatBox());
+
+        menu.equipSlot = new CommonItemSlotHelper[2];
+        menu.equipSlot[0] = EquipSlot(display.transform, "WeaponSlot", new Vector3(1400, 600, MENU_Z));
+        menu.equipSlot[1] = EquipSlot(display.transform, "AccSlot", new Vector3(1650, 600, MENU_Z));
+        display.SetActive(false);
+
+        // "H": assigns the shown spirit (spirit info) or opens the hotbar page (skills).
+        GameObject hotkey = Button(t, "H", BUTTON_LAYER, new Vector3(100, 650, MENU_Z), new Vector3(100, 100, 10));
+        hotkey.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.SkillPage;
+        menu.hotkeyButton = hotkey.AddComponent<Alpha>();
+        hotkey.SetActive(false);
+
+        GameObject htm = Boot.Child(t, "HTMContainer");
+        htm.AddComponent<Alpha>();
+        for (int i = 1; i <= 8; i++)
+        {
+            Text(htm.transform, i + "HTM", new Vector3(300 + 190 * (i - 1), 120, MENU_Z));
+        }
+        menu.htmContainer = htm.transform;
+        htm.SetActive(false);
+
+        // The drag proxy follows the mouse; it has no collider, so the drop target stays hittable.
+        GameObject drag = SpiritButton(t, "DragSpiritButton", new Vector3(0, 0, POPUP_Z), false);
+        menu._dragSpiritButton = drag.transform;
+        drag.SetActive(false);
+    }
+
+    /// <summary>
+    /// The bag page: its container of item tiles (itemPrefab), the filter column (grades C-SSS and
+    /// categories), scroll bar and title; and the change-equipment container.
+    /// </summary>
+    private static void LayOutBagPages(ProfileMenu menu, Transform t)
+    {
+        menu.itemPrefab = EngineHost.Prefab(ItemTile());
+
+        GameObject bagPage = Boot.Child(t, "BagPage");
+        GameObject bag = Boot.Child(bagPage.transform, "BagContainer");
+        bag.transform.position = new Vector3(300, 800, MENU_Z);
+        menu.bagContainer = bag.AddComponent<Alpha>();
+        menu.bagTitleTextMesh = Text(bagPage.transform, "BagTitle", new Vector3(960, 960, MENU_Z));
+
+        GameObject left = Boot.Child(bagPage.transform, "BagLeftSide");
+        left.transform.position = new Vector3(-400, 0, MENU_Z);
+        menu.bagLeftSideContainer = left.AddComponent<Alpha>();
+        string[] grades = { "C", "B", "A", "S", "SS", "SSS" };
+        string[] categories = { "EquippedItems", "Weapon", "Accessory", "Gift", "Misc", "UpgradeM" };
+        for (int i = 0; i < 6; i++)
+        {
+            Button(left.transform, grades[i], BUTTON_LAYER, new Vector3(-400, 900 - 60 * i, MENU_Z), new Vector3(140, 50, 10))
+                .GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.Grade;
+            Button(left.transform, categories[i], BUTTON_LAYER, new Vector3(-400, 520 - 60 * i, MENU_Z), new Vector3(140, 50, 10))
+                .GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.Categories;
+        }
+
+        GameObject bagScroll = Sprite(bagPage.transform, "BagScroll", new Vector3(2100, 500, MENU_Z));
+        menu.bagScroll = bagScroll.AddComponent<Alpha>();
+        menu.bagThumb = Sprite(bagScroll.transform, "BagThumb", new Vector3(2100, 800, MENU_Z - 1)).transform;
+        bagPage.SetActive(false);
+
+        GameObject change = Boot.Child(t, "ChangeEquipContainer");
+        menu.changeEquipContainer = change.transform;
+        GameObject equipTM = Text(change.transform, "EquipTM", new Vector3(200, 1300, MENU_Z)).gameObject;
+        menu.equipTMAlpha = equipTM.AddComponent<Alpha>();
+        change.SetActive(false);
+    }
+
+    /// <summary>
+    /// The skill tree (a button per skill, named after it, over prerequisite lines named as
+    /// UpdateGlowLines reads them), the skill points, and the hotbar page (skillProfileButton) with
+    /// its drag proxy.
+    /// </summary>
+    private static void LayOutSkillPages(ProfileMenu menu, Transform t)
+    {
+        // Children are placed where the page shows them; the page then starts 200 lower and tweens up.
+        GameObject page = Boot.Child(t, "SkillPage");
+        page.transform.position = new Vector3(0, 0, MENU_Z);
+        menu.skillPageAlpha = page.AddComponent<Alpha>();
+        GameObject tree = Boot.Child(page.transform, "SkillTree");
+        menu.skillTreeContainer = tree.transform;
+        menu.skillPointsTM = Text(page.transform, "SkillPoints", new Vector3(960, 1050, MENU_Z));
+
+        // The tree's first columns; passive skills carry isPassiveSkill.
+        SkillTreeButton(tree.transform, "Fire", false, new Vector3(300, 850, MENU_Z));
+        SkillTreeButton(tree.transform, "Wind", false, new Vector3(600, 850, MENU_Z));
+        SkillTreeButton(tree.transform, "Lightning", false, new Vector3(900, 850, MENU_Z));
+        SkillTreeButton(tree.transform, "Mine", false, new Vector3(600, 600, MENU_Z));
+        SkillTreeButton(tree.transform, "FreezeAll", false, new Vector3(900, 600, MENU_Z));
+        SkillTreeButton(tree.transform, "EnergyBoost", true, new Vector3(600, 350, MENU_Z));
+        SkillTreeButton(tree.transform, "SpiritualEnergyBoost", true, new Vector3(900, 350, MENU_Z));
+
+        GameObject lines = Boot.Child(tree.transform, "Lines");
+        string[] lineNames = { "FireToMine", "FireToWind", "FireToEnergyBoost", "WindToLightning", "MineToFreeze", "EBoostToSEBoost" };
+        foreach (string line in lineNames)
+        {
+            Boot.Art<tk2dSlicedSprite>(Boot.Child(lines.transform, line));
+        }
+        menu.lines = lines;
+        page.transform.position = new Vector3(0, -200, MENU_Z);
+        page.SetActive(false);
+
+        menu.skillProfileButton = EngineHost.Prefab(SkillSlotButton("SkillProfileButton", true));
+        GameObject change = Boot.Child(t, "ChangeSkillContainer");
+        menu.changeSkillContainer = change;
+        change.SetActive(false);
+
+        GameObject drag = SkillSlotButton("DragSkillButton", false);
+        drag.transform.parent = t;
+        drag.transform.position = new Vector3(0, 0, POPUP_Z);
+        menu.dragSkillButton = drag.transform;
+        drag.SetActive(false);
+    }
+
+    /// <summary>
+    /// The achievement page: a container of entries built from achievementPrefab (Title, Desc and a
+    /// Sprite that shows the blossom when unlocked).
+    /// </summary>
+    private static void LayOutAchievementPage(ProfileMenu menu, Transform t)
+    {
+        GameObject container = Boot.Child(t, "AchievementContainer");
+        container.transform.position = new Vector3(200, 800, MENU_Z);
+        menu.achievementContainerTransform = container.transform;
+        container.SetActive(false);
+
+        GameObject prefab = new GameObject("Achievement");
+        Boot.Art<tk2dSprite>(Boot.Child(prefab.transform, "Sprite"));
+        Boot.Art<tk2dTextMesh>(Boot.Child(prefab.transform, "Title")).transform.localPosition = new Vector3(150, 30, 0);
+        Boot.Art<tk2dTextMesh>(Boot.Child(prefab.transform, "Desc")).transform.localPosition = new Vector3(150, -30, 0);
+        menu.achievementPrefab = EngineHost.Prefab(prefab);
+    }
+
+    /// <summary>
+    /// The save mode: Save and Load buttons (tweened up 300) and the save/load confirmation.
+    /// </summary>
+    private static void LayOutSaveSection(ProfileMenu menu, Transform t)
+    {
+        GameObject container = Boot.Child(t, "SaveLoadButtons");
+        GameObject save = Button(container.transform, "SaveButton", BUTTON_LAYER, new Vector3(700, 100, MENU_Z), new Vector3(250, 80, 10));
+        menu.saveButtonAlpha = save.AddComponent<Alpha>();
+        GameObject load = Button(container.transform, "LoadButton", BUTTON_LAYER, new Vector3(1220, 100, MENU_Z), new Vector3(250, 80, 10));
+        menu.loadButtonAlpha = load.AddComponent<Alpha>();
+        menu.saveLoadButtonContainer = container;
+        container.SetActive(false);
+
+        menu.saveLoadConfirmation = Confirmation(t, "SaveLoadConfirmation", BuySellConfirmation.ConfirmationFor.SaveLoad);
+    }
+    #endregion
+
+    #region Store menu
+    /// <summary>
+    /// The store: tabs (text buttons), the item list (eight StoreItemSlot rows built from
+    /// storeItemSlotPrefab), Back and Action, the texts and the buy/sell confirmation. Starts
+    /// inactive.
+    /// </summary>
+    public static StoreMenu StoreMenu(Transform parent)
+    {
+        GameObject root = Root(parent, "StoreMenu");
+        StoreMenu store = root.AddComponent<StoreMenu>();
+        Transform t = root.transform;
+        Blocker(t);
+
+        string[] tabs = { "BuyText", "SellText", "BuyBackText", "CraftText", "UpgradeText" };
+        for (int i = 0; i < tabs.Length; i++)
+        {
+            GameObject tab = TextButton(t, tabs[i], new Vector3(300 + 300 * i, 1000, MENU_Z));
+            if (i == 0)
+            {
+                store.startingTab = tab.GetComponent<ButtonInfo>();
+            }
+        }
+
+        store.topUI = Sprite(t, "TopUI", new Vector3(960, 1380, MENU_Z)).AddComponent<Alpha>();
+        store.botUI = Sprite(t, "BotUI", new Vector3(960, -300, MENU_Z)).AddComponent<Alpha>();
+
+        GameObject list = Boot.Child(t, "ItemList");
+        list.transform.position = new Vector3(350, 800, MENU_Z);
+        store.itemList = list.AddComponent<Alpha>();
+        store.storeItemSlotPrefab = EngineHost.Prefab(StoreItemSlot());
+
+        Button(t, "Back", BUTTON_LAYER, new Vector3(1800, 70, MENU_Z), new Vector3(160, 80, 10));
+        GameObject action = Button(t, "Action", BUTTON_LAYER, new Vector3(525, 70, MENU_Z), new Vector3(200, 60, 10));
+        store.actionButton = action;
+        store.actionButtonTM = action.GetComponent<tk2dTextMesh>();
+        action.SetActive(false);
+
+        store.currencyText = Text(t, "Currency", new Vector3(1600, 900, MENU_Z));
+        store.directoryTextMesh = Text(t, "DirectoryText", new Vector3(960, 900, MENU_Z));
+        store.detailTextMesh = Text(t, "DetailText", new Vector3(1300, 600, MENU_Z));
+
+        store.buySellConfirmation = Confirmation(t, "BuySellConfirmation", BuySellConfirmation.ConfirmationFor.BuySell);
+        return store;
+    }
+
+    /// <summary>
+    /// A store row: StoreItemSlot with its ButtonInfo and collider, icon, name, price and quantity.
+    /// </summary>
+    private static GameObject StoreItemSlot()
+    {
+        GameObject row = new GameObject("StoreItemSlot");
+        row.layer = BUTTON_LAYER;
+        Boot.Art<tk2dSprite>(row);
+        BoxCollider box = row.AddComponent<BoxCollider>();
+        box.size = new Vector3(500, 80, 10);
+        box.center = new Vector3(250, 0, 0);
+        StoreItemSlot slot = row.AddComponent<StoreItemSlot>();
+        slot.buttonInfo = row.AddComponent<ButtonInfo>();
+        slot.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(row.transform, "ItemIcon"));
+        slot.itemNameTM = Boot.Art<tk2dTextMesh>(Boot.Child(row.transform, "ItemName"));
+        slot.itemNameTM.transform.localPosition = new Vector3(100, 0, 0);
+        slot.priceTM = Boot.Art<tk2dTextMesh>(Boot.Child(row.transform, "Price"));
+        slot.priceTM.transform.localPosition = new Vector3(400, 0, 0);
+        slot.itemQuantityTM = Boot.Art<tk2dTextMesh>(Boot.Child(row.transform, "Quantity"));
+        slot.tweenAlphas = new TweenAlpha[]
+        {
+            slot.itemIcon.gameObject.AddComponent<TweenAlpha>(),
+            slot.itemNameTM.gameObject.AddComponent<TweenAlpha>(),
+            slot.priceTM.gameObject.AddComponent<TweenAlpha>(),
+            slot.itemQuantityTM.gameObject.AddComponent<TweenAlpha>()
+        };
+        return row;
+    }
+    #endregion
+
+    #region Popups
+    /// <summary>
+    /// The shared confirmation popup (parked off screen, inactive): title, body and icon, and the
+    /// Confirm and Cancel buttons, each a collider with ButtonInfo and its own text mesh.
+    /// </summary>
+    public static BuySellConfirmation Confirmation(Transform parent, string name, BuySellConfirmation.ConfirmationFor confirmationFor)
+    {
+        GameObject popup = Boot.Child(parent, name);
+        popup.transform.position = new Vector3(960, 9000, POPUP_Z);
+        BuySellConfirmation confirmation = popup.AddComponent<BuySellConfirmation>();
+        confirmation.confirmationFor = confirmationFor;
+        Boot.Art<tk2dSprite>(popup);
+        confirmation.titleTM = Boot.Art<tk2dTextMesh>(Boot.Child(popup.transform, "Title"));
+        confirmation.bodyTM = Boot.Art<tk2dTextMesh>(Boot.Child(popup.transform, "Body"));
+        confirmation.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(popup.transform, "ItemIcon"));
+        GameObject confirm = Button(popup.transform, "Confirm", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, 10));
+        confirm.transform.localPosition = new Vector3(-150, -150, 0);
+        confirmation.confirmButtonTM = confirm.GetComponent<tk2dTextMesh>();
+        GameObject cancel = Button(popup.transform, "Cancel", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, 10));
+        cancel.transform.localPosition = new Vector3(150, -150, 0);
+        confirmation.cancelButtonTM = cancel.GetComponent<tk2dTextMesh>();
+        popup.SetActive(false);
+        return confirmation;
+    }
+
+    /// <summary>
+    /// The item popup (parked off screen): item art and texts, the Go and Cancel buttons (each a
+    /// parent of its image and glow) and the Go tooltip.
+    /// </summary>
+    private static ItemPopup ItemPopup(Transform parent)
+    {
+        GameObject popupObject = Boot.Child(parent, "ItemPopup");
+        popupObject.transform.position = new Vector3(960, 9000, POPUP_Z);
+        ItemPopup popup = popupObject.AddComponent<ItemPopup>();
+        Transform t = popupObject.transform;
+        popup.itemSprite = Boot.Art<tk2dSprite>(Boot.Child(t, "ItemSprite"));
+        popup.borderSprite = Boot.Art<tk2dSlicedSprite>(Boot.Child(t, "Border"));
+        popup.titleTextmesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Title"));
+        popup.typeTextmesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Type"));
+        popup.bodyTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Body"));
+        popup.quantityTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Quantity"));
+        popup.equipBTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "EquipB"));
+
+        GameObject go = Button(t, "GoB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, 10));
+        go.transform.localPosition = new Vector3(-100, -200, 0);
+        go.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.ItemPopupOnly;
+        popup.goButtonImage = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "GoImage"));
+        popup.goGlow = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "GoGlow"));
+        GameObject cancel = Button(t, "CancelB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, 10));
+        cancel.transform.localPosition = new Vector3(100, -200, 0);
+        cancel.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.ItemPopupOnly;
+        popup.cancelButtonImage = Boot.Art<tk2dSprite>(Boot.Child(cancel.transform, "CancelImage"));
+        popup.cancelGlow = Boot.Art<tk2dSprite>(Boot.Child(cancel.transform, "CancelGlow"));
+
+        GameObject tooltip = Boot.Child(t, "GoTooltip");
+        popup.tooltipBorder = Boot.Art<tk2dSlicedSprite>(tooltip);
+        popup.tooltipBG = Boot.Art<tk2dSlicedSprite>(Boot.Child(tooltip.transform, "GoTooltipBG"));
+        popup.tooltipTM = Boot.Art<tk2dTextMesh>(Boot.Child(tooltip.transform, "GoTooltipTM"));
+        tooltip.SetActive(false);
+        return popup;
+    }
+
+    /// <summary>
+    /// The stat popup of the change-equipment page (parked off screen): its text and background.
+    /// </summary>
+    private static Statpopup Statpopup(Transform parent)
+    {
+        GameObject popupObject = Boot.Child(parent, "StatPopup");
+        popupObject.transform.position = new Vector3(960, 9000, POPUP_Z);
+        Statpopup popup = popupObject.AddComponent<Statpopup>();
+        popup.background = Boot.Art<tk2dSlicedSprite>(Boot.Child(popupObject.transform, "Background"));
+        popup.statTM = Boot.Art<tk2dTextMesh>(Boot.Child(popupObject.transform, "StatTM"));
+        return popup;
+    }
+    #endregion
+
+    #region Pieces
+    /// <summary>
+    /// A menu's root: inactive, at the world origin, under the Room.
+    /// </summary>
+    private static GameObject Root(Transform parent, string name)
+    {
+        GameObject root = Boot.Child(parent, name);
+        root.transform.position = Vector3.zero;
+        root.SetActive(false);
+        return root;
+    }
+
+    /// <summary>
+    /// A screen-wide collider on the raycast block layer, between the menu and the Room, so that the
+    /// menu's raycast never reaches the Room's buttons.
+    /// </summary>
+    private static void Blocker(Transform parent)
+    {
+        GameObject blocker = Boot.Child(parent, "Blocker");
+        blocker.layer = BLOCK_LAYER;
+        blocker.transform.position = new Vector3(960, 540, BLOCK_Z);
+        BoxCollider box = blocker.AddComponent<BoxCollider>();
+        box.size = new Vector3(1920, 1080, 1);
+    }
+
+    /// <summary>
+    /// A button: sprite, label, box collider and ButtonInfo on the given layer.
+    /// </summary>
+    private static GameObject Button(Transform parent, string name, int layer, Vector3 position, Vector3 size)
+    {
+        GameObject button = parent == null ? new GameObject(name) : Boot.Child(parent, name);
+        button.transform.position = position;
+        button.layer = layer;
+        Boot.Art<tk2dSprite>(button);
+        Boot.Art<tk2dTextMesh>(button).text = name;
+        BoxCollider box = button.AddComponent<BoxCollider>();
+        box.size = size;
+        button.AddComponent<ButtonInfo>();
+        return button;
+    }
+
+    /// <summary>
+    /// A tab: a text button on the text button layer.
+    /// </summary>
+    private static GameObject TextButton(Transform parent, string name, Vector3 position)
+    {
+        return Button(parent, name, TEXT_BUTTON_LAYER, position, new Vector3(250, 60, 10));
+    }
+
+    private static GameObject Sprite(Transform parent, string name, Vector3 position)
+    {
+        GameObject go = Boot.Child(parent, name);
+        go.transform.position = position;
+        Boot.Art<tk2dSprite>(go);
+        return go;
+    }
+
+    private static tk2dTextMesh Text(Transform parent, string name, Vector3 position)
+    {
+        GameObject go = Boot.Child(parent, name);
+        go.transform.position = position;
+        return Boot.Art<tk2dTextMesh>(go);
+    }
+
+    /// <summary>
+    /// A spirit button as InitButton reads it: its level text first, the SpiritSprite and the Fill
+    /// experience bar; Alpha for its tweens.
+    /// </summary>
+    private static GameObject SpiritButton(Transform parent, string name, Vector3 position, bool clickable = true)
+    {
+        GameObject button = parent == null ? new GameObject(name) : Boot.Child(parent, name);
+        button.transform.position = position;
+        button.layer = BUTTON_LAYER;
+        Boot.Art<tk2dTextMesh>(Boot.Child(button.transform, "Level"));
+        Boot.Art<tk2dSprite>(Boot.Child(button.transform, "SpiritSprite"));
+        Boot.Art<tk2dClippedSprite>(Boot.Child(button.transform, "Fill"));
+        if (!clickable)
+        {
+            return button;
+        }
+        BoxCollider box = button.AddComponent<BoxCollider>();
+        box.size = new Vector3(160, 200, 10);
+        button.AddComponent<ButtonInfo>();
+        button.AddComponent<Alpha>();
+        return button;
+    }
+
+    /// <summary>
+    /// A stat box of the spirit info page: its icon and the RiTM value, following the stat
+    /// container's alpha.
+    /// </summary>
+    private static GameObject StatBox()
+    {
+        GameObject box = new GameObject("StatBox");
+        Boot.Art<tk2dSprite>(box);
+        GameObject value = Boot.Child(box.transform, "RiTM");
+        Boot.Art<tk2dTextMesh>(value);
+        value.AddComponent<TweenAlpha>();
+        return box;
+    }
+
+    /// <summary>
+    /// A weapon or accessory slot button: the equipped item's icon and name in children, so that an
+    /// empty slot hides only its icon.
+    /// </summary>
+    private static CommonItemSlotHelper EquipSlot(Transform parent, string name, Vector3 position)
+    {
+        GameObject slot = Boot.Child(parent, name);
+        slot.transform.position = position;
+        slot.layer = BUTTON_LAYER;
+        Boot.Art<tk2dSprite>(slot);
+        BoxCollider box = slot.AddComponent<BoxCollider>();
+        box.size = new Vector3(200, 200, 10);
+        slot.AddComponent<ButtonInfo>();
+        CommonItemSlotHelper helper = slot.AddComponent<CommonItemSlotHelper>();
+        helper.iconSprite = Boot.Art<tk2dSprite>(Boot.Child(slot.transform, "Icon"));
+        helper.itemName = Boot.Art<tk2dTextMesh>(Boot.Child(slot.transform, "ItemName"));
+        return helper;
+    }
+
+    /// <summary>
+    /// A bag tile (itemPrefab): ItemIcon, ItemName and the "TM" quantity inside its badge, all
+    /// following an Alpha; an Items button on the button layer.
+    /// </summary>
+    private static GameObject ItemTile()
+    {
+        GameObject tile = new GameObject("Item");
+        tile.layer = BUTTON_LAYER;
+        Boot.Art<tk2dSprite>(tile);
+        BoxCollider box = tile.AddComponent<BoxCollider>();
+        box.size = new Vector3(250, 290, 10);
+        tile.AddComponent<ButtonInfo>().filter = ButtonInfo.Filter.Items;
+        CommonItemSlotHelper helper = tile.AddComponent<CommonItemSlotHelper>();
+        helper.iconSprite = Boot.Art<tk2dSprite>(Boot.Child(tile.transform, "ItemIcon"));
+        helper.itemName = Boot.Art<tk2dTextMesh>(Boot.Child(tile.transform, "ItemName"));
+        GameObject badge = Boot.Child(tile.transform, "Badge");
+        Boot.Art<tk2dTextMesh>(Boot.Child(badge.transform, "TM"));
+        foreach (tk2dBaseSprite sprite in tile.GetComponentsInChildren<tk2dBaseSprite>())
+        {
+            sprite.gameObject.AddComponent<TweenAlpha>();
+        }
+        foreach (tk2dTextMesh tm in tile.GetComponentsInChildren<tk2dTextMesh>())
+        {
+            tm.gameObject.AddComponent<TweenAlpha>();
+        }
+        return tile;
+    }
+
+    /// <summary>
+    /// A skill of the tree: a PlayerSkill button named after the skill, with its level text.
+    /// </summary>
+    private static void SkillTreeButton(Transform parent, string skill, bool isPassive, Vector3 position)
+    {
+        GameObject button = Button(parent, skill, BUTTON_LAYER, position, new Vector3(180, 180, 10));
+        ButtonInfo info = button.GetComponent<ButtonInfo>();
+        info.filter = ButtonInfo.Filter.PlayerSkill;
+        info.isPassiveSkill = isPassive;
+        info.skillLevelTextMesh = Text(button.transform, "Lvl", position + new Vector3(60, -60, 0));
+    }
+
+    /// <summary>
+    /// A hotbar or learned-skill button of the change-skill page: Image, Hotkey and the cost (Cons)
+    /// text; draggable.
+    /// </summary>
+    private static GameObject SkillSlotButton(string name, bool clickable)
+    {
+        GameObject button = new GameObject(name);
+        button.layer = BUTTON_LAYER;
+        Boot.Art<tk2dSprite>(Boot.Child(button.transform, "Image"));
+        Boot.Art<tk2dTextMesh>(Boot.Child(button.transform, "Hotkey"));
+        Boot.Art<tk2dTextMesh>(Boot.Child(button.transform, "Cons"));
+        if (!clickable)
+        {
+            return button;
+        }
+        BoxCollider box = button.AddComponent<BoxCollider>();
+        box.size = new Vector3(180, 180, 10);
+        ButtonInfo info = button.AddComponent<ButtonInfo>();
+        info.filter = ButtonInfo.Filter.PlayerSkill;
+        info.draggable = true;
+        button.AddComponent<Alpha>();
+        return button;
+    }
+    #endregion
 }
