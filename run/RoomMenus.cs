@@ -42,7 +42,8 @@ public static class RoomMenus
         GameObject root = Root(parent, "ProfileMenu");
         ProfileMenu menu = root.AddComponent<ProfileMenu>();
         Transform t = root.transform;
-        Blocker(t);
+        // The profile menu's raycast passes over colliders named TopUI or BotUI.
+        Blocker(t, "BotUI");
 
         // Page title, back, help and the level-up leaderboard (tweened up into view when Steam runs).
         menu.directoryTextMesh = Text(t, "DirectoryText", new Vector3(960, 900, MENU_Z));
@@ -332,7 +333,8 @@ public static class RoomMenus
         GameObject root = Root(parent, "StoreMenu");
         StoreMenu store = root.AddComponent<StoreMenu>();
         Transform t = root.transform;
-        Blocker(t);
+        // The store's raycast passes over colliders without a ButtonInfo.
+        Blocker(t, "Blocker");
 
         string[] tabs = { "BuyText", "SellText", "BuyBackText", "CraftText", "UpgradeText" };
         for (int i = 0; i < tabs.Length; i++)
@@ -488,9 +490,9 @@ public static class RoomMenus
     /// A screen-wide collider on the raycast block layer, between the menu and the Room, so that the
     /// menu's raycast never reaches the Room's buttons.
     /// </summary>
-    private static void Blocker(Transform parent)
+    private static void Blocker(Transform parent, string name)
     {
-        GameObject blocker = Boot.Child(parent, "Blocker");
+        GameObject blocker = Boot.Child(parent, name);
         blocker.layer = BLOCK_LAYER;
         blocker.transform.position = new Vector3(960, 540, BLOCK_Z);
         BoxCollider box = blocker.AddComponent<BoxCollider>();
