@@ -20,6 +20,12 @@ public static class RoomMenus
     private const float MENU_Z = -20.0F;
     private const float BLOCK_Z = -12.0F;
     private const float POPUP_Z = -40.0F;
+
+    /// <summary>
+    /// Depth of the menus' colliders: deep enough that a part the game places at z 0 (instantiated
+    /// tiles and buttons) still starts in front of the blocker.
+    /// </summary>
+    private const float DEPTH = 30.0F;
     #endregion
 
     /// <summary>
@@ -47,9 +53,9 @@ public static class RoomMenus
 
         // Page title, back, help and the level-up leaderboard (tweened up into view when Steam runs).
         menu.directoryTextMesh = Text(t, "DirectoryText", new Vector3(960, 900, MENU_Z));
-        Button(t, "Back", BUTTON_LAYER, new Vector3(1800, 60, MENU_Z), new Vector3(160, 80, 10));
-        Button(t, "_Help", BUTTON_LAYER, new Vector3(1620, 60, MENU_Z), new Vector3(80, 80, 10));
-        GameObject leaderboard = Button(t, "_Leaderboards", BUTTON_LAYER, new Vector3(1400, -140, MENU_Z), new Vector3(160, 80, 10));
+        Button(t, "Back", BUTTON_LAYER, new Vector3(1800, 60, MENU_Z), new Vector3(160, 80, DEPTH));
+        Button(t, "_Help", BUTTON_LAYER, new Vector3(1620, 60, MENU_Z), new Vector3(80, 80, DEPTH));
+        GameObject leaderboard = Button(t, "_Leaderboards", BUTTON_LAYER, new Vector3(1400, -140, MENU_Z), new Vector3(160, 80, DEPTH));
         menu.leaderboardButton = leaderboard.AddComponent<Alpha>();
 
         // Bars and the two main characters, tweened in as the menu opens.
@@ -152,7 +158,7 @@ public static class RoomMenus
         menu.spiritContainer = spirits.transform;
         spirits.SetActive(false);
 
-        GameObject scroll = Button(t, "Scroll", BUTTON_LAYER, new Vector3(960, 150, MENU_Z), new Vector3(700, 40, 10));
+        GameObject scroll = Button(t, "Scroll", BUTTON_LAYER, new Vector3(960, 150, MENU_Z), new Vector3(700, 40, DEPTH));
         scroll.AddComponent<Alpha>();
         scroll.GetComponent<ButtonInfo>().draggable = true;
         menu.scroll = scroll.transform;
@@ -182,7 +188,7 @@ public static class RoomMenus
         display.SetActive(false);
 
         // "H": assigns the shown spirit (spirit info) or opens the hotbar page (skills).
-        GameObject hotkey = Button(t, "H", BUTTON_LAYER, new Vector3(100, 650, MENU_Z), new Vector3(100, 100, 10));
+        GameObject hotkey = Button(t, "H", BUTTON_LAYER, new Vector3(100, 650, MENU_Z), new Vector3(100, 100, DEPTH));
         hotkey.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.SkillPage;
         menu.hotkeyButton = hotkey.AddComponent<Alpha>();
         hotkey.SetActive(false);
@@ -223,9 +229,9 @@ public static class RoomMenus
         string[] categories = { "EquippedItems", "Weapon", "Accessory", "Gift", "Misc", "UpgradeM" };
         for (int i = 0; i < 6; i++)
         {
-            Button(left.transform, grades[i], BUTTON_LAYER, new Vector3(-400, 900 - 60 * i, MENU_Z), new Vector3(140, 50, 10))
+            Button(left.transform, grades[i], BUTTON_LAYER, new Vector3(-400, 900 - 60 * i, MENU_Z), new Vector3(140, 50, DEPTH))
                 .GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.Grade;
-            Button(left.transform, categories[i], BUTTON_LAYER, new Vector3(-400, 520 - 60 * i, MENU_Z), new Vector3(140, 50, 10))
+            Button(left.transform, categories[i], BUTTON_LAYER, new Vector3(-400, 520 - 60 * i, MENU_Z), new Vector3(140, 50, DEPTH))
                 .GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.Categories;
         }
 
@@ -311,9 +317,9 @@ public static class RoomMenus
     private static void LayOutSaveSection(ProfileMenu menu, Transform t)
     {
         GameObject container = Boot.Child(t, "SaveLoadButtons");
-        GameObject save = Button(container.transform, "SaveButton", BUTTON_LAYER, new Vector3(700, 100, MENU_Z), new Vector3(250, 80, 10));
+        GameObject save = Button(container.transform, "SaveButton", BUTTON_LAYER, new Vector3(700, 100, MENU_Z), new Vector3(250, 80, DEPTH));
         menu.saveButtonAlpha = save.AddComponent<Alpha>();
-        GameObject load = Button(container.transform, "LoadButton", BUTTON_LAYER, new Vector3(1220, 100, MENU_Z), new Vector3(250, 80, 10));
+        GameObject load = Button(container.transform, "LoadButton", BUTTON_LAYER, new Vector3(1220, 100, MENU_Z), new Vector3(250, 80, DEPTH));
         menu.loadButtonAlpha = load.AddComponent<Alpha>();
         menu.saveLoadButtonContainer = container;
         container.SetActive(false);
@@ -354,8 +360,8 @@ public static class RoomMenus
         store.itemList = list.AddComponent<Alpha>();
         store.storeItemSlotPrefab = EngineHost.Prefab(StoreItemSlot());
 
-        Button(t, "Back", BUTTON_LAYER, new Vector3(1800, 70, MENU_Z), new Vector3(160, 80, 10));
-        GameObject action = Button(t, "Action", BUTTON_LAYER, new Vector3(525, 70, MENU_Z), new Vector3(200, 60, 10));
+        Button(t, "Back", BUTTON_LAYER, new Vector3(1800, 70, MENU_Z), new Vector3(160, 80, DEPTH));
+        GameObject action = Button(t, "Action", BUTTON_LAYER, new Vector3(525, 70, MENU_Z), new Vector3(200, 60, DEPTH));
         store.actionButton = action;
         store.actionButtonTM = action.GetComponent<tk2dTextMesh>();
         action.SetActive(false);
@@ -377,7 +383,7 @@ public static class RoomMenus
         row.layer = BUTTON_LAYER;
         Boot.Art<tk2dSprite>(row);
         BoxCollider box = row.AddComponent<BoxCollider>();
-        box.size = new Vector3(500, 80, 10);
+        box.size = new Vector3(500, 80, DEPTH);
         box.center = new Vector3(250, 0, 0);
         StoreItemSlot slot = row.AddComponent<StoreItemSlot>();
         slot.buttonInfo = row.AddComponent<ButtonInfo>();
@@ -413,10 +419,10 @@ public static class RoomMenus
         confirmation.titleTM = Boot.Art<tk2dTextMesh>(Boot.Child(popup.transform, "Title"));
         confirmation.bodyTM = Boot.Art<tk2dTextMesh>(Boot.Child(popup.transform, "Body"));
         confirmation.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(popup.transform, "ItemIcon"));
-        GameObject confirm = Button(popup.transform, "Confirm", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, 10));
+        GameObject confirm = Button(popup.transform, "Confirm", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, DEPTH));
         confirm.transform.localPosition = new Vector3(-150, -150, 0);
         confirmation.confirmButtonTM = confirm.GetComponent<tk2dTextMesh>();
-        GameObject cancel = Button(popup.transform, "Cancel", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, 10));
+        GameObject cancel = Button(popup.transform, "Cancel", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, DEPTH));
         cancel.transform.localPosition = new Vector3(150, -150, 0);
         confirmation.cancelButtonTM = cancel.GetComponent<tk2dTextMesh>();
         popup.SetActive(false);
@@ -441,12 +447,12 @@ public static class RoomMenus
         popup.quantityTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Quantity"));
         popup.equipBTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "EquipB"));
 
-        GameObject go = Button(t, "GoB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, 10));
+        GameObject go = Button(t, "GoB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, DEPTH));
         go.transform.localPosition = new Vector3(-100, -200, 0);
         go.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.ItemPopupOnly;
         popup.goButtonImage = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "GoImage"));
         popup.goGlow = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "GoGlow"));
-        GameObject cancel = Button(t, "CancelB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, 10));
+        GameObject cancel = Button(t, "CancelB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, DEPTH));
         cancel.transform.localPosition = new Vector3(100, -200, 0);
         cancel.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.ItemPopupOnly;
         popup.cancelButtonImage = Boot.Art<tk2dSprite>(Boot.Child(cancel.transform, "CancelImage"));
@@ -520,7 +526,7 @@ public static class RoomMenus
     /// </summary>
     private static GameObject TextButton(Transform parent, string name, Vector3 position)
     {
-        return Button(parent, name, TEXT_BUTTON_LAYER, position, new Vector3(250, 60, 10));
+        return Button(parent, name, TEXT_BUTTON_LAYER, position, new Vector3(250, 60, DEPTH));
     }
 
     private static GameObject Sprite(Transform parent, string name, Vector3 position)
@@ -555,7 +561,7 @@ public static class RoomMenus
             return button;
         }
         BoxCollider box = button.AddComponent<BoxCollider>();
-        box.size = new Vector3(160, 200, 10);
+        box.size = new Vector3(160, 200, DEPTH);
         button.AddComponent<ButtonInfo>();
         button.AddComponent<Alpha>();
         return button;
@@ -586,7 +592,7 @@ public static class RoomMenus
         slot.layer = BUTTON_LAYER;
         Boot.Art<tk2dSprite>(slot);
         BoxCollider box = slot.AddComponent<BoxCollider>();
-        box.size = new Vector3(200, 200, 10);
+        box.size = new Vector3(200, 200, DEPTH);
         slot.AddComponent<ButtonInfo>();
         CommonItemSlotHelper helper = slot.AddComponent<CommonItemSlotHelper>();
         helper.iconSprite = Boot.Art<tk2dSprite>(Boot.Child(slot.transform, "Icon"));
@@ -604,7 +610,7 @@ public static class RoomMenus
         tile.layer = BUTTON_LAYER;
         Boot.Art<tk2dSprite>(tile);
         BoxCollider box = tile.AddComponent<BoxCollider>();
-        box.size = new Vector3(250, 290, 10);
+        box.size = new Vector3(250, 290, DEPTH);
         tile.AddComponent<ButtonInfo>().filter = ButtonInfo.Filter.Items;
         CommonItemSlotHelper helper = tile.AddComponent<CommonItemSlotHelper>();
         helper.iconSprite = Boot.Art<tk2dSprite>(Boot.Child(tile.transform, "ItemIcon"));
@@ -627,7 +633,7 @@ public static class RoomMenus
     /// </summary>
     private static void SkillTreeButton(Transform parent, string skill, bool isPassive, Vector3 position)
     {
-        GameObject button = Button(parent, skill, BUTTON_LAYER, position, new Vector3(180, 180, 10));
+        GameObject button = Button(parent, skill, BUTTON_LAYER, position, new Vector3(180, 180, DEPTH));
         ButtonInfo info = button.GetComponent<ButtonInfo>();
         info.filter = ButtonInfo.Filter.PlayerSkill;
         info.isPassiveSkill = isPassive;
@@ -650,7 +656,7 @@ public static class RoomMenus
             return button;
         }
         BoxCollider box = button.AddComponent<BoxCollider>();
-        box.size = new Vector3(180, 180, 10);
+        box.size = new Vector3(180, 180, DEPTH);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
         info.filter = ButtonInfo.Filter.PlayerSkill;
         info.draggable = true;
