@@ -4,8 +4,8 @@ using UnityEngine;
 /// The Room scene's menus: the profile menu (its profile and save modes) and the store menu, laid
 /// out under the Room and assigned to the RoomHandler's fields. Both start closed; the Room's
 /// "Profile", "Save" and "Store" buttons open them through RoomHandler.SetMenuVisible.
-/// Positions are world (screen) units; each menu sits in front of the Room (smaller z), its
-/// blocker between its buttons and the Room's, and its popups in front of it.
+/// Positions are world (screen) units; each menu's colliders start in front of the Room's, its
+/// blocker between the two, and its popups' buttons in front of the menu.
 /// </summary>
 public static class RoomMenus
 {
@@ -17,15 +17,17 @@ public static class RoomMenus
     public const int TEXT_BUTTON_LAYER = 20;
     public const int BLOCK_LAYER = 21;
 
-    private const float MENU_Z = -20.0F;
-    private const float BLOCK_Z = -12.0F;
-    private const float POPUP_Z = -40.0F;
-
     /// <summary>
-    /// Depth of the menus' colliders: deep enough that a part the game places at z 0 (instantiated
-    /// tiles and buttons) still starts in front of the blocker.
+    /// The game places what it instantiates, and its popups, at z 0, as the Room's own buttons are;
+    /// the raycast takes the collider whose front is nearest. So the menus' colliders are deeper
+    /// than the Room's (their fronts nearer), the blocker's front lies between, and the popups'
+    /// buttons are deeper still.
     /// </summary>
+    private const float MENU_Z = 0.0F;
+    private const float BLOCK_Z = -8.0F;
+    private const float POPUP_Z = 0.0F;
     private const float DEPTH = 30.0F;
+    private const float POPUP_DEPTH = 60.0F;
     #endregion
 
     /// <summary>
@@ -360,6 +362,15 @@ public static class RoomMenus
         store.itemList = list.AddComponent<Alpha>();
         store.storeItemSlotPrefab = EngineHost.Prefab(StoreItemSlot());
 
+        // Category filters: each button's index is an Item.ItemType value, or -1 for all of them.
+        GameObject categories = Boot.Child(t, "Categories");
+        Category(categories.transform, "AllItems", -1, 0);
+        string[] types = System.Enum.GetNames(typeof(Item.ItemType));
+        for (int i = 0; i < types.Length; i++)
+        {
+            Category(categories.transform, types[i], i, i + 1);
+        }
+
         Button(t, "Back", BUTTON_LAYER, new Vector3(1800, 70, MENU_Z), new Vector3(160, 80, DEPTH));
         GameObject action = Button(t, "Action", BUTTON_LAYER, new Vector3(525, 70, MENU_Z), new Vector3(200, 60, DEPTH));
         store.actionButton = action;
@@ -372,6 +383,14 @@ public static class RoomMenus
 
         store.buySellConfirmation = Confirmation(t, "BuySellConfirmation", BuySellConfirmation.ConfirmationFor.BuySell);
         return store;
+    }
+
+    private static void Category(Transform parent, string name, int index, int position)
+    {
+        GameObject button = Button(parent, name, BUTTON_LAYER, new Vector3(1050 + 110 * position, 180, MENU_Z), new Vector3(100, 60, DEPTH));
+        ButtonInfo info = button.GetComponent<ButtonInfo>();
+        info.filter = ButtonInfo.Filter.Categories;
+        info.index = index;
     }
 
     /// <summary>
@@ -419,10 +438,10 @@ public static class RoomMenus
         confirmation.titleTM = Boot.Art<tk2dTextMesh>(Boot.Child(popup.transform, "Title"));
         confirmation.bodyTM = Boot.Art<tk2dTextMesh>(Boot.Child(popup.transform, "Body"));
         confirmation.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(popup.transform, "ItemIcon"));
-        GameObject confirm = Button(popup.transform, "Confirm", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, DEPTH));
+        GameObject confirm = Button(popup.transform, "Confirm", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, POPUP_DEPTH));
         confirm.transform.localPosition = new Vector3(-150, -150, 0);
         confirmation.confirmButtonTM = confirm.GetComponent<tk2dTextMesh>();
-        GameObject cancel = Button(popup.transform, "Cancel", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, DEPTH));
+        GameObject cancel = Button(popup.transform, "Cancel", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, POPUP_DEPTH));
         cancel.transform.localPosition = new Vector3(150, -150, 0);
         confirmation.cancelButtonTM = cancel.GetComponent<tk2dTextMesh>();
         popup.SetActive(false);
@@ -447,12 +466,12 @@ public static class RoomMenus
         popup.quantityTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Quantity"));
         popup.equipBTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "EquipB"));
 
-        GameObject go = Button(t, "GoB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, DEPTH));
+        GameObject go = Button(t, "GoB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, POPUP_DEPTH));
         go.transform.localPosition = new Vector3(-100, -200, 0);
         go.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.ItemPopupOnly;
         popup.goButtonImage = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "GoImage"));
         popup.goGlow = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "GoGlow"));
-        GameObject cancel = Button(t, "CancelB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, DEPTH));
+        GameObject cancel = Button(t, "CancelB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, POPUP_DEPTH));
         cancel.transform.localPosition = new Vector3(100, -200, 0);
         cancel.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.ItemPopupOnly;
         popup.cancelButtonImage = Boot.Art<tk2dSprite>(Boot.Child(cancel.transform, "CancelImage"));
