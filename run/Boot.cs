@@ -20,22 +20,13 @@ public static class Boot
         RegisterAudioManagerPrefab();
         RegisterArtData();
 
+        // One layout, as one scene: every boot object exists before the first Awake runs (the
+        // fade reads the game singleton's FirstBoot in its Awake).
         EngineHost.Layout(() =>
         {
-            GameObject camera = LayOutCamera();
-            UnityEngine.Object.DontDestroyOnLoad(camera);
-        });
-
-        EngineHost.Layout(() =>
-        {
-            GameObject game = LayOutGameSingleton();
-            UnityEngine.Object.DontDestroyOnLoad(game);
-        });
-
-        EngineHost.Layout(() =>
-        {
-            GameObject player = LayOutPlayer();
-            UnityEngine.Object.DontDestroyOnLoad(player);
+            UnityEngine.Object.DontDestroyOnLoad(LayOutGameSingleton());
+            UnityEngine.Object.DontDestroyOnLoad(LayOutCamera());
+            UnityEngine.Object.DontDestroyOnLoad(LayOutPlayer());
         });
     }
 
@@ -47,10 +38,8 @@ public static class Boot
         camera.transform.position = new Vector3(960, 540, -10);
         camera.AddComponent<Camera>();
         camera.AddComponent<tk2dCamera>();
-        FadeController fade = camera.AddComponent<FadeController>();
-        GameObject overlay = Child(camera.transform, "FadeOverlay");
-        overlay.transform.localPosition = new Vector3(0, 0, 1);
-        fade.fadeSprite = Art<tk2dSprite>(overlay);
+        // The fade makes its own overlay sprite when none is set.
+        camera.AddComponent<FadeController>();
         return camera;
     }
     #endregion

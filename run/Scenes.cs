@@ -23,6 +23,7 @@ public static class Scenes
         EngineHost.RegisterScene(StoryScenes.HALLWAY, StoryScenes.Hallway);
         EngineHost.RegisterScene(StoryScenes.LIBRARY, StoryScenes.Library);
         StoryScenes.RegisterEnding();
+        LevelScenes.Register();
     }
 
     /// <summary>
