@@ -66,20 +66,6 @@ public static class StoryScenes
         handler.arrowGuide = Arrow(root.transform);
 
         RoomMenus.LayOut(handler);
-        if (handler.profileMenu == null)
-        {
-            GameObject profile = Boot.Child(root.transform, "ProfileMenu");
-            profile.SetActive(false);
-            handler.profileMenu = profile.AddComponent<ProfileMenu>();
-        }
-        SaveMenu.LayOut(handler.profileMenu);
-        if (handler.storeMenu == null)
-        {
-            GameObject store = Boot.Child(root.transform, "StoreMenu");
-            store.SetActive(false);
-            handler.storeMenu = store.AddComponent<StoreMenu>();
-            Boot.FillUnset(handler.storeMenu);
-        }
 
         Transform buttons = Boot.Child(root.transform, "Buttons").transform;
         handler.mindyIcon = HubButton(buttons, "Profile", BUTTON_LAYER, new Vector3(1800, 850, 0));
@@ -151,7 +137,7 @@ public static class StoryScenes
         quit.SetActive(false);
         input.quitMenu = quit;
 
-        input.yesNoPopup = SaveMenu.Confirmation(go.transform, "YesNoPopup", BuySellConfirmation.ConfirmationFor.YesNo);
+        input.yesNoPopup = RoomMenus.Confirmation(go.transform, "YesNoPopup", BuySellConfirmation.ConfirmationFor.YesNo);
         input.convoBox = Boot.Child(go.transform, "ConvoBox");
         return input;
     }

@@ -79,12 +79,13 @@ public class StoryJobTests : EngineTest
     }
 
     /// <summary>
-    /// The title's profile menu, given its save/load parts (the title layout leaves them blank).
+    /// Opens the title's Load Game. The title's layout leaves its profile menu's inspector fields
+    /// blank, so the menu the Room lays out (which has the save mode's parts) stands in for it.
     /// </summary>
     private void OpenLoadGame()
     {
         TitleScreenHandler title = (TitleScreenHandler)Object.FindObjectOfType(typeof(TitleScreenHandler));
-        EngineHost.Layout(() => SaveMenu.LayOut(title.profileMenu));
+        EngineHost.Layout(() => title.profileMenu = RoomMenus.ProfileMenu(title.transform));
         PassLogo();
         Play.Click("LoadGame");
         EngineHost.Step(30);
