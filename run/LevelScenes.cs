@@ -468,6 +468,223 @@ public static class LevelScenes
     }
     #endregion
 
+    #region Level select
+    /// <summary>
+    /// The Base's level select menu (closed; BaseHandler.SetMenuVisible("LevelSelect") opens it):
+    /// the Story and Survival tabs (text buttons), the four entrance buttons, the level slot prefab
+    /// its grid is made of, the confirmation page (LevelConfirmationHelper with its mode buttons,
+    /// Begin and the rewards tooltip) and the two survival pages. Sets handler.levelSelectMenu.
+    /// </summary>
+    public static LevelSelectMenu LayOutLevelSelect(BaseHandler handler)
+    {
+        GameObject go = Boot.Child(handler.transform, "LevelSelectMenu");
+        go.transform.position = new Vector3(0f, 0f, -2f);
+        go.SetActive(false);
+        LevelSelectMenu menu = go.AddComponent<LevelSelectMenu>();
+        handler.levelSelectMenu = menu;
+
+        menu.topUI = Bar(go.transform, "TopUI", new Vector3(960f, 1300f, 0f));
+        menu.botUI = Bar(go.transform, "BotUI", new Vector3(960f, -260f, 0f));
+        menu.gameTimer = Text(menu.topUI.transform, "GameTimer");
+        menu.directoryTextMesh = Text(menu.topUI.transform, "Directory");
+
+        // Tabs on the top bar: text buttons; Story starts active.
+        menu._previousPage = MenuButton(menu.topUI.transform, "StoryText", TEXT_BUTTON_LAYER, new Vector3(-200f, -60f, -1f));
+        MenuButton(menu.topUI.transform, "SurvivalText", TEXT_BUTTON_LAYER, new Vector3(200f, -60f, -1f));
+        MenuButton(menu.botUI.transform, "Back", BUTTON_LAYER, new Vector3(-800f, 60f, -1f));
+        MenuButton(menu.botUI.transform, "_Help", BUTTON_LAYER, new Vector3(800f, 60f, -1f));
+
+        #region Entrances
+        // The container slides 500 left as it comes in; the buttons end up in a row at y 540.
+        GameObject entrances = Boot.Child(go.transform, "Entrances");
+        entrances.transform.position = new Vector3(500f, 0f, 0f);
+        Boot.Art<tk2dSprite>(entrances);
+        menu.entranceContainer = entrances.AddComponent<Alpha>();
+        menu.entrances = new GameObject[4];
+        for (int i = 0; i < 4; i++)
+        {
+            ButtonInfo entrance = MenuButton(entrances.transform, ((LevelSelectMenu.Entrance)i).ToString(), BUTTON_LAYER,
+                                             new Vector3(300f + i * 440f, 540f, -1f));
+            entrance.filter = ButtonInfo.Filter.Categories;
+            entrance.index = i;
+            menu.entrances[i] = entrance.gameObject;
+        }
+        entrances.SetActive(false);
+        #endregion
+
+        #region Level slots
+        GameObject levels = Boot.Child(go.transform, "LevelSelecting");
+        menu.levelSelectingContainerTransform = levels.transform;
+        menu.levelSelectingGO = LevelSlot();
+        levels.SetActive(false);
+        #endregion
+
+        #region Confirmation
+        GameObject confirmation = Boot.Child(go.transform, "Confirmation");
+        confirmation.transform.position = new Vector3(960f, 540f, 0f);
+        LevelConfirmationHelper helper = confirmation.AddComponent<LevelConfirmationHelper>();
+        menu.levelConfirmationPage = helper;
+        helper.storyDescriptionTM = Text(confirmation.transform, "StoryDescription");
+        helper.rewardTM = Text(confirmation.transform, "Reward");
+        helper.cherryBlossomSprites = new tk2dSprite[4];
+        for (int i = 0; i < 4; i++)
+        {
+            helper.cherryBlossomSprites[i] = Boot.Art<tk2dSprite>(Boot.Child(confirmation.transform, "Blossom" + i));
+        }
+        GameObject top = Boot.Child(confirmation.transform, "TopSection");
+        menu.topSectionContainerInConfirmationPage = top.transform;
+        GameObject title = Boot.Child(top.transform, "Title");
+        helper.titleContainer = title.transform;
+        helper.firstWord = Boot.Art<tk2dSprite>(Boot.Child(title.transform, "FirstWord"));
+        helper.firstDigit = Boot.Art<tk2dSprite>(Boot.Child(title.transform, "FirstDigit"));
+        helper.secondDigit = Boot.Art<tk2dSprite>(Boot.Child(title.transform, "SecondDigit"));
+        helper.titleMode = Boot.Art<tk2dSprite>(Boot.Child(title.transform, "TitleMode"));
+        GameObject modes = Boot.Child(confirmation.transform, "Modes");
+        menu.modeContainer = modes.transform;
+        helper.selectModes = new ButtonInfo[4];
+        for (int i = 0; i < 4; i++)
+        {
+            ButtonInfo mode = MenuButton(modes.transform, ((Modes.LevelModes)i).ToString(), BUTTON_LAYER,
+                                         new Vector3(-450f + i * 300f, -100f, -1f));
+            mode.filter = ButtonInfo.Filter.ModeSelecting;
+            mode.index = i;
+            helper.selectModes[i] = mode;
+        }
+        menu.entranceBeginButton = MenuButton(confirmation.transform, "Begin", BUTTON_LAYER, new Vector3(600f, -400f, -1f)).transform;
+        ButtonInfo leaderboard = MenuButton(confirmation.transform, "LB", BUTTON_LAYER, new Vector3(750f, -400f, -1f));
+        menu.entranceLBButton = leaderboard.transform;
+        leaderboard.gameObject.SetActive(false);
+        MenuButton(confirmation.transform, "Rewards", ALLOW_TOOLTIP_LAYER, new Vector3(-600f, -400f, -1f));
+        confirmation.SetActive(false);
+        #endregion
+
+        #region Survival
+        GameObject survival = Boot.Child(go.transform, "Survival");
+        survival.transform.position = new Vector3(960f, 540f, 0f);
+        menu.survivalModeContentTransform = survival.transform;
+        Text(survival.transform, "HighestWaveTM");
+        menu.hardbuttonSprite = SpriteButton(survival.transform, "HardSurvival", new Vector3(-400f, 0f, -1f));
+        menu.insaneButtonSprite = SpriteButton(survival.transform, "InsaneSurvival", new Vector3(0f, 0f, -1f));
+        menu.continueButtonSprite = SpriteButton(survival.transform, "ContinueSurvival", new Vector3(400f, 0f, -1f));
+        survival.SetActive(false);
+
+        GameObject survivalTwo = Boot.Child(go.transform, "SurvivalTwo");
+        menu.survivalModeContentTransformTwo = survivalTwo.transform;
+        Text(survivalTwo.transform, "DescriptionTitle");
+        menu.newEnemiesButton = MenuButton(survivalTwo.transform, "NewEnemiesButton", BUTTON_LAYER, new Vector3(1500f, 300f, -1f)).gameObject;
+        MenuButton(survivalTwo.transform, "BeginButton", BUTTON_LAYER, new Vector3(1700f, 150f, -1f));
+        menu.leaderboardButton = MenuButton(go.transform, "_Leaderboards", BUTTON_LAYER, new Vector3(1500f, 150f, -1f)).gameObject;
+        menu.leaderboardButton.SetActive(false);
+        survivalTwo.SetActive(false);
+        menu.enemyIconPrefab = IconPrefab("EnemyIcon", ButtonInfo.Filter.Spirit, false);
+        menu.allyIconPrefab = IconPrefab("AllyIcon", ButtonInfo.Filter.Items, false);
+        menu.skillIconPrefab = IconPrefab("SkillIcon", ButtonInfo.Filter.PlayerSkill, true);
+        #endregion
+
+        GameObject tooltip = Boot.Child(go.transform, "Tooltip");
+        menu.tooltipBorder = Boot.Art<tk2dSlicedSprite>(tooltip);
+        menu.tooltipBG = Boot.Art<tk2dSlicedSprite>(Boot.Child(tooltip.transform, "BG"));
+        menu.tooltipTM = Text(tooltip.transform, "Text");
+        tooltip.SetActive(false);
+        return menu;
+    }
+
+    /// <summary>
+    /// A bar (top or bottom) that tweens in with its alpha.
+    /// </summary>
+    private static Alpha Bar(Transform parent, string name, Vector3 position)
+    {
+        GameObject bar = Boot.Child(parent, name);
+        bar.transform.position = position;
+        Boot.Art<tk2dSprite>(bar);
+        return bar.AddComponent<Alpha>();
+    }
+
+    /// <summary>
+    /// A menu button: ButtonInfo with its sprite and text, and a collider on the given layer.
+    /// </summary>
+    private static ButtonInfo MenuButton(Transform parent, string name, int layer, Vector3 localPosition)
+    {
+        GameObject button = Boot.Child(parent, name);
+        button.transform.localPosition = localPosition;
+        button.layer = layer;
+        LevelPrefabs.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
+        ButtonInfo info = button.AddComponent<ButtonInfo>();
+        info.sprite = Boot.Art<tk2dSprite>(button);
+        info.textMesh = Text(button.transform, name + "Text");
+        return info;
+    }
+
+    /// <summary>
+    /// A button whose sprite is its child (the menu dims the sprite and turns off its parent's
+    /// collider).
+    /// </summary>
+    private static tk2dBaseSprite SpriteButton(Transform parent, string name, Vector3 localPosition)
+    {
+        GameObject button = Boot.Child(parent, name);
+        button.transform.localPosition = localPosition;
+        button.layer = BUTTON_LAYER;
+        LevelPrefabs.Box(button, new Vector3(300f, 120f, 1f), Vector3.zero, false);
+        ButtonInfo info = button.AddComponent<ButtonInfo>();
+        info.sprite = Boot.Art<tk2dSprite>(Boot.Child(button.transform, name + "Sprite"));
+        return info.sprite;
+    }
+
+    /// <summary>
+    /// One level slot of the grid (LevelSelectingHelper): the button (LevelSelecting filter, named
+    /// by the menu after its index), its digits, level text and four blossoms.
+    /// </summary>
+    private static GameObject LevelSlot()
+    {
+        GameObject go = new GameObject("LevelSlot");
+        go.layer = BUTTON_LAYER;
+        LevelPrefabs.Box(go, new Vector3(400f, 200f, 1f), Vector3.zero, false);
+        Boot.Art<tk2dSprite>(go);
+        Alpha alpha = go.AddComponent<Alpha>();
+        ButtonInfo info = go.AddComponent<ButtonInfo>();
+        info.filter = ButtonInfo.Filter.LevelSelecting;
+        info.sprite = go.GetComponent<tk2dSprite>();
+        LevelSelectingHelper slot = go.AddComponent<LevelSelectingHelper>();
+        slot.alpha = alpha;
+        slot.buttonInfo = info;
+        slot.levelSprite = info.GetComponent<tk2dSprite>();
+        slot.levelText = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "LevelText"));
+        slot.firstDigit = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "FirstDigit"));
+        slot.secondDigit = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "SecondDigit"));
+        slot.blossomSprites = new tk2dSprite[4];
+        for (int i = 0; i < 4; i++)
+        {
+            slot.blossomSprites[i] = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "Blossom" + i));
+        }
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// A survival page icon: a tooltip button whose child sprite holds the hotkey and cost texts.
+    /// </summary>
+    private static GameObject IconPrefab(string name, ButtonInfo.Filter filter, bool skill)
+    {
+        GameObject go = new GameObject(name);
+        go.layer = ALLOW_TOOLTIP_LAYER;
+        if (skill)
+        {
+            go.tag = "Skill";
+        }
+        LevelPrefabs.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
+        ButtonInfo info = go.AddComponent<ButtonInfo>();
+        info.filter = filter;
+        GameObject picture = Boot.Child(go.transform, "Icon");
+        info.sprite = Boot.Art<tk2dSprite>(picture);
+        Text(picture.transform, "Hotkey");
+        Text(picture.transform, skill ? "ECons" : "SECons");
+        if (filter == ButtonInfo.Filter.Spirit)
+        {
+            go.AddComponent<EnemyIconForDisplay>();
+        }
+        return EngineHost.Prefab(go);
+    }
+    #endregion
+
     private static GameObject Sprite(string name)
     {
         GameObject go = new GameObject(name);

@@ -36,10 +36,7 @@ public static class StoryScenes
         handler.cgHandler = Scenes.CG(root.transform);
         handler.arrowGuide = Arrow(root.transform);
 
-        GameObject levelSelect = Boot.Child(root.transform, "LevelSelectMenu");
-        levelSelect.SetActive(false);
-        handler.levelSelectMenu = levelSelect.AddComponent<LevelSelectMenu>();
-        Boot.FillUnset(handler.levelSelectMenu);
+        LevelScenes.LayOutLevelSelect(handler);
 
         // The tutorials point the guide arrow up at the level selector (top right) and down at the
         // way to the Room (bottom right), which stays while the four icons are hidden.
