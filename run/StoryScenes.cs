@@ -147,7 +147,7 @@ public static class StoryScenes
         GameObject button = Boot.Child(parent, name);
         button.transform.position = position;
         button.layer = layer;
-        Boot.Art<tk2dSprite>(button);
+        button.AddComponent<tk2dSprite>();
         button.AddComponent<BoxCollider>().size = new Vector3(250, 100, 10);
         button.AddComponent<ButtonInfo>();
         return button;
@@ -162,7 +162,7 @@ public static class StoryScenes
     {
         GameObject background = Boot.Child(parent, "Background");
         background.transform.position = new Vector3(960, 540, 10);
-        return Boot.Art<tk2dSprite>(background);
+        return background.AddComponent<tk2dSprite>();
     }
 
     /// <summary>
@@ -171,7 +171,7 @@ public static class StoryScenes
     private static ArrowGuideScript Arrow(Transform parent)
     {
         GameObject arrow = Boot.Child(parent, "ArrowGuide");
-        Boot.Art<tk2dSprite>(arrow);
+        arrow.AddComponent<tk2dSprite>();
         arrow.SetActive(false);
         return arrow.AddComponent<ArrowGuideScript>();
     }

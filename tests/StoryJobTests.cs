@@ -206,7 +206,7 @@ public class StoryJobTests : EngineTest
     #endregion
 
     #region J7 Story
-    [Fact(Skip = "stubs/UnityEngine/Object.cs:121 FindObjectsOfType(Type) returns a plain Object[]; Handler.TranslateButtonsOffCamera casts it to GameObject[] as Unity allows, so every cutscene throws")]
+    [Fact]
     public void TheLobbyPlaysTheTutorialChatWithItsCuesAndMovesTheStoryOn()
     {
         PassLogo();
