@@ -239,6 +239,31 @@ public class StoryJobTests : EngineTest
         Assert.True(Play.Find(StoryScenes.ROOM).transform.position.y < 5000);
     }
 
+    [Fact]
+    public void TheLastStoryEventPlaysTheEndingThenGoesToTheRoomWithTheStoryDone()
+    {
+        PassLogo();
+        Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level12;
+        Player.Cutscene = "After4E12";
+        Application.LoadLevel(StoryScenes.BASE);
+
+        EndingScript ending = null;
+        for (int i = 0; i < 400 && Application.loadedLevelName == StoryScenes.BASE; i++)
+        {
+            if (ending == null)
+            {
+                ending = (EndingScript)Object.FindObjectOfType(typeof(EndingScript));
+            }
+            Play.Key(KeyCode.Space);
+            EngineHost.Step(8);
+        }
+
+        Assert.NotNull(ending);
+        Assert.Equal(StoryScenes.ROOM, Application.loadedLevelName);
+        Assert.Equal(PlayerCharacter.StoryEvents.Done, Player.StoryEvent);
+        Assert.Equal(string.Empty, Player.Cutscene);
+    }
+
     /// <summary>
     /// Presses a key every few frames, as a reader clicks through the lines, until the condition
     /// holds.
