@@ -105,9 +105,9 @@ public static class RoomMenus
         // Tooltip of the skill pages.
         GameObject tooltip = Boot.Child(t, "Tooltip");
         tooltip.transform.position = new Vector3(960, 540, POPUP_Z);
-        menu.tooltipBorder = Boot.Art<tk2dSlicedSprite>(tooltip);
-        menu.tooltipBG = Boot.Art<tk2dSlicedSprite>(Boot.Child(tooltip.transform, "TooltipBG"));
-        menu.tooltipTM = Boot.Art<tk2dTextMesh>(Boot.Child(tooltip.transform, "TooltipTM"));
+        menu.tooltipBorder = tooltip.AddComponent<tk2dSlicedSprite>();
+        menu.tooltipBG = (Boot.Child(tooltip.transform, "TooltipBG")).AddComponent<tk2dSlicedSprite>();
+        menu.tooltipTM = (Boot.Child(tooltip.transform, "TooltipTM")).AddComponent<tk2dTextMesh>();
         tooltip.SetActive(false);
 
         Boot.FillUnset(menu);
@@ -277,7 +277,7 @@ public static class RoomMenus
         string[] lineNames = { "FireToMine", "FireToWind", "FireToEnergyBoost", "WindToLightning", "MineToFreeze", "EBoostToSEBoost" };
         foreach (string line in lineNames)
         {
-            Boot.Art<tk2dSlicedSprite>(Boot.Child(lines.transform, line));
+            (Boot.Child(lines.transform, line)).AddComponent<tk2dSlicedSprite>();
         }
         menu.lines = lines;
         page.transform.position = new Vector3(0, -200, MENU_Z);
@@ -307,9 +307,9 @@ public static class RoomMenus
         container.SetActive(false);
 
         GameObject prefab = new GameObject("Achievement");
-        Boot.Art<tk2dSprite>(Boot.Child(prefab.transform, "Sprite"));
-        Boot.Art<tk2dTextMesh>(Boot.Child(prefab.transform, "Title")).transform.localPosition = new Vector3(150, 30, 0);
-        Boot.Art<tk2dTextMesh>(Boot.Child(prefab.transform, "Desc")).transform.localPosition = new Vector3(150, -30, 0);
+        (Boot.Child(prefab.transform, "Sprite")).AddComponent<tk2dSprite>();
+        (Boot.Child(prefab.transform, "Title")).AddComponent<tk2dTextMesh>().transform.localPosition = new Vector3(150, 30, 0);
+        (Boot.Child(prefab.transform, "Desc")).AddComponent<tk2dTextMesh>().transform.localPosition = new Vector3(150, -30, 0);
         menu.achievementPrefab = EngineHost.Prefab(prefab);
     }
 
@@ -400,18 +400,18 @@ public static class RoomMenus
     {
         GameObject row = new GameObject("StoreItemSlot");
         row.layer = BUTTON_LAYER;
-        Boot.Art<tk2dSprite>(row);
+        row.AddComponent<tk2dSprite>();
         BoxCollider box = row.AddComponent<BoxCollider>();
         box.size = new Vector3(500, 80, DEPTH);
         box.center = new Vector3(250, 0, 0);
         StoreItemSlot slot = row.AddComponent<StoreItemSlot>();
         slot.buttonInfo = row.AddComponent<ButtonInfo>();
-        slot.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(row.transform, "ItemIcon"));
-        slot.itemNameTM = Boot.Art<tk2dTextMesh>(Boot.Child(row.transform, "ItemName"));
+        slot.itemIcon = (Boot.Child(row.transform, "ItemIcon")).AddComponent<tk2dSprite>();
+        slot.itemNameTM = (Boot.Child(row.transform, "ItemName")).AddComponent<tk2dTextMesh>();
         slot.itemNameTM.transform.localPosition = new Vector3(100, 0, 0);
-        slot.priceTM = Boot.Art<tk2dTextMesh>(Boot.Child(row.transform, "Price"));
+        slot.priceTM = (Boot.Child(row.transform, "Price")).AddComponent<tk2dTextMesh>();
         slot.priceTM.transform.localPosition = new Vector3(400, 0, 0);
-        slot.itemQuantityTM = Boot.Art<tk2dTextMesh>(Boot.Child(row.transform, "Quantity"));
+        slot.itemQuantityTM = (Boot.Child(row.transform, "Quantity")).AddComponent<tk2dTextMesh>();
         slot.tweenAlphas = new TweenAlpha[]
         {
             slot.itemIcon.gameObject.AddComponent<TweenAlpha>(),
@@ -434,10 +434,10 @@ public static class RoomMenus
         popup.transform.position = new Vector3(960, 9000, POPUP_Z);
         BuySellConfirmation confirmation = popup.AddComponent<BuySellConfirmation>();
         confirmation.confirmationFor = confirmationFor;
-        Boot.Art<tk2dSprite>(popup);
-        confirmation.titleTM = Boot.Art<tk2dTextMesh>(Boot.Child(popup.transform, "Title"));
-        confirmation.bodyTM = Boot.Art<tk2dTextMesh>(Boot.Child(popup.transform, "Body"));
-        confirmation.itemIcon = Boot.Art<tk2dSprite>(Boot.Child(popup.transform, "ItemIcon"));
+        popup.AddComponent<tk2dSprite>();
+        confirmation.titleTM = (Boot.Child(popup.transform, "Title")).AddComponent<tk2dTextMesh>();
+        confirmation.bodyTM = (Boot.Child(popup.transform, "Body")).AddComponent<tk2dTextMesh>();
+        confirmation.itemIcon = (Boot.Child(popup.transform, "ItemIcon")).AddComponent<tk2dSprite>();
         GameObject confirm = Button(popup.transform, "Confirm", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, POPUP_DEPTH));
         confirm.transform.localPosition = new Vector3(-150, -150, 0);
         confirmation.confirmButtonTM = confirm.GetComponent<tk2dTextMesh>();
@@ -458,29 +458,29 @@ public static class RoomMenus
         popupObject.transform.position = new Vector3(960, 9000, POPUP_Z);
         ItemPopup popup = popupObject.AddComponent<ItemPopup>();
         Transform t = popupObject.transform;
-        popup.itemSprite = Boot.Art<tk2dSprite>(Boot.Child(t, "ItemSprite"));
-        popup.borderSprite = Boot.Art<tk2dSlicedSprite>(Boot.Child(t, "Border"));
-        popup.titleTextmesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Title"));
-        popup.typeTextmesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Type"));
-        popup.bodyTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Body"));
-        popup.quantityTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "Quantity"));
-        popup.equipBTextMesh = Boot.Art<tk2dTextMesh>(Boot.Child(t, "EquipB"));
+        popup.itemSprite = (Boot.Child(t, "ItemSprite")).AddComponent<tk2dSprite>();
+        popup.borderSprite = (Boot.Child(t, "Border")).AddComponent<tk2dSlicedSprite>();
+        popup.titleTextmesh = (Boot.Child(t, "Title")).AddComponent<tk2dTextMesh>();
+        popup.typeTextmesh = (Boot.Child(t, "Type")).AddComponent<tk2dTextMesh>();
+        popup.bodyTextMesh = (Boot.Child(t, "Body")).AddComponent<tk2dTextMesh>();
+        popup.quantityTextMesh = (Boot.Child(t, "Quantity")).AddComponent<tk2dTextMesh>();
+        popup.equipBTextMesh = (Boot.Child(t, "EquipB")).AddComponent<tk2dTextMesh>();
 
         GameObject go = Button(t, "GoB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, POPUP_DEPTH));
         go.transform.localPosition = new Vector3(-100, -200, 0);
         go.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.ItemPopupOnly;
-        popup.goButtonImage = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "GoImage"));
-        popup.goGlow = Boot.Art<tk2dSprite>(Boot.Child(go.transform, "GoGlow"));
+        popup.goButtonImage = (Boot.Child(go.transform, "GoImage")).AddComponent<tk2dSprite>();
+        popup.goGlow = (Boot.Child(go.transform, "GoGlow")).AddComponent<tk2dSprite>();
         GameObject cancel = Button(t, "CancelB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, POPUP_DEPTH));
         cancel.transform.localPosition = new Vector3(100, -200, 0);
         cancel.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.ItemPopupOnly;
-        popup.cancelButtonImage = Boot.Art<tk2dSprite>(Boot.Child(cancel.transform, "CancelImage"));
-        popup.cancelGlow = Boot.Art<tk2dSprite>(Boot.Child(cancel.transform, "CancelGlow"));
+        popup.cancelButtonImage = (Boot.Child(cancel.transform, "CancelImage")).AddComponent<tk2dSprite>();
+        popup.cancelGlow = (Boot.Child(cancel.transform, "CancelGlow")).AddComponent<tk2dSprite>();
 
         GameObject tooltip = Boot.Child(t, "GoTooltip");
-        popup.tooltipBorder = Boot.Art<tk2dSlicedSprite>(tooltip);
-        popup.tooltipBG = Boot.Art<tk2dSlicedSprite>(Boot.Child(tooltip.transform, "GoTooltipBG"));
-        popup.tooltipTM = Boot.Art<tk2dTextMesh>(Boot.Child(tooltip.transform, "GoTooltipTM"));
+        popup.tooltipBorder = tooltip.AddComponent<tk2dSlicedSprite>();
+        popup.tooltipBG = (Boot.Child(tooltip.transform, "GoTooltipBG")).AddComponent<tk2dSlicedSprite>();
+        popup.tooltipTM = (Boot.Child(tooltip.transform, "GoTooltipTM")).AddComponent<tk2dTextMesh>();
         tooltip.SetActive(false);
         return popup;
     }
@@ -493,8 +493,8 @@ public static class RoomMenus
         GameObject popupObject = Boot.Child(parent, "StatPopup");
         popupObject.transform.position = new Vector3(960, 9000, POPUP_Z);
         Statpopup popup = popupObject.AddComponent<Statpopup>();
-        popup.background = Boot.Art<tk2dSlicedSprite>(Boot.Child(popupObject.transform, "Background"));
-        popup.statTM = Boot.Art<tk2dTextMesh>(Boot.Child(popupObject.transform, "StatTM"));
+        popup.background = (Boot.Child(popupObject.transform, "Background")).AddComponent<tk2dSlicedSprite>();
+        popup.statTM = (Boot.Child(popupObject.transform, "StatTM")).AddComponent<tk2dTextMesh>();
         return popup;
     }
     #endregion
@@ -532,8 +532,8 @@ public static class RoomMenus
         GameObject button = parent == null ? new GameObject(name) : Boot.Child(parent, name);
         button.transform.position = position;
         button.layer = layer;
-        Boot.Art<tk2dSprite>(button);
-        Boot.Art<tk2dTextMesh>(button).text = name;
+        button.AddComponent<tk2dSprite>();
+        button.AddComponent<tk2dTextMesh>().text = name;
         BoxCollider box = button.AddComponent<BoxCollider>();
         box.size = size;
         button.AddComponent<ButtonInfo>();
@@ -552,7 +552,7 @@ public static class RoomMenus
     {
         GameObject go = Boot.Child(parent, name);
         go.transform.position = position;
-        Boot.Art<tk2dSprite>(go);
+        go.AddComponent<tk2dSprite>();
         return go;
     }
 
@@ -560,7 +560,7 @@ public static class RoomMenus
     {
         GameObject go = Boot.Child(parent, name);
         go.transform.position = position;
-        return Boot.Art<tk2dTextMesh>(go);
+        return go.AddComponent<tk2dTextMesh>();
     }
 
     /// <summary>
@@ -572,9 +572,9 @@ public static class RoomMenus
         GameObject button = parent == null ? new GameObject(name) : Boot.Child(parent, name);
         button.transform.position = position;
         button.layer = BUTTON_LAYER;
-        Boot.Art<tk2dTextMesh>(Boot.Child(button.transform, "Level"));
-        Boot.Art<tk2dSprite>(Boot.Child(button.transform, "SpiritSprite"));
-        Boot.Art<tk2dClippedSprite>(Boot.Child(button.transform, "Fill"));
+        (Boot.Child(button.transform, "Level")).AddComponent<tk2dTextMesh>();
+        (Boot.Child(button.transform, "SpiritSprite")).AddComponent<tk2dSprite>();
+        (Boot.Child(button.transform, "Fill")).AddComponent<tk2dClippedSprite>();
         if (!clickable)
         {
             return button;
@@ -593,9 +593,9 @@ public static class RoomMenus
     private static GameObject StatBox()
     {
         GameObject box = new GameObject("StatBox");
-        Boot.Art<tk2dSprite>(box);
+        box.AddComponent<tk2dSprite>();
         GameObject value = Boot.Child(box.transform, "RiTM");
-        Boot.Art<tk2dTextMesh>(value);
+        value.AddComponent<tk2dTextMesh>();
         value.AddComponent<TweenAlpha>();
         return box;
     }
@@ -609,13 +609,13 @@ public static class RoomMenus
         GameObject slot = Boot.Child(parent, name);
         slot.transform.position = position;
         slot.layer = BUTTON_LAYER;
-        Boot.Art<tk2dSprite>(slot);
+        slot.AddComponent<tk2dSprite>();
         BoxCollider box = slot.AddComponent<BoxCollider>();
         box.size = new Vector3(200, 200, DEPTH);
         slot.AddComponent<ButtonInfo>();
         CommonItemSlotHelper helper = slot.AddComponent<CommonItemSlotHelper>();
-        helper.iconSprite = Boot.Art<tk2dSprite>(Boot.Child(slot.transform, "Icon"));
-        helper.itemName = Boot.Art<tk2dTextMesh>(Boot.Child(slot.transform, "ItemName"));
+        helper.iconSprite = (Boot.Child(slot.transform, "Icon")).AddComponent<tk2dSprite>();
+        helper.itemName = (Boot.Child(slot.transform, "ItemName")).AddComponent<tk2dTextMesh>();
         return helper;
     }
 
@@ -627,15 +627,15 @@ public static class RoomMenus
     {
         GameObject tile = new GameObject("Item");
         tile.layer = BUTTON_LAYER;
-        Boot.Art<tk2dSprite>(tile);
+        tile.AddComponent<tk2dSprite>();
         BoxCollider box = tile.AddComponent<BoxCollider>();
         box.size = new Vector3(250, 290, DEPTH);
         tile.AddComponent<ButtonInfo>().filter = ButtonInfo.Filter.Items;
         CommonItemSlotHelper helper = tile.AddComponent<CommonItemSlotHelper>();
-        helper.iconSprite = Boot.Art<tk2dSprite>(Boot.Child(tile.transform, "ItemIcon"));
-        helper.itemName = Boot.Art<tk2dTextMesh>(Boot.Child(tile.transform, "ItemName"));
+        helper.iconSprite = (Boot.Child(tile.transform, "ItemIcon")).AddComponent<tk2dSprite>();
+        helper.itemName = (Boot.Child(tile.transform, "ItemName")).AddComponent<tk2dTextMesh>();
         GameObject badge = Boot.Child(tile.transform, "Badge");
-        Boot.Art<tk2dTextMesh>(Boot.Child(badge.transform, "TM"));
+        (Boot.Child(badge.transform, "TM")).AddComponent<tk2dTextMesh>();
         foreach (tk2dBaseSprite sprite in tile.GetComponentsInChildren<tk2dBaseSprite>())
         {
             sprite.gameObject.AddComponent<TweenAlpha>();
@@ -667,9 +667,9 @@ public static class RoomMenus
     {
         GameObject button = new GameObject(name);
         button.layer = BUTTON_LAYER;
-        Boot.Art<tk2dSprite>(Boot.Child(button.transform, "Image"));
-        Boot.Art<tk2dTextMesh>(Boot.Child(button.transform, "Hotkey"));
-        Boot.Art<tk2dTextMesh>(Boot.Child(button.transform, "Cons"));
+        (Boot.Child(button.transform, "Image")).AddComponent<tk2dSprite>();
+        (Boot.Child(button.transform, "Hotkey")).AddComponent<tk2dTextMesh>();
+        (Boot.Child(button.transform, "Cons")).AddComponent<tk2dTextMesh>();
         if (!clickable)
         {
             return button;
