@@ -63,20 +63,6 @@ public static class StoryScenes
         handler.arrowGuide = Arrow(root.transform);
 
         RoomMenus.LayOut(handler);
-        if (handler.profileMenu == null)
-        {
-            GameObject profile = Boot.Child(root.transform, "ProfileMenu");
-            profile.SetActive(false);
-            handler.profileMenu = profile.AddComponent<ProfileMenu>();
-        }
-        SaveMenu.LayOut(handler.profileMenu);
-        if (handler.storeMenu == null)
-        {
-            GameObject store = Boot.Child(root.transform, "StoreMenu");
-            store.SetActive(false);
-            handler.storeMenu = store.AddComponent<StoreMenu>();
-            Boot.FillUnset(handler.storeMenu);
-        }
 
         Transform buttons = Boot.Child(root.transform, "Buttons").transform;
         handler.mindyIcon = HubButton(buttons, "Profile", BUTTON_LAYER, new Vector3(1800, 850, 0));
@@ -148,7 +134,7 @@ public static class StoryScenes
         quit.SetActive(false);
         input.quitMenu = quit;
 
-        input.yesNoPopup = SaveMenu.Confirmation(go.transform, "YesNoPopup", BuySellConfirmation.ConfirmationFor.YesNo);
+        input.yesNoPopup = RoomMenus.Confirmation(go.transform, "YesNoPopup", BuySellConfirmation.ConfirmationFor.YesNo);
         input.convoBox = Boot.Child(go.transform, "ConvoBox");
         return input;
     }
@@ -161,7 +147,7 @@ public static class StoryScenes
         GameObject button = Boot.Child(parent, name);
         button.transform.position = position;
         button.layer = layer;
-        Boot.Art<tk2dSprite>(button);
+        button.AddComponent<tk2dSprite>();
         button.AddComponent<BoxCollider>().size = new Vector3(250, 100, 10);
         button.AddComponent<ButtonInfo>();
         return button;
@@ -176,7 +162,7 @@ public static class StoryScenes
     {
         GameObject background = Boot.Child(parent, "Background");
         background.transform.position = new Vector3(960, 540, 10);
-        return Boot.Art<tk2dSprite>(background);
+        return background.AddComponent<tk2dSprite>();
     }
 
     /// <summary>
@@ -185,7 +171,7 @@ public static class StoryScenes
     private static ArrowGuideScript Arrow(Transform parent)
     {
         GameObject arrow = Boot.Child(parent, "ArrowGuide");
-        Boot.Art<tk2dSprite>(arrow);
+        arrow.AddComponent<tk2dSprite>();
         arrow.SetActive(false);
         return arrow.AddComponent<ArrowGuideScript>();
     }
