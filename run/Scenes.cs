@@ -71,11 +71,7 @@ public static class Scenes
         }
         handler.buttonTextContainer = buttonText;
 
-        GameObject profile = Boot.Child(root.transform, "ProfileMenu");
-        profile.SetActive(false);
-        ProfileMenu profileMenu = profile.AddComponent<ProfileMenu>();
-        Boot.FillUnset(profileMenu);
-        handler.profileMenu = profileMenu;
+        handler.profileMenu = RoomMenus.ProfileMenu(root.transform);
 
     }
 

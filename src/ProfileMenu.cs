@@ -4260,12 +4260,12 @@ public class ProfileMenu : WSRaycast
             foreach (Component c in go.GetComponentsInChildren(typeof(tk2dSprite)))
             {
                 tk2dSprite ts = (tk2dSprite)c;
+                _achievementList.Add(ts);
                 if (a.isUnlocked && ts.name.Equals("Sprite"))
                 {
                     ts.SetSprite("cherryblossom");
                     break;
                 }
-                _achievementList.Add(ts);
             }
 
             //Update selectedRow and column

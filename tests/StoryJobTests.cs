@@ -79,13 +79,10 @@ public class StoryJobTests : EngineTest
     }
 
     /// <summary>
-    /// Opens the title's Load Game. The title's layout leaves its profile menu's inspector fields
-    /// blank, so the menu the Room lays out (which has the save mode's parts) stands in for it.
+    /// Opens the title's Load Game.
     /// </summary>
     private void OpenLoadGame()
     {
-        TitleScreenHandler title = (TitleScreenHandler)Object.FindObjectOfType(typeof(TitleScreenHandler));
-        EngineHost.Layout(() => title.profileMenu = RoomMenus.ProfileMenu(title.transform));
         PassLogo();
         Play.Click("LoadGame");
         EngineHost.Step(30);

@@ -62,5 +62,7 @@ public class TitleScreenTests : EngineTest
         Assert.Contains("FirstEntrance", LoadedScenes);
         Assert.True(WingedSakuraDefence.Instance.IsNewGame);
         Assert.Equal(PlayerCharacter.StoryEvents.Prologue_Tutorial_1, PlayerController.Instance.Player.StoryEvent);
+        EngineHost.Step(5);
+        Assert.True(WingedSakuraDefence.Instance.IsTutorial);
     }
 }
