@@ -158,7 +158,7 @@ public static class LevelScenes
         bonus.SetActive(false);
         manager.uiStuff = Boot.Child(ui.transform, "UIStuff");
         manager.skillUiStuff = Boot.Child(ui.transform, "SkillUIStuff");
-        manager.levelFinishPage = LayOutLevelFinish(root.transform, popup);
+        manager.levelFinishPage = LayOutLevelFinish(root.transform);
 
         handler.SkillContent = Boot.Child(ui.transform, "SkillContent").transform;
         GameObject arrow = Boot.Child(ui.transform, "ArrowGuide");
@@ -368,14 +368,16 @@ public static class LevelScenes
     /// <summary>
     /// The victory page (inactive until the level ends): texts, EXP counters for the heroine and
     /// the eight spirit slots, the XP and item sections it slides in and out, the Next and
-    /// Leaderboard buttons and the six item blossoms.
+    /// Leaderboard buttons and the six item blossoms, and a yes/no popup of its own (the level's
+    /// pause menu clears a yes on the level's popup, whoever asked).
     /// </summary>
-    private static LevelFinish LayOutLevelFinish(Transform parent, BuySellConfirmation popup)
+    private static LevelFinish LayOutLevelFinish(Transform parent)
     {
         GameObject go = Boot.Child(parent, "LevelFinish");
         go.transform.position = new Vector3(960f, 540f, -5f);
         LevelFinish finish = go.AddComponent<LevelFinish>();
-        finish.yesNoPopup = popup;
+        finish.yesNoPopup = LayOutYesNoPopup(go.transform);
+        finish.yesNoPopup.transform.position = new Vector3(960f, 540f, -7f);
 
         finish.titleTextMesh = Text(go.transform, "Title");
         finish.titleTextMeshAlpha = finish.titleTextMesh.gameObject.AddComponent<Alpha>();
@@ -425,10 +427,14 @@ public static class LevelScenes
             finish.translateOutOfScreenObjectsItems[i] = item.transform;
         }
 
+        // The item popup stays active, parked off screen (Init moves it in, ExitItemPopup parks
+        // it); its Go and Cancel images sit under button parents that Init shows or hides.
         GameObject itemPopup = Boot.Child(go.transform, "ItemPopup");
+        itemPopup.transform.position = new Vector3(960f, 9000f, -6f);
         finish.itemPopup = itemPopup.AddComponent<ItemPopup>();
+        finish.itemPopup.goButtonImage = Boot.Child(Boot.Child(itemPopup.transform, "GoB").transform, "GoImage").AddComponent<tk2dSprite>();
+        finish.itemPopup.cancelButtonImage = Boot.Child(Boot.Child(itemPopup.transform, "CancelB").transform, "CancelImage").AddComponent<tk2dSprite>();
         Boot.FillUnset(finish.itemPopup);
-        itemPopup.SetActive(false);
 
         Boot.FillUnset(finish);
         foreach (Alpha alpha in new[] { finish.minzyAlpha, finish.mindyAlpha, finish.minzyV2Alpha, finish.mindyV2Alpha,

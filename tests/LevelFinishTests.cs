@@ -8,7 +8,7 @@ using Xunit;
 /// </summary>
 public class LevelFinishTests : LevelTest
 {
-    [Fact(Skip = "engine stand-in: the boss destroyed at its death stays among the LevelManager's children, so the win check never passes")]
+    [Fact]
     public void ClearingTheLastWaveShowsTheFinishPageMarksTheLevelGivesABlossomItemAndOpensTheNext()
     {
         // The fourth entrance's tenth level is one wave: the Kangaroo.
@@ -26,6 +26,7 @@ public class LevelFinishTests : LevelTest
         LevelFinish finish = Manager.levelFinishPage;
         Assert.True(Play.Until(() => finish.gameObject.activeSelf, 600), "the finish page never came");
         Assert.Equal("VICTORY!", finish.titleTextMesh.text);
+        // Level 10 marked complete: the level select opens level 11 on it.
         Assert.True(Controller.Player.LevelProgressData[3].IsLevelCompleted(9));
         Assert.True(Controller.Player.Exp_ + Controller.Player.Level_ * 1000000L > expBefore, "no EXP was given");
 
@@ -39,12 +40,15 @@ public class LevelFinishTests : LevelTest
         {
             Play.Click("Item" + i);
             EngineHost.Step(10);
-            Play.Hover("NextButton");
+            // Off the blossoms the hover popup closes.
+            Input.SetMousePosition(new Vector3(1400f, 300f, 0f));
             EngineHost.Step(10);
         }
         Assert.True(Controller.Player.InventoryItems.InventoryList_.Count > bagBefore, "no blossom put an item in the bag");
 
-        // Next with blossoms left asks first; Yes leaves for the Room after an autosave.
+        // Next comes back once the item page is in; with blossoms left it asks first, and Yes
+        // leaves for the Room after an autosave.
+        Assert.True(Play.Until(() => finish.nextButtonSprite.collider.enabled, 600), "Next never came back");
         Play.Click("NextButton");
         if (Play.Find("YesNoPopup") != null)
         {
