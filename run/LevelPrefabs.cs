@@ -109,7 +109,8 @@ public static class LevelPrefabs
 
     #region Spirits
     /// <summary>
-    /// An enemy spirit: its class (name + "Enemy"; a plain EnemySpirit where the game has none),
+    /// An enemy spirit: its class (name + "Enemy", e.g. LeapieEnemy; a plain EnemySpirit only for a
+    /// name without one),
     /// Move, sprite, animator, a collider with a kinematic rigidbody (so shots and areas trigger on
     /// it), a Health child with its bar, the shadow and the death animation.
     /// </summary>

@@ -31,6 +31,41 @@ public class LevelOutcomeTests : LevelTest
         Assert.Equal(10, Manager.FieldGen.GetHealth());
     }
 
+    [Fact]
+    public void ANormalFirstEntranceLevelIsWonByKillingItsFuriesMagicatsAndSneakyCatsAsTheyWalkIn()
+    {
+        // The first level's five waves: Furies, then Magicats and Sneaky Cats with them.
+        StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Normal);
+        BeginFirstWave();
+        LevelFinish finish = Manager.levelFinishPage;
+        var killed = new System.Collections.Generic.HashSet<string>();
+        int quietFrames = 0;
+
+        // Game time runs four times as fast. Each enemy falls once it has walked onto the field; a
+        // field empty for a while (the wave script has spawned what it had) calls the next wave.
+        Time.timeScale = 4f;
+        bool won = Play.Until(() =>
+        {
+            foreach (EnemySpirit enemy in LiveEnemies().Where(e => e.transform.position.x < 1800f))
+            {
+                killed.Add(enemy.GetType().Name);
+                enemy.DealDamage(enemy.CurrentHealth * 100f);
+            }
+            quietFrames = LiveEnemies().Count == 0 && GameObject.Find("Spawner") == null ? quietFrames + 1 : 0;
+            if (quietFrames == 10 && Manager.WaveCounter <= 5)
+            {
+                Manager.NextWave();
+            }
+            return finish.gameObject.activeSelf;
+        }, 3000);
+        Time.timeScale = 1f;
+
+        Assert.True(won, "the level was never won");
+        Assert.Equal(new[] { "FuryEnemy", "MagicatEnemy", "SneakyCatEnemy" }, killed.OrderBy(n => n));
+        Assert.True(Controller.Player.LevelProgressData[0].IsLevelCompleted(0));
+        Assert.Equal(10, Manager.FieldGen.GetHealth());
+    }
+
     [Theory]
     [InlineData(LevelSelectMenu.Entrance.ThirdEntrance, 1, 17, 21)]
     [InlineData(LevelSelectMenu.Entrance.FourthEntrance, 1, 24, 30)]

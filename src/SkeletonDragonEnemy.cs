@@ -1,0 +1,42 @@
+using UnityEngine;
+
+/// <summary>
+/// A Fire flyer: Leapie and a Robo Guard without its shield cannot hold it, and Fire hits heal
+/// it. It is weak to Water. At level 1 HP is 14.7, giving 14, and armor is (int)1.125 = 1.
+/// </summary>
+public class SkeletonDragonEnemy : EnemySpirit
+{
+    // Constants
+    public const int MAX_HEALTH = 14;
+    public const int SPIRIT_LEVEL = 1;
+    public const int ARMOR = 1;
+    public const int EXP_WORTH_AMOUNT = 0;
+    public const int KILLS_TO_UNLOCK = 10;
+    public const WSDElements.Elements ELEMENT = WSDElements.Elements.Fire;
+    public const WSDElements.Elements WEAKNESS = WSDElements.Elements.Water;
+    public const SpiritType SPIRIT_TYPE = SpiritType.NORMAL;
+    public const int TILE_SPACE = 1;
+    public const int SPIRITUAL_ENERGY_WORTH = 11;
+    public const int SAKURA_COIN = 0;
+    public const string SPECIAL = "Flyer: Leapie cannot block it.";
+    private const SpecialType SPECIALTYPE = SpecialType.FLYER;
+    public const float ARMOR_PER_LEVEL_MODIFIER = 1.125f;
+    public const float HP_PER_LEVEL_MODIFIER = 1.05f;
+    public const string NAME = "SkeletonDragonEnemy";
+    private const float MOVEMENT_SPEED = 60f;
+
+    // Methods
+    public override void ReInstantiate()
+    {
+        Instantiate(NAME, MAX_HEALTH, SPIRIT_LEVEL, ARMOR, ELEMENT, SPIRIT_TYPE, MOVEMENT_SPEED, EXP_WORTH_AMOUNT, KILLS_TO_UNLOCK, TILE_SPACE, WEAKNESS, SPIRITUAL_ENERGY_WORTH, SPECIALTYPE, ARMOR_PER_LEVEL_MODIFIER, HP_PER_LEVEL_MODIFIER, SAKURA_COIN);
+        // Runs after Instantiate, which sets _myTransform, and before base.ReInstantiate shows the
+        // enemy.
+        _myTransform.Translate(0, 20, 0);
+        base.ReInstantiate();
+    }
+
+    private void Update()
+    {
+        base.Update();
+    }
+}
