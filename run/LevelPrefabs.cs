@@ -117,6 +117,9 @@ public static class LevelPrefabs
     public static GameObject Enemy(string name)
     {
         GameObject go = Sprite(null, name);
+        // Drawn on an enemy row's layer (the spawner moves it to its own row's): the health bar
+        // reads the row from the layer's last digit, also for an enemy shown off the field.
+        go.renderer.sortingLayerName = "ERow1";
         go.AddComponent<tk2dSpriteAnimator>();
         Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), true);
         go.AddComponent<Rigidbody>();

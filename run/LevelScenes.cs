@@ -368,8 +368,8 @@ public static class LevelScenes
     /// <summary>
     /// The victory page (inactive until the level ends): texts, EXP counters for the heroine and
     /// the eight spirit slots, the XP and item sections it slides in and out, the Next and
-    /// Leaderboard buttons and the six item blossoms, and a yes/no popup of its own (the level's
-    /// pause menu clears a yes on the level's popup, whoever asked).
+    /// Leaderboard buttons, the six item blossoms, the survival page, and a yes/no popup of its
+    /// own (the level's pause menu clears a yes on the level's popup, whoever asked).
     /// </summary>
     private static LevelFinish LayOutLevelFinish(Transform parent)
     {
@@ -429,6 +429,18 @@ public static class LevelScenes
 
         // The item popup stays active, parked off screen (Init moves it in, ExitItemPopup parks
         // it); its Go and Cancel images sit under button parents that Init shows or hides.
+        // The survival page that follows the items: the next fifteen waves' enemies, the team,
+        // and the way on (Room, or Continue to the next entrance).
+        GameObject survival = Boot.Child(go.transform, "SurvivalTwo");
+        finish.survivalModeContentTransformTwo = survival.transform;
+        Text(survival.transform, "DescriptionTitle");
+        FinishButton(survival.transform, "RoomButton", new Vector3(-200f, -400f, -1f));
+        FinishButton(survival.transform, "ContinueButton", new Vector3(200f, -400f, -1f));
+        survival.SetActive(false);
+        finish.enemyIconPrefab = IconPrefab("EnemyIcon", ButtonInfo.Filter.Spirit, false);
+        finish.allyIconPrefab = IconPrefab("AllyIcon", ButtonInfo.Filter.Items, false);
+        finish.skillIconPrefab = IconPrefab("SkillIcon", ButtonInfo.Filter.PlayerSkill, true);
+
         GameObject itemPopup = Boot.Child(go.transform, "ItemPopup");
         itemPopup.transform.position = new Vector3(960f, 9000f, -6f);
         finish.itemPopup = itemPopup.AddComponent<ItemPopup>();
