@@ -71,6 +71,8 @@ public class LevelSurvivalTests : LevelTest
         {
             Play.Click("Confirm");
         }
+        // Off the spot where the page's enemy icons come up (an icon builds its tooltip enemy in
+        // its first Update, after the page's raycast of that frame).
         Input.SetMousePosition(new Vector3(1400f, 300f, 0f));
         Assert.True(Play.Until(() => Play.Find("RoomButton") != null, 120), "the survival page never came");
         EngineHost.Step(10);
