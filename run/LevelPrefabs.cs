@@ -109,13 +109,17 @@ public static class LevelPrefabs
 
     #region Spirits
     /// <summary>
-    /// An enemy spirit: its class (name + "Enemy"; a plain EnemySpirit where the game has none),
+    /// An enemy spirit: its class (name + "Enemy", e.g. LeapieEnemy; a plain EnemySpirit only for a
+    /// name without one),
     /// Move, sprite, animator, a collider with a kinematic rigidbody (so shots and areas trigger on
     /// it), a Health child with its bar, the shadow and the death animation.
     /// </summary>
     public static GameObject Enemy(string name)
     {
         GameObject go = Sprite(null, name);
+        // Drawn on an enemy row's layer (the spawner moves it to its own row's): the health bar
+        // reads the row from the layer's last digit, also for an enemy shown off the field.
+        go.renderer.sortingLayerName = "ERow1";
         go.AddComponent<tk2dSpriteAnimator>();
         Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), true);
         go.AddComponent<Rigidbody>();
