@@ -7,15 +7,29 @@ using UnityEngine;
 /// </summary>
 public class EnemyIconForDisplay : MonoBehaviour
 {
-    /// <summary>
-    /// The hidden enemy whose GetQuickToolTipInfoIcon the icon's tooltip shows.
-    /// </summary>
-    [HideInInspector]
-    public EnemySpirit enemySpiritToDisplay;
+    private EnemySpirit _enemySpiritToDisplay;
 
     private string _displayedName = string.Empty;
 
+    /// <summary>
+    /// The hidden enemy whose GetQuickToolTipInfoIcon the icon's tooltip shows; made on first
+    /// read too, as a tooltip may ask before the icon's first Update.
+    /// </summary>
+    public EnemySpirit enemySpiritToDisplay
+    {
+        get
+        {
+            UpdateDisplayEnemy();
+            return _enemySpiritToDisplay;
+        }
+    }
+
     void Update()
+    {
+        UpdateDisplayEnemy();
+    }
+
+    private void UpdateDisplayEnemy()
     {
         if (!name.Equals(_displayedName))
         {
@@ -26,10 +40,10 @@ public class EnemyIconForDisplay : MonoBehaviour
 
     private void CreateDisplayEnemy(string enemyName)
     {
-        if (enemySpiritToDisplay != null)
+        if (_enemySpiritToDisplay != null)
         {
-            Destroy(enemySpiritToDisplay.gameObject);
-            enemySpiritToDisplay = null;
+            Destroy(_enemySpiritToDisplay.gameObject);
+            _enemySpiritToDisplay = null;
         }
 
         GameObject prefab = ReusableObjects.Instance.GetEnemySpiritPrefab(enemyName);
@@ -43,20 +57,20 @@ public class EnemyIconForDisplay : MonoBehaviour
         go.transform.parent = transform;
         go.transform.position = ReusableObjects.UNUSED_POSITION;
 
-        enemySpiritToDisplay = (EnemySpirit) go.GetComponent(typeof(EnemySpirit));
+        _enemySpiritToDisplay = (EnemySpirit) go.GetComponent(typeof(EnemySpirit));
         // Survival spawns every enemy at scale level 1. Regular enemies set their stats in
         // ReInstantiate and bosses in Start, so both are run before the copy is hidden.
-        enemySpiritToDisplay.SetLevelAndBonusMSpeed(WSStatic.GetScaleSpiritLevel(1), 1f);
-        enemySpiritToDisplay.ReInstantiate();
+        _enemySpiritToDisplay.SetLevelAndBonusMSpeed(WSStatic.GetScaleSpiritLevel(1), 1f);
+        _enemySpiritToDisplay.ReInstantiate();
         go.SendMessage("Start", SendMessageOptions.DontRequireReceiver);
         go.SetActive(false);
     }
 
     void OnDestroy()
     {
-        if (enemySpiritToDisplay != null)
+        if (_enemySpiritToDisplay != null)
         {
-            Destroy(enemySpiritToDisplay.gameObject);
+            Destroy(_enemySpiritToDisplay.gameObject);
         }
     }
 }
