@@ -32,6 +32,13 @@ public class LevelFinishTests : LevelTest
 
         // Esc skips the counters; Next turns to the item blossoms.
         Assert.True(Play.Until(() => finish.nextButtonSprite.collider.enabled, 600), "Next never came");
+        // J18: auto-submit is on; without Steam the leaderboard button answers that it can't open.
+        Assert.True(Settings.AutoSteamLeaderboardSubmit);
+        Play.Click("LeaderboardButton");
+        EngineHost.Step(5);
+        Assert.Equal("Can't Open Steam Leaderboards", finish.yesNoPopup.titleTM.text);
+        Play.Click("Confirm");
+        EngineHost.Step(30);
         Play.Key(KeyCode.Escape);
         EngineHost.Step(120);
         Play.Click("NextButton");
