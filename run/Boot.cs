@@ -227,8 +227,9 @@ public static class Boot
         }
     }
 
+    #region Builders
     /// <summary>
-    /// A new GameObject placed under the given parent.
+    /// A new GameObject placed under the given parent (a root object when the parent is null).
     /// </summary>
     public static GameObject Child(Transform parent, string name)
     {
@@ -237,4 +238,76 @@ public static class Boot
         child.transform.localPosition = Vector3.zero;
         return child;
     }
+
+    /// <summary>
+    /// A new child on the layer, at the position: local to the parent, or in the world with
+    /// Space.World.
+    /// </summary>
+    public static GameObject Child(Transform parent, string name, int layer, Vector3 position, Space relativeTo = Space.Self)
+    {
+        GameObject child = Child(parent, name);
+        if (relativeTo == Space.World)
+        {
+            child.transform.position = position;
+        }
+        else
+        {
+            child.transform.localPosition = position;
+        }
+        child.layer = layer;
+        return child;
+    }
+
+    /// <summary>
+    /// A button: a tk2d sprite (and, with a label, a text mesh showing it), a box collider of the
+    /// size and a ButtonInfo, on the layer at the position.
+    /// </summary>
+    public static GameObject Button(Transform parent, string name, int layer, Vector3 position, Vector3 size, Space relativeTo = Space.Self, string label = null)
+    {
+        GameObject button = Child(parent, name, layer, position, relativeTo);
+        button.AddComponent<tk2dSprite>();
+        if (label != null)
+        {
+            button.AddComponent<tk2dTextMesh>().text = label;
+        }
+        Box(button, size);
+        button.AddComponent<ButtonInfo>();
+        return button;
+    }
+
+    /// <summary>
+    /// A new child (or root object) with a tk2d sprite, at the position.
+    /// </summary>
+    public static GameObject Sprite(Transform parent, string name, Vector3 position = default(Vector3), Space relativeTo = Space.Self)
+    {
+        GameObject go = Child(parent, name, 0, position, relativeTo);
+        go.AddComponent<tk2dSprite>();
+        return go;
+    }
+
+    /// <summary>
+    /// A new child with a tk2d text mesh, at the position.
+    /// </summary>
+    public static tk2dTextMesh Text(Transform parent, string name, Vector3 position = default(Vector3), Space relativeTo = Space.Self)
+    {
+        return Child(parent, name, 0, position, relativeTo).AddComponent<tk2dTextMesh>();
+    }
+
+    /// <summary>
+    /// A solid box collider of the size, centred on the object.
+    /// </summary>
+    public static BoxCollider Box(GameObject go, Vector3 size)
+    {
+        return Box(go, size, Vector3.zero, false);
+    }
+
+    public static BoxCollider Box(GameObject go, Vector3 size, Vector3 center, bool trigger)
+    {
+        BoxCollider box = go.AddComponent<BoxCollider>();
+        box.size = size;
+        box.center = center;
+        box.isTrigger = trigger;
+        return box;
+    }
+    #endregion
 }

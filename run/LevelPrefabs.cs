@@ -75,9 +75,9 @@ public static class LevelPrefabs
 
         _mine = EngineHost.Layout(() =>
         {
-            GameObject go = Sprite(null, "Mine");
+            GameObject go = Boot.Sprite(null, "Mine");
             go.AddComponent<tk2dSpriteAnimator>();
-            Box(go, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), new Vector3(WSStatic.TILE_WIDTH / 2f, WSStatic.TILE_HEIGHT / 2f, 0f), true);
+            Boot.Box(go, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), new Vector3(WSStatic.TILE_WIDTH / 2f, WSStatic.TILE_HEIGHT / 2f, 0f), true);
             go.AddComponent<Rigidbody>();
             StandaloneMine mine = go.AddComponent<StandaloneMine>();
             EngineHost.FillUnsetReferences(mine);
@@ -116,20 +116,20 @@ public static class LevelPrefabs
     /// </summary>
     public static GameObject Enemy(string name)
     {
-        GameObject go = Sprite(null, name);
+        GameObject go = Boot.Sprite(null, name);
         // Drawn on an enemy row's layer (the spawner moves it to its own row's): the health bar
         // reads the row from the layer's last digit, also for an enemy shown off the field.
         go.renderer.sortingLayerName = "ERow1";
         go.AddComponent<tk2dSpriteAnimator>();
-        Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), true);
+        Boot.Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), true);
         go.AddComponent<Rigidbody>();
         go.AddComponent<Move>();
 
         Type type = SpiritType(name + "Enemy", typeof(EnemySpirit)) ?? typeof(EnemySpirit);
         EnemySpirit enemy = (EnemySpirit)go.AddComponent(type);
         HealthChild(go);
-        enemy.shadow = Sprite(go.transform, "Shadow").GetComponent<tk2dSprite>();
-        GameObject death = Sprite(go.transform, "DeathAnimation");
+        enemy.shadow = Boot.Sprite(go.transform, "Shadow").GetComponent<tk2dSprite>();
+        GameObject death = Boot.Sprite(go.transform, "DeathAnimation");
         enemy.deathAnimation = death.AddComponent<tk2dSpriteAnimator>();
         death.SetActive(false);
 
@@ -149,14 +149,14 @@ public static class LevelPrefabs
     /// </summary>
     private static tk2dSpriteAnimator Animated(Transform parent, string name)
     {
-        return Sprite(parent, name).AddComponent<tk2dSpriteAnimator>();
+        return Boot.Sprite(parent, name).AddComponent<tk2dSpriteAnimator>();
     }
 
     private static GameObject YarnBombPrefab()
     {
-        GameObject go = Sprite(null, "YarnBomb");
+        GameObject go = Boot.Sprite(null, "YarnBomb");
         go.AddComponent<tk2dSpriteAnimator>();
-        Box(go, new Vector3(60f, 60f, 1f), Vector3.zero, true);
+        Boot.Box(go, new Vector3(60f, 60f, 1f), Vector3.zero, true);
         go.AddComponent<Rigidbody>();
         YarnBomb bomb = go.AddComponent<YarnBomb>();
         EngineHost.FillUnsetReferences(bomb);
@@ -174,11 +174,11 @@ public static class LevelPrefabs
         {
             return null;
         }
-        GameObject go = Sprite(null, name);
+        GameObject go = Boot.Sprite(null, name);
         go.AddComponent<tk2dSpriteAnimator>();
-        Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), false);
+        Boot.Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), false);
         Spirit spirit = (Spirit)go.AddComponent(type);
-        spirit.shadow = Sprite(go.transform, "Shadow").GetComponent<tk2dSprite>();
+        spirit.shadow = Boot.Sprite(go.transform, "Shadow").GetComponent<tk2dSprite>();
 
         GameObject bar = new GameObject("SummonBar");
         bar.transform.parent = go.transform;
@@ -188,11 +188,11 @@ public static class LevelPrefabs
         Boot.Child(bar.transform, "Timer").AddComponent<tk2dTextMesh>();
 
         GameObject area = Boot.Child(go.transform, "AreaCollider");
-        Box(area, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), Vector3.zero, true);
+        Boot.Box(area, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), Vector3.zero, true);
         area.AddComponent<Rigidbody>();
         spirit._areaCollider = area.AddComponent<AreaColliderScript>();
 
-        GameObject death = Sprite(go.transform, "DeathAnimation");
+        GameObject death = Boot.Sprite(go.transform, "DeathAnimation");
         spirit._deathAnimation = death.AddComponent<tk2dSpriteAnimator>();
         death.SetActive(false);
 
@@ -226,11 +226,11 @@ public static class LevelPrefabs
     /// </summary>
     public static GameObject Shot<T>(string name) where T : Projectile
     {
-        GameObject go = Sprite(null, name);
+        GameObject go = Boot.Sprite(null, name);
         go.AddComponent<tk2dSpriteAnimator>();
-        Box(go, new Vector3(40f, 40f, 1f), Vector3.zero, true);
+        Boot.Box(go, new Vector3(40f, 40f, 1f), Vector3.zero, true);
         T shot = go.AddComponent<T>();
-        shot.shadow = Sprite(go.transform, "Shadow");
+        shot.shadow = Boot.Sprite(go.transform, "Shadow");
         EngineHost.FillUnsetReferences(shot);
         return EngineHost.Prefab(go);
     }
@@ -245,29 +245,11 @@ public static class LevelPrefabs
 
     private static GameObject Frozen()
     {
-        GameObject go = Sprite(null, "Frozen");
+        GameObject go = Boot.Sprite(null, "Frozen");
         go.AddComponent<tk2dSpriteAnimator>();
         FreezeEffect freeze = go.AddComponent<FreezeEffect>();
         EngineHost.FillUnsetReferences(freeze);
         return EngineHost.Prefab(go);
-    }
-    #endregion
-
-    #region Helpers
-    private static GameObject Sprite(Transform parent, string name)
-    {
-        GameObject go = parent == null ? new GameObject(name) : Boot.Child(parent, name);
-        go.AddComponent<tk2dSprite>();
-        return go;
-    }
-
-    public static BoxCollider Box(GameObject go, Vector3 size, Vector3 center, bool trigger)
-    {
-        BoxCollider box = go.AddComponent<BoxCollider>();
-        box.size = size;
-        box.center = center;
-        box.isTrigger = trigger;
-        return box;
     }
     #endregion
 }

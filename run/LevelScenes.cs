@@ -246,7 +246,7 @@ public static class LevelScenes
         GameObject timer = Boot.Child(go.transform, "NextWaveTimer");
         timer.transform.position = new Vector3(1800f, 1030f, 0f);
         timer.layer = BUTTON_LAYER;
-        LevelPrefabs.Box(timer, new Vector3(200f, 60f, 1f), Vector3.zero, false);
+        Boot.Box(timer, new Vector3(200f, 60f, 1f), Vector3.zero, false);
         GameObject timerText = Boot.Child(timer.transform, "NextWaveTimerText");
         timerText.AddComponent<tk2dTextMesh>();
         timerText.AddComponent<NextWaveTimerText>();
@@ -302,7 +302,7 @@ public static class LevelScenes
         GameObject go = Boot.Child(parent, name);
         go.transform.position = position;
         go.layer = BUTTON_LAYER;
-        LevelPrefabs.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
+        Boot.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
         SkillIconHandler icon = go.AddComponent<SkillIconHandler>();
         icon.icon = Boot.Child(go.transform, "Icon").AddComponent<tk2dSprite>();
         icon.cooldownCover = Boot.Child(go.transform, "CooldownCover").AddComponent<tk2dSprite>();
@@ -321,7 +321,7 @@ public static class LevelScenes
         GameObject button = Boot.Child(parent, name);
         button.transform.localPosition = localPosition;
         button.layer = LEVEL_UI_LAYER;
-        LevelPrefabs.Box(button, new Vector3(300f, 80f, 1f), Vector3.zero, false);
+        Boot.Box(button, new Vector3(300f, 80f, 1f), Vector3.zero, false);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
         tk2dSprite sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
         info.sprite = sprite;
@@ -354,7 +354,7 @@ public static class LevelScenes
         GameObject button = Boot.Child(parent, name);
         button.transform.localPosition = new Vector3(x, -100f, -1f);
         button.layer = BUTTON_LAYER;
-        LevelPrefabs.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
+        Boot.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
         info.sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
         // The button's text mesh sits on the button itself: InitYesNo moves and hides the button
@@ -419,7 +419,7 @@ public static class LevelScenes
         {
             GameObject item = Boot.Child(go.transform, "Item" + i);
             item.layer = BUTTON_LAYER;
-            LevelPrefabs.Box(item, new Vector3(200f, 120f, 1f), Vector3.zero, false);
+            Boot.Box(item, new Vector3(200f, 120f, 1f), Vector3.zero, false);
             LevelFinishItemSelect select = item.AddComponent<LevelFinishItemSelect>();
             select.itemImg = Boot.Child(item.transform, "ItemImg").AddComponent<tk2dSprite>();
             select.fillImg = Boot.Child(item.transform, "FillImg").AddComponent<tk2dSprite>();
@@ -481,7 +481,7 @@ public static class LevelScenes
         GameObject button = Boot.Child(parent, name);
         button.transform.localPosition = localPosition;
         button.layer = BUTTON_LAYER;
-        LevelPrefabs.Box(button, new Vector3(160f, 100f, 1f), Vector3.zero, false);
+        Boot.Box(button, new Vector3(160f, 100f, 1f), Vector3.zero, false);
         return button.AddComponent<tk2dSprite>();
     }
     #endregion
@@ -626,7 +626,7 @@ public static class LevelScenes
         GameObject button = Boot.Child(parent, name);
         button.transform.localPosition = localPosition;
         button.layer = layer;
-        LevelPrefabs.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
+        Boot.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
         info.sprite = button.AddComponent<tk2dSprite>();
         info.textMesh = Text(button.transform, name + "Text");
@@ -642,7 +642,7 @@ public static class LevelScenes
         GameObject button = Boot.Child(parent, name);
         button.transform.localPosition = localPosition;
         button.layer = BUTTON_LAYER;
-        LevelPrefabs.Box(button, new Vector3(300f, 120f, 1f), Vector3.zero, false);
+        Boot.Box(button, new Vector3(300f, 120f, 1f), Vector3.zero, false);
         ButtonInfo info = button.AddComponent<ButtonInfo>();
         info.sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
         return info.sprite;
@@ -656,7 +656,7 @@ public static class LevelScenes
     {
         GameObject go = new GameObject("LevelSlot");
         go.layer = BUTTON_LAYER;
-        LevelPrefabs.Box(go, new Vector3(400f, 200f, 1f), Vector3.zero, false);
+        Boot.Box(go, new Vector3(400f, 200f, 1f), Vector3.zero, false);
         go.AddComponent<tk2dSprite>();
         Alpha alpha = go.AddComponent<Alpha>();
         ButtonInfo info = go.AddComponent<ButtonInfo>();
@@ -688,7 +688,7 @@ public static class LevelScenes
         {
             go.tag = "Skill";
         }
-        LevelPrefabs.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
+        Boot.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
         ButtonInfo info = go.AddComponent<ButtonInfo>();
         info.filter = filter;
         GameObject picture = Boot.Child(go.transform, "Icon");
