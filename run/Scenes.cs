@@ -37,37 +37,29 @@ public static class Scenes
         root.transform.position = new Vector3(960, 540, 0);
         TitleScreenHandler handler = root.AddComponent<TitleScreenHandler>();
 
-        GameObject background = Boot.Child(root.transform, "Background");
-        background.AddComponent<tk2dSprite>();
-        handler.backgroundImage = background.transform;
+        handler.backgroundImage = Boot.Sprite(root.transform, "Background").transform;
 
         // The logo covers the screen on the first boot and fades out.
-        GameObject logo = Boot.Child(root.transform, "Logo");
-        logo.AddComponent<tk2dSprite>();
-        handler.logo = logo.AddComponent<Alpha>();
+        handler.logo = Boot.Sprite(root.transform, "Logo").AddComponent<Alpha>();
 
-        GameObject copyright = Boot.Child(root.transform, "Copyright");
-        copyright.transform.localPosition = new Vector3(0, -500, 0);
-        handler.copyrightImage = copyright.AddComponent<tk2dSprite>();
+        handler.copyrightImage = Boot.Sprite(root.transform, "Copyright", new Vector3(0, -500, 0)).GetComponent<tk2dSprite>();
 
-        // Buttons sit in a column on the left; their order is the order of the hover tweens.
+        // Buttons (ButtonInfo and Alpha, a collider on the button layer) sit in a column on the
+        // left; their order is the order of the hover tweens.
         GameObject buttons = Boot.Child(root.transform, "Buttons");
         buttons.transform.localPosition = new Vector3(-650, 0, 0);
         handler.buttonContainer = buttons.transform;
         string[] names = { "NewGame", "LoadGame", "Options", "Exit" };
         for (int i = 0; i < names.Length; i++)
         {
-            MenuButton(buttons.transform, names[i], new Vector3(0, 150 - i * 100, 0));
+            Boot.Button(buttons.transform, names[i], BUTTON_LAYER, new Vector3(0, 150 - i * 100, 0), new Vector3(300, 80, 10)).AddComponent<Alpha>();
         }
 
         GameObject buttonText = Boot.Child(root.transform, "ButtonText");
         buttonText.transform.localPosition = buttons.transform.localPosition;
         for (int i = 0; i < names.Length; i++)
         {
-            GameObject text = Boot.Child(buttonText.transform, names[i] + "Text");
-            text.transform.localPosition = new Vector3(0, 150 - i * 100, -1);
-            tk2dTextMesh mesh = text.AddComponent<tk2dTextMesh>();
-            mesh.text = names[i];
+            Boot.Text(buttonText.transform, names[i] + "Text", new Vector3(0, 150 - i * 100, -1)).text = names[i];
         }
         handler.buttonTextContainer = buttonText;
 
@@ -85,9 +77,7 @@ public static class Scenes
         root.transform.position = new Vector3(960, 540, 0);
         PrologueHandler handler = root.AddComponent<PrologueHandler>();
 
-        GameObject background = Boot.Child(root.transform, "Background");
-        background.AddComponent<tk2dSprite>();
-        handler.background = background;
+        handler.background = Boot.Sprite(root.transform, "Background");
 
         GameObject conversation = Boot.Child(root.transform, "Conversation");
         handler._conversation = conversation.AddComponent<Conversation>();
@@ -109,21 +99,5 @@ public static class Scenes
         handler.spriteTransform = sprite.transform;
         cg.SetActive(false);
         return handler;
-    }
-
-    /// <summary>
-    /// A title button: ButtonInfo and Alpha with a box collider on the button layer.
-    /// </summary>
-    private static GameObject MenuButton(Transform parent, string name, Vector3 localPosition)
-    {
-        GameObject button = Boot.Child(parent, name);
-        button.transform.localPosition = localPosition;
-        button.layer = BUTTON_LAYER;
-        button.AddComponent<tk2dSprite>();
-        BoxCollider box = button.AddComponent<BoxCollider>();
-        box.size = new Vector3(300, 80, 10);
-        button.AddComponent<ButtonInfo>();
-        button.AddComponent<Alpha>();
-        return button;
     }
 }
