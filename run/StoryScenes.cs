@@ -140,17 +140,11 @@ public static class StoryScenes
     }
 
     /// <summary>
-    /// A hub button: a sprite with ButtonInfo and a box collider on the layer.
+    /// A hub button: a sprite with ButtonInfo and a box collider on the layer, at a world position.
     /// </summary>
     public static GameObject HubButton(Transform parent, string name, int layer, Vector3 position)
     {
-        GameObject button = Boot.Child(parent, name);
-        button.transform.position = position;
-        button.layer = layer;
-        button.AddComponent<tk2dSprite>();
-        button.AddComponent<BoxCollider>().size = new Vector3(250, 100, 10);
-        button.AddComponent<ButtonInfo>();
-        return button;
+        return Boot.Button(parent, name, layer, position, new Vector3(250, 100, 10), Space.World);
     }
 
     public static Conversation ConversationBox(Transform parent)
@@ -160,9 +154,7 @@ public static class StoryScenes
 
     private static tk2dSprite Background(Transform parent)
     {
-        GameObject background = Boot.Child(parent, "Background");
-        background.transform.position = new Vector3(960, 540, 10);
-        return background.AddComponent<tk2dSprite>();
+        return Boot.Sprite(parent, "Background", new Vector3(960, 540, 10), Space.World).GetComponent<tk2dSprite>();
     }
 
     /// <summary>
@@ -170,8 +162,7 @@ public static class StoryScenes
     /// </summary>
     private static ArrowGuideScript Arrow(Transform parent)
     {
-        GameObject arrow = Boot.Child(parent, "ArrowGuide");
-        arrow.AddComponent<tk2dSprite>();
+        GameObject arrow = Boot.Sprite(parent, "ArrowGuide");
         arrow.SetActive(false);
         return arrow.AddComponent<ArrowGuideScript>();
     }
