@@ -125,9 +125,9 @@ public static class OptionsMenu
         #endregion
 
         #region Confirm, Reset, Cancel
-        FunctionButton(menu.transform, "Confirm", new Vector3(-200, -420, 0));
-        FunctionButton(menu.transform, "Reset", new Vector3(0, -420, 0));
-        FunctionButton(menu.transform, "Cancel", new Vector3(200, -420, 0));
+        Boot.Button(menu.transform, "Confirm", OptionLayer, new Vector3(-200, -420, 0), new Vector3(150, 50, 10));
+        Boot.Button(menu.transform, "Reset", OptionLayer, new Vector3(0, -420, 0), new Vector3(150, 50, 10));
+        Boot.Button(menu.transform, "Cancel", OptionLayer, new Vector3(200, -420, 0), new Vector3(150, 50, 10));
         #endregion
 
         #region Highlight and tooltip
@@ -140,9 +140,8 @@ public static class OptionsMenu
         tooltip.transform.localPosition = new Vector3(100, -200, -2);
         options.tooltipSpriteBorder = Sliced(Boot.Child(tooltip.transform, "Border"), new Vector2(340, 100));
         options.tooltipSpriteFill = Sliced(Boot.Child(tooltip.transform, "Fill"), new Vector2(326, 86));
-        GameObject tooltipText = Boot.Child(tooltip.transform, "Text");
-        options.tooltipText = TextMesh(tooltipText);
-        tooltipText.AddComponent<TextTween>();
+        options.tooltipText = Boot.Text(tooltip.transform, "Text");
+        options.tooltipText.gameObject.AddComponent<TextTween>();
         #endregion
 
         // Messages sent on Confirm with no target object: OptionsListener routes these three by
@@ -160,11 +159,8 @@ public static class OptionsMenu
 
     private static Transform Tab(Transform parent, string name, float y, out tk2dSlicedSprite fill)
     {
-        GameObject tab = Boot.Child(parent, name);
-        tab.layer = OptionLayer;
-        tab.transform.localPosition = new Vector3(-5, y, 0);
-        BoxCollider box = tab.AddComponent<BoxCollider>();
-        box.size = new Vector3(150, 60, 10);
+        GameObject tab = Boot.Child(parent, name, OptionLayer, new Vector3(-5, y, 0));
+        Boot.Box(tab, new Vector3(150, 60, 10));
         fill = Sliced(Boot.Child(tab.transform, "Fill"), new Vector2(150, 60));
         return tab.transform;
     }
@@ -182,15 +178,10 @@ public static class OptionsMenu
     /// </summary>
     private static tk2dUIItem Row(Transform content, string name, int index, out tk2dTextMesh text)
     {
-        GameObject row = Boot.Child(content, name);
-        row.layer = OptionLayer;
-        row.transform.localPosition = new Vector3(0, 330 - index * ROW_HEIGHT, 0);
-        BoxCollider box = row.AddComponent<BoxCollider>();
-        box.size = new Vector3(ROW_WIDTH, ROW_HEIGHT - 4, 10);
+        GameObject row = Boot.Child(content, name, OptionLayer, new Vector3(0, 330 - index * ROW_HEIGHT, 0));
+        Boot.Box(row, new Vector3(ROW_WIDTH, ROW_HEIGHT - 4, 10));
         tk2dUIItem item = row.AddComponent<tk2dUIItem>();
-        GameObject label = Boot.Child(row.transform, "Value");
-        label.transform.localPosition = new Vector3(200, 0, -1);
-        text = TextMesh(label);
+        text = Boot.Text(row.transform, "Value", new Vector3(200, 0, -1));
         return item;
     }
 
@@ -210,26 +201,10 @@ public static class OptionsMenu
         return slider;
     }
 
-    private static void FunctionButton(Transform parent, string name, Vector3 localPosition)
-    {
-        GameObject button = Boot.Child(parent, name);
-        button.layer = OptionLayer;
-        button.transform.localPosition = localPosition;
-        button.AddComponent<tk2dSprite>();
-        BoxCollider box = button.AddComponent<BoxCollider>();
-        box.size = new Vector3(150, 50, 10);
-        button.AddComponent<ButtonInfo>();
-    }
-
     private static tk2dSlicedSprite Sliced(GameObject go, Vector2 dimensions)
     {
         tk2dSlicedSprite sprite = go.AddComponent<tk2dSlicedSprite>();
         sprite.dimensions = dimensions;
         return sprite;
-    }
-
-    private static tk2dTextMesh TextMesh(GameObject go)
-    {
-        return go.AddComponent<tk2dTextMesh>();
     }
 }
