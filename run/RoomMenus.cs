@@ -54,17 +54,17 @@ public static class RoomMenus
         Blocker(t, "BotUI");
 
         // Page title, back, help and the level-up leaderboard (tweened up into view when Steam runs).
-        menu.directoryTextMesh = Text(t, "DirectoryText", new Vector3(960, 900, MENU_Z));
+        menu.directoryTextMesh = Boot.Text(t, "DirectoryText", new Vector3(960, 900, MENU_Z), Space.World);
         Button(t, "Back", BUTTON_LAYER, new Vector3(1800, 60, MENU_Z), new Vector3(160, 80, DEPTH));
         Button(t, "_Help", BUTTON_LAYER, new Vector3(1620, 60, MENU_Z), new Vector3(80, 80, DEPTH));
         GameObject leaderboard = Button(t, "_Leaderboards", BUTTON_LAYER, new Vector3(1400, -140, MENU_Z), new Vector3(160, 80, DEPTH));
         menu.leaderboardButton = leaderboard.AddComponent<Alpha>();
 
         // Bars and the two main characters, tweened in as the menu opens.
-        menu.topUI = Sprite(t, "TopUI", new Vector3(960, 1380, MENU_Z)).AddComponent<Alpha>();
-        menu.botUI = Sprite(t, "BotUI", new Vector3(960, -300, MENU_Z)).AddComponent<Alpha>();
-        menu.minzyAlpha = Sprite(t, "Minzy", new Vector3(2100, 500, MENU_Z)).AddComponent<Alpha>();
-        menu.mindyAlpha = Sprite(t, "Mindy", new Vector3(-180, 500, MENU_Z)).AddComponent<Alpha>();
+        menu.topUI = Boot.Sprite(t, "TopUI", new Vector3(960, 1380, MENU_Z), Space.World).AddComponent<Alpha>();
+        menu.botUI = Boot.Sprite(t, "BotUI", new Vector3(960, -300, MENU_Z), Space.World).AddComponent<Alpha>();
+        menu.minzyAlpha = Boot.Sprite(t, "Minzy", new Vector3(2100, 500, MENU_Z), Space.World).AddComponent<Alpha>();
+        menu.mindyAlpha = Boot.Sprite(t, "Mindy", new Vector3(-180, 500, MENU_Z), Space.World).AddComponent<Alpha>();
 
         // Tabs: the profile tabs, and the save mode's slot tabs.
         GameObject profileTabs = Boot.Child(t, "ProfileTextGroup");
@@ -140,9 +140,9 @@ public static class RoomMenus
 
         GameObject lvlText = Boot.Child(xp.transform, "LevelText");
         menu.lvlTextContainer = lvlText.transform;
-        menu.mainCharLevelText = Text(lvlText.transform, "MainCharLevel", new Vector3(300, 500, MENU_Z));
-        menu.currencyText = Text(xp.transform, "Currency", new Vector3(800, 500, MENU_Z));
-        menu.gameTimer = Text(xp.transform, "GameTimer", new Vector3(1300, 500, MENU_Z));
+        menu.mainCharLevelText = Boot.Text(lvlText.transform, "MainCharLevel", new Vector3(300, 500, MENU_Z), Space.World);
+        menu.currencyText = Boot.Text(xp.transform, "Currency", new Vector3(800, 500, MENU_Z), Space.World);
+        menu.gameTimer = Boot.Text(xp.transform, "GameTimer", new Vector3(1300, 500, MENU_Z), Space.World);
     }
 
     /// <summary>
@@ -164,18 +164,18 @@ public static class RoomMenus
         scroll.AddComponent<Alpha>();
         scroll.GetComponent<ButtonInfo>().draggable = true;
         menu.scroll = scroll.transform;
-        GameObject thumb = Sprite(scroll.transform, "Thumbnail", new Vector3(690, 150, MENU_Z - 1));
+        GameObject thumb = Boot.Sprite(scroll.transform, "Thumbnail", new Vector3(690, 150, MENU_Z - 1), Space.World);
         menu.thumb = thumb.transform;
         scroll.SetActive(false);
 
         GameObject display = Boot.Child(t, "SpiritDisplayContainer");
         display.transform.position = new Vector3(600, 700, MENU_Z);
         menu.spiritDisplayContainer = display.transform;
-        menu.infoExpTextMesh = Text(display.transform, "InfoExp", new Vector3(300, 400, MENU_Z));
+        menu.infoExpTextMesh = Boot.Text(display.transform, "InfoExp", new Vector3(300, 400, MENU_Z), Space.World);
         menu.infoExpTextMesh.gameObject.AddComponent<Alpha>();
-        menu.nameTextMesh = Text(display.transform, "Name", new Vector3(300, 800, MENU_Z));
+        menu.nameTextMesh = Boot.Text(display.transform, "Name", new Vector3(300, 800, MENU_Z), Space.World);
         menu.nameTextMesh.gameObject.AddComponent<Alpha>();
-        menu.spiritDescriptionTM = Text(display.transform, "SpiritDescription", new Vector3(960, 100, MENU_Z));
+        menu.spiritDescriptionTM = Boot.Text(display.transform, "SpiritDescription", new Vector3(960, 100, MENU_Z), Space.World);
 
         // Stat boxes are instantiated under the stat container, which tweens 500 to the left.
         GameObject stats = Boot.Child(display.transform, "StatContainer");
@@ -199,7 +199,7 @@ public static class RoomMenus
         htm.AddComponent<Alpha>();
         for (int i = 1; i <= 8; i++)
         {
-            Text(htm.transform, i + "HTM", new Vector3(300 + 190 * (i - 1), 120, MENU_Z));
+            Boot.Text(htm.transform, i + "HTM", new Vector3(300 + 190 * (i - 1), 120, MENU_Z), Space.World);
         }
         menu.htmContainer = htm.transform;
         htm.SetActive(false);
@@ -222,7 +222,7 @@ public static class RoomMenus
         GameObject bag = Boot.Child(bagPage.transform, "BagContainer");
         bag.transform.position = new Vector3(300, 800, MENU_Z);
         menu.bagContainer = bag.AddComponent<Alpha>();
-        menu.bagTitleTextMesh = Text(bagPage.transform, "BagTitle", new Vector3(960, 960, MENU_Z));
+        menu.bagTitleTextMesh = Boot.Text(bagPage.transform, "BagTitle", new Vector3(960, 960, MENU_Z), Space.World);
 
         GameObject left = Boot.Child(bagPage.transform, "BagLeftSide");
         left.transform.position = new Vector3(-400, 0, MENU_Z);
@@ -237,14 +237,14 @@ public static class RoomMenus
                 .GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.Categories;
         }
 
-        GameObject bagScroll = Sprite(bagPage.transform, "BagScroll", new Vector3(2100, 500, MENU_Z));
+        GameObject bagScroll = Boot.Sprite(bagPage.transform, "BagScroll", new Vector3(2100, 500, MENU_Z), Space.World);
         menu.bagScroll = bagScroll.AddComponent<Alpha>();
-        menu.bagThumb = Sprite(bagScroll.transform, "BagThumb", new Vector3(2100, 800, MENU_Z - 1)).transform;
+        menu.bagThumb = Boot.Sprite(bagScroll.transform, "BagThumb", new Vector3(2100, 800, MENU_Z - 1), Space.World).transform;
         bagPage.SetActive(false);
 
         GameObject change = Boot.Child(t, "ChangeEquipContainer");
         menu.changeEquipContainer = change.transform;
-        GameObject equipTM = Text(change.transform, "EquipTM", new Vector3(200, 1300, MENU_Z)).gameObject;
+        GameObject equipTM = Boot.Text(change.transform, "EquipTM", new Vector3(200, 1300, MENU_Z), Space.World).gameObject;
         menu.equipTMAlpha = equipTM.AddComponent<Alpha>();
         change.SetActive(false);
     }
@@ -262,7 +262,7 @@ public static class RoomMenus
         menu.skillPageAlpha = page.AddComponent<Alpha>();
         GameObject tree = Boot.Child(page.transform, "SkillTree");
         menu.skillTreeContainer = tree.transform;
-        menu.skillPointsTM = Text(page.transform, "SkillPoints", new Vector3(960, 1050, MENU_Z));
+        menu.skillPointsTM = Boot.Text(page.transform, "SkillPoints", new Vector3(960, 1050, MENU_Z), Space.World);
 
         // The tree's first columns; passive skills carry isPassiveSkill.
         SkillTreeButton(tree.transform, "Fire", false, new Vector3(300, 850, MENU_Z));
@@ -354,8 +354,8 @@ public static class RoomMenus
             }
         }
 
-        store.topUI = Sprite(t, "TopUI", new Vector3(960, 1380, MENU_Z)).AddComponent<Alpha>();
-        store.botUI = Sprite(t, "BotUI", new Vector3(960, -300, MENU_Z)).AddComponent<Alpha>();
+        store.topUI = Boot.Sprite(t, "TopUI", new Vector3(960, 1380, MENU_Z), Space.World).AddComponent<Alpha>();
+        store.botUI = Boot.Sprite(t, "BotUI", new Vector3(960, -300, MENU_Z), Space.World).AddComponent<Alpha>();
 
         GameObject list = Boot.Child(t, "ItemList");
         list.transform.position = new Vector3(350, 800, MENU_Z);
@@ -377,9 +377,9 @@ public static class RoomMenus
         store.actionButtonTM = action.GetComponent<tk2dTextMesh>();
         action.SetActive(false);
 
-        store.currencyText = Text(t, "Currency", new Vector3(1600, 900, MENU_Z));
-        store.directoryTextMesh = Text(t, "DirectoryText", new Vector3(960, 900, MENU_Z));
-        store.detailTextMesh = Text(t, "DetailText", new Vector3(1300, 600, MENU_Z));
+        store.currencyText = Boot.Text(t, "Currency", new Vector3(1600, 900, MENU_Z), Space.World);
+        store.directoryTextMesh = Boot.Text(t, "DirectoryText", new Vector3(960, 900, MENU_Z), Space.World);
+        store.detailTextMesh = Boot.Text(t, "DetailText", new Vector3(1300, 600, MENU_Z), Space.World);
 
         store.buySellConfirmation = Confirmation(t, "BuySellConfirmation", BuySellConfirmation.ConfirmationFor.BuySell);
         return store;
@@ -398,12 +398,9 @@ public static class RoomMenus
     /// </summary>
     private static GameObject StoreItemSlot()
     {
-        GameObject row = new GameObject("StoreItemSlot");
-        row.layer = BUTTON_LAYER;
+        GameObject row = Boot.Child(null, "StoreItemSlot", BUTTON_LAYER, Vector3.zero);
         row.AddComponent<tk2dSprite>();
-        BoxCollider box = row.AddComponent<BoxCollider>();
-        box.size = new Vector3(500, 80, DEPTH);
-        box.center = new Vector3(250, 0, 0);
+        Boot.Box(row, new Vector3(500, 80, DEPTH), new Vector3(250, 0, 0), false);
         StoreItemSlot slot = row.AddComponent<StoreItemSlot>();
         slot.buttonInfo = row.AddComponent<ButtonInfo>();
         slot.itemIcon = (Boot.Child(row.transform, "ItemIcon")).AddComponent<tk2dSprite>();
@@ -517,27 +514,17 @@ public static class RoomMenus
     /// </summary>
     private static void Blocker(Transform parent, string name)
     {
-        GameObject blocker = Boot.Child(parent, name);
-        blocker.layer = BLOCK_LAYER;
-        blocker.transform.position = new Vector3(960, 540, BLOCK_Z);
-        BoxCollider box = blocker.AddComponent<BoxCollider>();
-        box.size = new Vector3(1920, 1080, 1);
+        GameObject blocker = Boot.Child(parent, name, BLOCK_LAYER, new Vector3(960, 540, BLOCK_Z), Space.World);
+        Boot.Box(blocker, new Vector3(1920, 1080, 1));
     }
 
     /// <summary>
-    /// A button: sprite, label, box collider and ButtonInfo on the given layer.
+    /// A button: sprite, label (its name), box collider and ButtonInfo on the given layer, at a
+    /// world position.
     /// </summary>
     private static GameObject Button(Transform parent, string name, int layer, Vector3 position, Vector3 size)
     {
-        GameObject button = parent == null ? new GameObject(name) : Boot.Child(parent, name);
-        button.transform.position = position;
-        button.layer = layer;
-        button.AddComponent<tk2dSprite>();
-        button.AddComponent<tk2dTextMesh>().text = name;
-        BoxCollider box = button.AddComponent<BoxCollider>();
-        box.size = size;
-        button.AddComponent<ButtonInfo>();
-        return button;
+        return Boot.Button(parent, name, layer, position, size, Space.World, name);
     }
 
     /// <summary>
@@ -548,30 +535,13 @@ public static class RoomMenus
         return Button(parent, name, TEXT_BUTTON_LAYER, position, new Vector3(250, 60, DEPTH));
     }
 
-    private static GameObject Sprite(Transform parent, string name, Vector3 position)
-    {
-        GameObject go = Boot.Child(parent, name);
-        go.transform.position = position;
-        go.AddComponent<tk2dSprite>();
-        return go;
-    }
-
-    private static tk2dTextMesh Text(Transform parent, string name, Vector3 position)
-    {
-        GameObject go = Boot.Child(parent, name);
-        go.transform.position = position;
-        return go.AddComponent<tk2dTextMesh>();
-    }
-
     /// <summary>
     /// A spirit button as InitButton reads it: its level text first, the SpiritSprite and the Fill
     /// experience bar; Alpha for its tweens.
     /// </summary>
     private static GameObject SpiritButton(Transform parent, string name, Vector3 position, bool clickable = true)
     {
-        GameObject button = parent == null ? new GameObject(name) : Boot.Child(parent, name);
-        button.transform.position = position;
-        button.layer = BUTTON_LAYER;
+        GameObject button = Boot.Child(parent, name, BUTTON_LAYER, position, Space.World);
         (Boot.Child(button.transform, "Level")).AddComponent<tk2dTextMesh>();
         (Boot.Child(button.transform, "SpiritSprite")).AddComponent<tk2dSprite>();
         (Boot.Child(button.transform, "Fill")).AddComponent<tk2dClippedSprite>();
@@ -579,8 +549,7 @@ public static class RoomMenus
         {
             return button;
         }
-        BoxCollider box = button.AddComponent<BoxCollider>();
-        box.size = new Vector3(160, 200, DEPTH);
+        Boot.Box(button, new Vector3(160, 200, DEPTH));
         button.AddComponent<ButtonInfo>();
         button.AddComponent<Alpha>();
         return button;
@@ -592,8 +561,7 @@ public static class RoomMenus
     /// </summary>
     private static GameObject StatBox()
     {
-        GameObject box = new GameObject("StatBox");
-        box.AddComponent<tk2dSprite>();
+        GameObject box = Boot.Sprite(null, "StatBox");
         GameObject value = Boot.Child(box.transform, "RiTM");
         value.AddComponent<tk2dTextMesh>();
         value.AddComponent<TweenAlpha>();
@@ -606,13 +574,7 @@ public static class RoomMenus
     /// </summary>
     private static CommonItemSlotHelper EquipSlot(Transform parent, string name, Vector3 position)
     {
-        GameObject slot = Boot.Child(parent, name);
-        slot.transform.position = position;
-        slot.layer = BUTTON_LAYER;
-        slot.AddComponent<tk2dSprite>();
-        BoxCollider box = slot.AddComponent<BoxCollider>();
-        box.size = new Vector3(200, 200, DEPTH);
-        slot.AddComponent<ButtonInfo>();
+        GameObject slot = Boot.Button(parent, name, BUTTON_LAYER, position, new Vector3(200, 200, DEPTH), Space.World);
         CommonItemSlotHelper helper = slot.AddComponent<CommonItemSlotHelper>();
         helper.iconSprite = (Boot.Child(slot.transform, "Icon")).AddComponent<tk2dSprite>();
         helper.itemName = (Boot.Child(slot.transform, "ItemName")).AddComponent<tk2dTextMesh>();
@@ -625,12 +587,8 @@ public static class RoomMenus
     /// </summary>
     private static GameObject ItemTile()
     {
-        GameObject tile = new GameObject("Item");
-        tile.layer = BUTTON_LAYER;
-        tile.AddComponent<tk2dSprite>();
-        BoxCollider box = tile.AddComponent<BoxCollider>();
-        box.size = new Vector3(250, 290, DEPTH);
-        tile.AddComponent<ButtonInfo>().filter = ButtonInfo.Filter.Items;
+        GameObject tile = Boot.Button(null, "Item", BUTTON_LAYER, Vector3.zero, new Vector3(250, 290, DEPTH));
+        tile.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.Items;
         CommonItemSlotHelper helper = tile.AddComponent<CommonItemSlotHelper>();
         helper.iconSprite = (Boot.Child(tile.transform, "ItemIcon")).AddComponent<tk2dSprite>();
         helper.itemName = (Boot.Child(tile.transform, "ItemName")).AddComponent<tk2dTextMesh>();
@@ -656,7 +614,7 @@ public static class RoomMenus
         ButtonInfo info = button.GetComponent<ButtonInfo>();
         info.filter = ButtonInfo.Filter.PlayerSkill;
         info.isPassiveSkill = isPassive;
-        info.skillLevelTextMesh = Text(button.transform, "Lvl", position + new Vector3(60, -60, 0));
+        info.skillLevelTextMesh = Boot.Text(button.transform, "Lvl", position + new Vector3(60, -60, 0), Space.World);
     }
 
     /// <summary>
@@ -665,8 +623,7 @@ public static class RoomMenus
     /// </summary>
     private static GameObject SkillSlotButton(string name, bool clickable)
     {
-        GameObject button = new GameObject(name);
-        button.layer = BUTTON_LAYER;
+        GameObject button = Boot.Child(null, name, BUTTON_LAYER, Vector3.zero);
         (Boot.Child(button.transform, "Image")).AddComponent<tk2dSprite>();
         (Boot.Child(button.transform, "Hotkey")).AddComponent<tk2dTextMesh>();
         (Boot.Child(button.transform, "Cons")).AddComponent<tk2dTextMesh>();
@@ -674,8 +631,7 @@ public static class RoomMenus
         {
             return button;
         }
-        BoxCollider box = button.AddComponent<BoxCollider>();
-        box.size = new Vector3(180, 180, DEPTH);
+        Boot.Box(button, new Vector3(180, 180, DEPTH));
         ButtonInfo info = button.AddComponent<ButtonInfo>();
         info.filter = ButtonInfo.Filter.PlayerSkill;
         info.draggable = true;
