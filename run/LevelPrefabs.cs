@@ -211,7 +211,10 @@ public static class LevelPrefabs
         return type != null && baseType.IsAssignableFrom(type) ? type : null;
     }
 
-    private static void HealthChild(GameObject parent)
+    /// <summary>
+    /// The Health child (its bar a clipped sprite) of a spirit, or of the field generator.
+    /// </summary>
+    public static void HealthChild(GameObject parent)
     {
         GameObject health = Boot.Child(parent.transform, "Health");
         health.AddComponent<MeshRenderer>();

@@ -161,8 +161,7 @@ public static class LevelScenes
         manager.levelFinishPage = LayOutLevelFinish(root.transform);
 
         handler.SkillContent = Boot.Child(ui.transform, "SkillContent").transform;
-        GameObject arrow = Boot.Child(ui.transform, "ArrowGuide");
-        arrow.AddComponent<tk2dSprite>();
+        GameObject arrow = Boot.Sprite(ui.transform, "ArrowGuide");
         handler.arrowGuide = arrow.AddComponent<ArrowGuideScript>();
         Boot.FillUnset(handler.arrowGuide);
         arrow.SetActive(false);
@@ -200,10 +199,7 @@ public static class LevelScenes
         renderer.sortingLayerName = "PRow3";
         FieldGenerator fieldGenerator = go.AddComponent<FieldGenerator>();
         fieldGenerator.damageTextPrefab = LevelPrefabs.Pool.GetComponent<ReusableObjects>().damageTextPrefab;
-        GameObject health = Boot.Child(go.transform, "Health");
-        health.AddComponent<MeshRenderer>();
-        health.AddComponent<Health>();
-        Boot.Child(health.transform, "HealthBar").AddComponent<tk2dClippedSprite>();
+        LevelPrefabs.HealthChild(go);
         return fieldGenerator;
     }
 
@@ -218,19 +214,16 @@ public static class LevelScenes
         wave.waveTextTransform = go.transform;
         wave.firstdigit = Digit(go.transform, "FirstDigit", 0);
         wave.seconddigit = Digit(go.transform, "SecondDigit", 45);
-        wave.dash = Boot.Child(go.transform, "Dash");
-        wave.dash.AddComponent<tk2dSprite>();
+        wave.dash = Boot.Sprite(go.transform, "Dash");
         wave.thirddigit = Digit(go.transform, "ThirdDigit", 135);
         wave.fourthdigit = Digit(go.transform, "FourthDigit", 180);
-        wave.digitPrefab = EngineHost.Prefab(Sprite("Digit"));
+        wave.digitPrefab = EngineHost.Prefab(Boot.Sprite(null, "Digit"));
         return wave;
     }
 
     private static tk2dSprite Digit(Transform parent, string name, float x)
     {
-        GameObject digit = Boot.Child(parent, name);
-        digit.transform.localPosition = new Vector3(x, 0f, 0f);
-        return digit.AddComponent<tk2dSprite>();
+        return Boot.Sprite(parent, name, new Vector3(x, 0f, 0f)).GetComponent<tk2dSprite>();
     }
 
     /// <summary>
@@ -243,10 +236,8 @@ public static class LevelScenes
         GameObject go = Boot.Child(parent, "LevelUI");
         LevelUIListener listener = go.AddComponent<LevelUIListener>();
 
-        GameObject timer = Boot.Child(go.transform, "NextWaveTimer");
-        timer.transform.position = new Vector3(1800f, 1030f, 0f);
-        timer.layer = BUTTON_LAYER;
-        Boot.Box(timer, new Vector3(200f, 60f, 1f), Vector3.zero, false);
+        GameObject timer = Boot.Child(go.transform, "NextWaveTimer", BUTTON_LAYER, new Vector3(1800f, 1030f, 0f), Space.World);
+        Boot.Box(timer, new Vector3(200f, 60f, 1f));
         GameObject timerText = Boot.Child(timer.transform, "NextWaveTimerText");
         timerText.AddComponent<tk2dTextMesh>();
         timerText.AddComponent<NextWaveTimerText>();
@@ -262,8 +253,7 @@ public static class LevelScenes
             listener.skillIcons[i] = Icon(go.transform, "SkillIcon" + i, new Vector3(1200f + i * 110f, 60f, 0f));
         }
 
-        listener.sPauseContent = Boot.Child(go.transform, "SPauseContent");
-        listener.sPauseContent.AddComponent<tk2dSprite>();
+        listener.sPauseContent = Boot.Sprite(go.transform, "SPauseContent");
 
         GameObject pause = Boot.Child(go.transform, "PauseMenu");
         PauseMenuListener pauseListener = pause.AddComponent<PauseMenuListener>();
@@ -299,10 +289,8 @@ public static class LevelScenes
     /// </summary>
     private static SkillIconHandler Icon(Transform parent, string name, Vector3 position)
     {
-        GameObject go = Boot.Child(parent, name);
-        go.transform.position = position;
-        go.layer = BUTTON_LAYER;
-        Boot.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
+        GameObject go = Boot.Child(parent, name, BUTTON_LAYER, position, Space.World);
+        Boot.Box(go, new Vector3(100f, 100f, 1f));
         SkillIconHandler icon = go.AddComponent<SkillIconHandler>();
         icon.icon = Boot.Child(go.transform, "Icon").AddComponent<tk2dSprite>();
         icon.cooldownCover = Boot.Child(go.transform, "CooldownCover").AddComponent<tk2dSprite>();
@@ -318,14 +306,10 @@ public static class LevelScenes
     /// </summary>
     private static tk2dSprite LevelButton(Transform parent, string name, Vector3 localPosition)
     {
-        GameObject button = Boot.Child(parent, name);
-        button.transform.localPosition = localPosition;
-        button.layer = LEVEL_UI_LAYER;
-        Boot.Box(button, new Vector3(300f, 80f, 1f), Vector3.zero, false);
-        ButtonInfo info = button.AddComponent<ButtonInfo>();
-        tk2dSprite sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
+        ButtonInfo info = InfoButton(parent, name, LEVEL_UI_LAYER, localPosition, new Vector3(300f, 80f, 1f));
+        tk2dSprite sprite = Boot.Child(info.transform, name + "Sprite").AddComponent<tk2dSprite>();
         info.sprite = sprite;
-        info.textMesh = Boot.Child(button.transform, name + "Text").AddComponent<tk2dTextMesh>();
+        info.textMesh = Boot.Text(info.transform, name + "Text");
         return sprite;
     }
 
@@ -351,15 +335,11 @@ public static class LevelScenes
 
     private static tk2dTextMesh PopupButton(Transform parent, string name, float x)
     {
-        GameObject button = Boot.Child(parent, name);
-        button.transform.localPosition = new Vector3(x, -100f, -1f);
-        button.layer = BUTTON_LAYER;
-        Boot.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
-        ButtonInfo info = button.AddComponent<ButtonInfo>();
-        info.sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
+        ButtonInfo info = InfoButton(parent, name, BUTTON_LAYER, new Vector3(x, -100f, -1f), new Vector3(200f, 80f, 1f));
+        info.sprite = Boot.Child(info.transform, name + "Sprite").AddComponent<tk2dSprite>();
         // The button's text mesh sits on the button itself: InitYesNo moves and hides the button
         // through it.
-        info.textMesh = button.AddComponent<tk2dTextMesh>();
+        info.textMesh = info.gameObject.AddComponent<tk2dTextMesh>();
         return info.textMesh;
     }
     #endregion
@@ -379,13 +359,13 @@ public static class LevelScenes
         finish.yesNoPopup = LayOutYesNoPopup(go.transform);
         finish.yesNoPopup.transform.position = new Vector3(960f, 540f, -7f);
 
-        finish.titleTextMesh = Text(go.transform, "Title");
+        finish.titleTextMesh = Boot.Text(go.transform, "Title");
         finish.titleTextMeshAlpha = finish.titleTextMesh.gameObject.AddComponent<Alpha>();
-        finish.baseExpTextMesh = Text(go.transform, "BaseExp");
-        finish.bonusExpTextMesh = Text(go.transform, "BonusExp");
-        finish.characterLevelTextMesh = Text(go.transform, "CharacterLevel");
-        finish.timeTextMesh = Text(go.transform, "Time");
-        finish.itemSelectionTextMesh = Text(go.transform, "ItemSelection");
+        finish.baseExpTextMesh = Boot.Text(go.transform, "BaseExp");
+        finish.bonusExpTextMesh = Boot.Text(go.transform, "BonusExp");
+        finish.characterLevelTextMesh = Boot.Text(go.transform, "CharacterLevel");
+        finish.timeTextMesh = Boot.Text(go.transform, "Time");
+        finish.itemSelectionTextMesh = Boot.Text(go.transform, "ItemSelection");
         finish.itemSelectionTextMeshAlpha = finish.itemSelectionTextMesh.gameObject.AddComponent<Alpha>();
 
         finish.expIncNumber = Counter(go.transform, "ExpCounter");
@@ -401,7 +381,7 @@ public static class LevelScenes
         finish.translateOutOfScreenObjects = new Transform[9];
         for (int i = 0; i < finish.translateOutOfScreenObjects.Length; i++)
         {
-            GameObject section = Sprite("XPSection" + i);
+            GameObject section = Boot.Sprite(null, "XPSection" + i);
             section.transform.parent = go.transform;
             section.AddComponent<Alpha>();
             finish.translateOutOfScreenObjects[i] = section.transform;
@@ -417,9 +397,8 @@ public static class LevelScenes
         finish.translateOutOfScreenObjectsItems = new Transform[6];
         for (int i = 0; i < 6; i++)
         {
-            GameObject item = Boot.Child(go.transform, "Item" + i);
-            item.layer = BUTTON_LAYER;
-            Boot.Box(item, new Vector3(200f, 120f, 1f), Vector3.zero, false);
+            GameObject item = Boot.Child(go.transform, "Item" + i, BUTTON_LAYER, Vector3.zero);
+            Boot.Box(item, new Vector3(200f, 120f, 1f));
             LevelFinishItemSelect select = item.AddComponent<LevelFinishItemSelect>();
             select.itemImg = Boot.Child(item.transform, "ItemImg").AddComponent<tk2dSprite>();
             select.fillImg = Boot.Child(item.transform, "FillImg").AddComponent<tk2dSprite>();
@@ -433,7 +412,7 @@ public static class LevelScenes
         // and the way on (Room, or Continue to the next entrance).
         GameObject survival = Boot.Child(go.transform, "SurvivalTwo");
         finish.survivalModeContentTransformTwo = survival.transform;
-        Text(survival.transform, "DescriptionTitle");
+        Boot.Text(survival.transform, "DescriptionTitle");
         FinishButton(survival.transform, "RoomButton", new Vector3(-200f, -400f, -1f));
         FinishButton(survival.transform, "ContinueButton", new Vector3(200f, -400f, -1f));
         survival.SetActive(false);
@@ -462,11 +441,6 @@ public static class LevelScenes
         return finish;
     }
 
-    private static tk2dTextMesh Text(Transform parent, string name)
-    {
-        return Boot.Child(parent, name).AddComponent<tk2dTextMesh>();
-    }
-
     private static IncreaseNumber Counter(Transform parent, string name)
     {
         GameObject go = Boot.Child(parent, name);
@@ -478,10 +452,8 @@ public static class LevelScenes
 
     private static tk2dSprite FinishButton(Transform parent, string name, Vector3 localPosition)
     {
-        GameObject button = Boot.Child(parent, name);
-        button.transform.localPosition = localPosition;
-        button.layer = BUTTON_LAYER;
-        Boot.Box(button, new Vector3(160f, 100f, 1f), Vector3.zero, false);
+        GameObject button = Boot.Child(parent, name, BUTTON_LAYER, localPosition);
+        Boot.Box(button, new Vector3(160f, 100f, 1f));
         return button.AddComponent<tk2dSprite>();
     }
     #endregion
@@ -503,8 +475,8 @@ public static class LevelScenes
 
         menu.topUI = Bar(go.transform, "TopUI", new Vector3(960f, 1300f, 0f));
         menu.botUI = Bar(go.transform, "BotUI", new Vector3(960f, -260f, 0f));
-        menu.gameTimer = Text(menu.topUI.transform, "GameTimer");
-        menu.directoryTextMesh = Text(menu.topUI.transform, "Directory");
+        menu.gameTimer = Boot.Text(menu.topUI.transform, "GameTimer");
+        menu.directoryTextMesh = Boot.Text(menu.topUI.transform, "Directory");
 
         // Tabs on the top bar: text buttons; Story starts active.
         menu._previousPage = MenuButton(menu.topUI.transform, "StoryText", TEXT_BUTTON_LAYER, new Vector3(-200f, -60f, -1f));
@@ -514,9 +486,7 @@ public static class LevelScenes
 
         #region Entrances
         // The container slides 500 left as it comes in; the buttons end up in a row at y 540.
-        GameObject entrances = Boot.Child(go.transform, "Entrances");
-        entrances.transform.position = new Vector3(500f, 0f, 0f);
-        entrances.AddComponent<tk2dSprite>();
+        GameObject entrances = Boot.Sprite(go.transform, "Entrances", new Vector3(500f, 0f, 0f), Space.World);
         menu.entranceContainer = entrances.AddComponent<Alpha>();
         menu.entrances = new GameObject[4];
         for (int i = 0; i < 4; i++)
@@ -542,8 +512,8 @@ public static class LevelScenes
         confirmation.transform.position = new Vector3(960f, 540f, 0f);
         LevelConfirmationHelper helper = confirmation.AddComponent<LevelConfirmationHelper>();
         menu.levelConfirmationPage = helper;
-        helper.storyDescriptionTM = Text(confirmation.transform, "StoryDescription");
-        helper.rewardTM = Text(confirmation.transform, "Reward");
+        helper.storyDescriptionTM = Boot.Text(confirmation.transform, "StoryDescription");
+        helper.rewardTM = Boot.Text(confirmation.transform, "Reward");
         helper.cherryBlossomSprites = new tk2dSprite[4];
         for (int i = 0; i < 4; i++)
         {
@@ -580,7 +550,7 @@ public static class LevelScenes
         GameObject survival = Boot.Child(go.transform, "Survival");
         survival.transform.position = new Vector3(960f, 540f, 0f);
         menu.survivalModeContentTransform = survival.transform;
-        Text(survival.transform, "HighestWaveTM");
+        Boot.Text(survival.transform, "HighestWaveTM");
         menu.hardbuttonSprite = SpriteButton(survival.transform, "HardSurvival", new Vector3(-400f, 0f, -1f));
         menu.insaneButtonSprite = SpriteButton(survival.transform, "InsaneSurvival", new Vector3(0f, 0f, -1f));
         menu.continueButtonSprite = SpriteButton(survival.transform, "ContinueSurvival", new Vector3(400f, 0f, -1f));
@@ -588,7 +558,7 @@ public static class LevelScenes
 
         GameObject survivalTwo = Boot.Child(go.transform, "SurvivalTwo");
         menu.survivalModeContentTransformTwo = survivalTwo.transform;
-        Text(survivalTwo.transform, "DescriptionTitle");
+        Boot.Text(survivalTwo.transform, "DescriptionTitle");
         menu.newEnemiesButton = MenuButton(survivalTwo.transform, "NewEnemiesButton", BUTTON_LAYER, new Vector3(1500f, 300f, -1f)).gameObject;
         MenuButton(survivalTwo.transform, "BeginButton", BUTTON_LAYER, new Vector3(1700f, 150f, -1f));
         menu.leaderboardButton = MenuButton(go.transform, "_Leaderboards", BUTTON_LAYER, new Vector3(1500f, 150f, -1f)).gameObject;
@@ -602,7 +572,7 @@ public static class LevelScenes
         GameObject tooltip = Boot.Child(go.transform, "Tooltip");
         menu.tooltipBorder = tooltip.AddComponent<tk2dSlicedSprite>();
         menu.tooltipBG = Boot.Child(tooltip.transform, "BG").AddComponent<tk2dSlicedSprite>();
-        menu.tooltipTM = Text(tooltip.transform, "Text");
+        menu.tooltipTM = Boot.Text(tooltip.transform, "Text");
         tooltip.SetActive(false);
         return menu;
     }
@@ -612,10 +582,7 @@ public static class LevelScenes
     /// </summary>
     private static Alpha Bar(Transform parent, string name, Vector3 position)
     {
-        GameObject bar = Boot.Child(parent, name);
-        bar.transform.position = position;
-        bar.AddComponent<tk2dSprite>();
-        return bar.AddComponent<Alpha>();
+        return Boot.Sprite(parent, name, position, Space.World).AddComponent<Alpha>();
     }
 
     /// <summary>
@@ -623,13 +590,9 @@ public static class LevelScenes
     /// </summary>
     private static ButtonInfo MenuButton(Transform parent, string name, int layer, Vector3 localPosition)
     {
-        GameObject button = Boot.Child(parent, name);
-        button.transform.localPosition = localPosition;
-        button.layer = layer;
-        Boot.Box(button, new Vector3(200f, 80f, 1f), Vector3.zero, false);
-        ButtonInfo info = button.AddComponent<ButtonInfo>();
-        info.sprite = button.AddComponent<tk2dSprite>();
-        info.textMesh = Text(button.transform, name + "Text");
+        ButtonInfo info = InfoButton(parent, name, layer, localPosition, new Vector3(200f, 80f, 1f));
+        info.sprite = info.gameObject.AddComponent<tk2dSprite>();
+        info.textMesh = Boot.Text(info.transform, name + "Text");
         return info;
     }
 
@@ -639,13 +602,20 @@ public static class LevelScenes
     /// </summary>
     private static tk2dBaseSprite SpriteButton(Transform parent, string name, Vector3 localPosition)
     {
-        GameObject button = Boot.Child(parent, name);
-        button.transform.localPosition = localPosition;
-        button.layer = BUTTON_LAYER;
-        Boot.Box(button, new Vector3(300f, 120f, 1f), Vector3.zero, false);
-        ButtonInfo info = button.AddComponent<ButtonInfo>();
-        info.sprite = Boot.Child(button.transform, name + "Sprite").AddComponent<tk2dSprite>();
+        ButtonInfo info = InfoButton(parent, name, BUTTON_LAYER, localPosition, new Vector3(300f, 120f, 1f));
+        info.sprite = Boot.Child(info.transform, name + "Sprite").AddComponent<tk2dSprite>();
         return info.sprite;
+    }
+
+    /// <summary>
+    /// What the level's buttons share: a collider of the size and a ButtonInfo, on the layer at the
+    /// local position. Each adds its sprite and text after these.
+    /// </summary>
+    private static ButtonInfo InfoButton(Transform parent, string name, int layer, Vector3 localPosition, Vector3 size)
+    {
+        GameObject button = Boot.Child(parent, name, layer, localPosition);
+        Boot.Box(button, size);
+        return button.AddComponent<ButtonInfo>();
     }
 
     /// <summary>
@@ -654,9 +624,8 @@ public static class LevelScenes
     /// </summary>
     private static GameObject LevelSlot()
     {
-        GameObject go = new GameObject("LevelSlot");
-        go.layer = BUTTON_LAYER;
-        Boot.Box(go, new Vector3(400f, 200f, 1f), Vector3.zero, false);
+        GameObject go = Boot.Child(null, "LevelSlot", BUTTON_LAYER, Vector3.zero);
+        Boot.Box(go, new Vector3(400f, 200f, 1f));
         go.AddComponent<tk2dSprite>();
         Alpha alpha = go.AddComponent<Alpha>();
         ButtonInfo info = go.AddComponent<ButtonInfo>();
@@ -682,19 +651,18 @@ public static class LevelScenes
     /// </summary>
     private static GameObject IconPrefab(string name, ButtonInfo.Filter filter, bool skill)
     {
-        GameObject go = new GameObject(name);
-        go.layer = ALLOW_TOOLTIP_LAYER;
+        GameObject go = Boot.Child(null, name, ALLOW_TOOLTIP_LAYER, Vector3.zero);
         if (skill)
         {
             go.tag = "Skill";
         }
-        Boot.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, false);
+        Boot.Box(go, new Vector3(100f, 100f, 1f));
         ButtonInfo info = go.AddComponent<ButtonInfo>();
         info.filter = filter;
         GameObject picture = Boot.Child(go.transform, "Icon");
         info.sprite = picture.AddComponent<tk2dSprite>();
-        Text(picture.transform, "Hotkey");
-        Text(picture.transform, skill ? "ECons" : "SECons");
+        Boot.Text(picture.transform, "Hotkey");
+        Boot.Text(picture.transform, skill ? "ECons" : "SECons");
         if (filter == ButtonInfo.Filter.Spirit)
         {
             go.AddComponent<EnemyIconForDisplay>();
@@ -702,11 +670,4 @@ public static class LevelScenes
         return EngineHost.Prefab(go);
     }
     #endregion
-
-    private static GameObject Sprite(string name)
-    {
-        GameObject go = new GameObject(name);
-        go.AddComponent<tk2dSprite>();
-        return go;
-    }
 }
