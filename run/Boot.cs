@@ -132,7 +132,7 @@ public static class Boot
         // Bubbles rest closed; the minichat tweens their scale up to 1 to open them.
         bubble.transform.localScale = new Vector3(0, 0, 1);
         nameSprite = Child(bubble.transform, "Name").AddComponent<tk2dSprite>();
-        text = Child(bubble.transform, "Text").AddComponent<tk2dTextMesh>();
+        text = Text(bubble.transform, "Text");
         return bubble.transform;
     }
     #endregion

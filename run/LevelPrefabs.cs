@@ -185,7 +185,7 @@ public static class LevelPrefabs
         bar.AddComponent<MeshRenderer>();
         bar.AddComponent<SummonBar>();
         Boot.Child(bar.transform, "Bar").AddComponent<tk2dClippedSprite>();
-        Boot.Child(bar.transform, "Timer").AddComponent<tk2dTextMesh>();
+        Boot.Text(bar.transform, "Timer");
 
         GameObject area = Boot.Child(go.transform, "AreaCollider");
         Boot.Box(area, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), Vector3.zero, true);

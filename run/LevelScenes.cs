@@ -294,9 +294,9 @@ public static class LevelScenes
         SkillIconHandler icon = go.AddComponent<SkillIconHandler>();
         icon.icon = Boot.Child(go.transform, "Icon").AddComponent<tk2dSprite>();
         icon.cooldownCover = Boot.Child(go.transform, "CooldownCover").AddComponent<tk2dSprite>();
-        icon.cdTextMesh = Boot.Child(go.transform, "CDText").AddComponent<tk2dTextMesh>();
-        icon.energyTextMesh = Boot.Child(go.transform, "EnergyText").AddComponent<tk2dTextMesh>();
-        icon.hotkeyTextMesh = Boot.Child(go.transform, "HotkeyText").AddComponent<tk2dTextMesh>();
+        icon.cdTextMesh = Boot.Text(go.transform, "CDText");
+        icon.energyTextMesh = Boot.Text(go.transform, "EnergyText");
+        icon.hotkeyTextMesh = Boot.Text(go.transform, "HotkeyText");
         return icon;
     }
 
@@ -323,8 +323,8 @@ public static class LevelScenes
         go.transform.position = new Vector3(960f, 540f, 0f);
         BuySellConfirmation popup = go.AddComponent<BuySellConfirmation>();
         popup.confirmationFor = BuySellConfirmation.ConfirmationFor.YesNo;
-        popup.titleTM = Boot.Child(go.transform, "Title").AddComponent<tk2dTextMesh>();
-        popup.bodyTM = Boot.Child(go.transform, "Body").AddComponent<tk2dTextMesh>();
+        popup.titleTM = Boot.Text(go.transform, "Title");
+        popup.bodyTM = Boot.Text(go.transform, "Body");
         popup.itemIcon = Boot.Child(go.transform, "ItemIcon").AddComponent<tk2dSprite>();
         popup.confirmButtonTM = PopupButton(go.transform, "Confirm", -150f);
         popup.cancelButtonTM = PopupButton(go.transform, "Cancel", 150f);
@@ -445,7 +445,7 @@ public static class LevelScenes
     {
         GameObject go = Boot.Child(parent, name);
         IncreaseNumber counter = go.AddComponent<IncreaseNumber>();
-        counter.textMesh = Boot.Child(go.transform, "Text").AddComponent<tk2dTextMesh>();
+        counter.textMesh = Boot.Text(go.transform, "Text");
         Boot.FillUnset(counter);
         return counter;
     }

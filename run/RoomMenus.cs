@@ -107,7 +107,7 @@ public static class RoomMenus
         tooltip.transform.position = new Vector3(960, 540, POPUP_Z);
         menu.tooltipBorder = tooltip.AddComponent<tk2dSlicedSprite>();
         menu.tooltipBG = (Boot.Child(tooltip.transform, "TooltipBG")).AddComponent<tk2dSlicedSprite>();
-        menu.tooltipTM = (Boot.Child(tooltip.transform, "TooltipTM")).AddComponent<tk2dTextMesh>();
+        menu.tooltipTM = Boot.Text(tooltip.transform, "TooltipTM");
         tooltip.SetActive(false);
 
         Boot.FillUnset(menu);
@@ -308,8 +308,8 @@ public static class RoomMenus
 
         GameObject prefab = new GameObject("Achievement");
         (Boot.Child(prefab.transform, "Sprite")).AddComponent<tk2dSprite>();
-        (Boot.Child(prefab.transform, "Title")).AddComponent<tk2dTextMesh>().transform.localPosition = new Vector3(150, 30, 0);
-        (Boot.Child(prefab.transform, "Desc")).AddComponent<tk2dTextMesh>().transform.localPosition = new Vector3(150, -30, 0);
+        Boot.Text(prefab.transform, "Title").transform.localPosition = new Vector3(150, 30, 0);
+        Boot.Text(prefab.transform, "Desc").transform.localPosition = new Vector3(150, -30, 0);
         menu.achievementPrefab = EngineHost.Prefab(prefab);
     }
 
@@ -404,11 +404,11 @@ public static class RoomMenus
         StoreItemSlot slot = row.AddComponent<StoreItemSlot>();
         slot.buttonInfo = row.AddComponent<ButtonInfo>();
         slot.itemIcon = (Boot.Child(row.transform, "ItemIcon")).AddComponent<tk2dSprite>();
-        slot.itemNameTM = (Boot.Child(row.transform, "ItemName")).AddComponent<tk2dTextMesh>();
+        slot.itemNameTM = Boot.Text(row.transform, "ItemName");
         slot.itemNameTM.transform.localPosition = new Vector3(100, 0, 0);
-        slot.priceTM = (Boot.Child(row.transform, "Price")).AddComponent<tk2dTextMesh>();
+        slot.priceTM = Boot.Text(row.transform, "Price");
         slot.priceTM.transform.localPosition = new Vector3(400, 0, 0);
-        slot.itemQuantityTM = (Boot.Child(row.transform, "Quantity")).AddComponent<tk2dTextMesh>();
+        slot.itemQuantityTM = Boot.Text(row.transform, "Quantity");
         slot.tweenAlphas = new TweenAlpha[]
         {
             slot.itemIcon.gameObject.AddComponent<TweenAlpha>(),
@@ -432,8 +432,8 @@ public static class RoomMenus
         BuySellConfirmation confirmation = popup.AddComponent<BuySellConfirmation>();
         confirmation.confirmationFor = confirmationFor;
         popup.AddComponent<tk2dSprite>();
-        confirmation.titleTM = (Boot.Child(popup.transform, "Title")).AddComponent<tk2dTextMesh>();
-        confirmation.bodyTM = (Boot.Child(popup.transform, "Body")).AddComponent<tk2dTextMesh>();
+        confirmation.titleTM = Boot.Text(popup.transform, "Title");
+        confirmation.bodyTM = Boot.Text(popup.transform, "Body");
         confirmation.itemIcon = (Boot.Child(popup.transform, "ItemIcon")).AddComponent<tk2dSprite>();
         GameObject confirm = Button(popup.transform, "Confirm", BUTTON_LAYER, Vector3.zero, new Vector3(200, 80, POPUP_DEPTH));
         confirm.transform.localPosition = new Vector3(-150, -150, 0);
@@ -457,11 +457,11 @@ public static class RoomMenus
         Transform t = popupObject.transform;
         popup.itemSprite = (Boot.Child(t, "ItemSprite")).AddComponent<tk2dSprite>();
         popup.borderSprite = (Boot.Child(t, "Border")).AddComponent<tk2dSlicedSprite>();
-        popup.titleTextmesh = (Boot.Child(t, "Title")).AddComponent<tk2dTextMesh>();
-        popup.typeTextmesh = (Boot.Child(t, "Type")).AddComponent<tk2dTextMesh>();
-        popup.bodyTextMesh = (Boot.Child(t, "Body")).AddComponent<tk2dTextMesh>();
-        popup.quantityTextMesh = (Boot.Child(t, "Quantity")).AddComponent<tk2dTextMesh>();
-        popup.equipBTextMesh = (Boot.Child(t, "EquipB")).AddComponent<tk2dTextMesh>();
+        popup.titleTextmesh = Boot.Text(t, "Title");
+        popup.typeTextmesh = Boot.Text(t, "Type");
+        popup.bodyTextMesh = Boot.Text(t, "Body");
+        popup.quantityTextMesh = Boot.Text(t, "Quantity");
+        popup.equipBTextMesh = Boot.Text(t, "EquipB");
 
         GameObject go = Button(t, "GoB", BUTTON_LAYER, Vector3.zero, new Vector3(120, 60, POPUP_DEPTH));
         go.transform.localPosition = new Vector3(-100, -200, 0);
@@ -477,7 +477,7 @@ public static class RoomMenus
         GameObject tooltip = Boot.Child(t, "GoTooltip");
         popup.tooltipBorder = tooltip.AddComponent<tk2dSlicedSprite>();
         popup.tooltipBG = (Boot.Child(tooltip.transform, "GoTooltipBG")).AddComponent<tk2dSlicedSprite>();
-        popup.tooltipTM = (Boot.Child(tooltip.transform, "GoTooltipTM")).AddComponent<tk2dTextMesh>();
+        popup.tooltipTM = Boot.Text(tooltip.transform, "GoTooltipTM");
         tooltip.SetActive(false);
         return popup;
     }
@@ -491,7 +491,7 @@ public static class RoomMenus
         popupObject.transform.position = new Vector3(960, 9000, POPUP_Z);
         Statpopup popup = popupObject.AddComponent<Statpopup>();
         popup.background = (Boot.Child(popupObject.transform, "Background")).AddComponent<tk2dSlicedSprite>();
-        popup.statTM = (Boot.Child(popupObject.transform, "StatTM")).AddComponent<tk2dTextMesh>();
+        popup.statTM = Boot.Text(popupObject.transform, "StatTM");
         return popup;
     }
     #endregion
@@ -542,7 +542,7 @@ public static class RoomMenus
     private static GameObject SpiritButton(Transform parent, string name, Vector3 position, bool clickable = true)
     {
         GameObject button = Boot.Child(parent, name, BUTTON_LAYER, position, Space.World);
-        (Boot.Child(button.transform, "Level")).AddComponent<tk2dTextMesh>();
+        Boot.Text(button.transform, "Level");
         (Boot.Child(button.transform, "SpiritSprite")).AddComponent<tk2dSprite>();
         (Boot.Child(button.transform, "Fill")).AddComponent<tk2dClippedSprite>();
         if (!clickable)
@@ -577,7 +577,7 @@ public static class RoomMenus
         GameObject slot = Boot.Button(parent, name, BUTTON_LAYER, position, new Vector3(200, 200, DEPTH), Space.World);
         CommonItemSlotHelper helper = slot.AddComponent<CommonItemSlotHelper>();
         helper.iconSprite = (Boot.Child(slot.transform, "Icon")).AddComponent<tk2dSprite>();
-        helper.itemName = (Boot.Child(slot.transform, "ItemName")).AddComponent<tk2dTextMesh>();
+        helper.itemName = Boot.Text(slot.transform, "ItemName");
         return helper;
     }
 
@@ -591,9 +591,9 @@ public static class RoomMenus
         tile.GetComponent<ButtonInfo>().filter = ButtonInfo.Filter.Items;
         CommonItemSlotHelper helper = tile.AddComponent<CommonItemSlotHelper>();
         helper.iconSprite = (Boot.Child(tile.transform, "ItemIcon")).AddComponent<tk2dSprite>();
-        helper.itemName = (Boot.Child(tile.transform, "ItemName")).AddComponent<tk2dTextMesh>();
+        helper.itemName = Boot.Text(tile.transform, "ItemName");
         GameObject badge = Boot.Child(tile.transform, "Badge");
-        (Boot.Child(badge.transform, "TM")).AddComponent<tk2dTextMesh>();
+        Boot.Text(badge.transform, "TM");
         foreach (tk2dBaseSprite sprite in tile.GetComponentsInChildren<tk2dBaseSprite>())
         {
             sprite.gameObject.AddComponent<TweenAlpha>();
@@ -625,8 +625,8 @@ public static class RoomMenus
     {
         GameObject button = Boot.Child(null, name, BUTTON_LAYER, Vector3.zero);
         (Boot.Child(button.transform, "Image")).AddComponent<tk2dSprite>();
-        (Boot.Child(button.transform, "Hotkey")).AddComponent<tk2dTextMesh>();
-        (Boot.Child(button.transform, "Cons")).AddComponent<tk2dTextMesh>();
+        Boot.Text(button.transform, "Hotkey");
+        Boot.Text(button.transform, "Cons");
         if (!clickable)
         {
             return button;
