@@ -301,6 +301,9 @@ public static class Boot
         return Box(go, size, Vector3.zero, false);
     }
 
+    /// <summary>
+    /// A box collider of the size around the centre (local to the object); a trigger when asked.
+    /// </summary>
     public static BoxCollider Box(GameObject go, Vector3 size, Vector3 center, bool trigger)
     {
         BoxCollider box = go.AddComponent<BoxCollider>();
