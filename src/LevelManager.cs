@@ -794,7 +794,7 @@ public abstract class LevelManager : MonoBehaviour
     /// 		Calls the SetSEBasedOnTime and SetEnergyBasedOnTime in player controller and puts it in a BonusSENextLevelText
     /// 	</para>
     /// </summary>
-    protected void GiveBonus()
+    public void GiveBonus()
     {
         // No bonus is given while the counter is still 1, because no wave timer has run yet.
         if (_waveCounter != 1)

@@ -355,7 +355,7 @@ public class LevelUIListener : MonoBehaviour
     #region Buttons
 
     /// <summary>
-    /// Calls the next wave now: the first press begins the level. Refused while locked by a
+    /// Calls the next wave now, with the bonus for the time left: the first press begins the level. Refused while locked by a
     /// script, while the game is paused other than by S-Pause, after the last wave, and within
     /// NEXT_WAVE_DELAY of the last call.
     /// </summary>
@@ -368,6 +368,8 @@ public class LevelUIListener : MonoBehaviour
             return;
         }
 
+        // The bonus is read off the wave timer before NextWave refills it.
+        _levelManager.GiveBonus();
         _levelManager.NextWave();
         _nextWaveCD.SetCDToMax();
     }

@@ -27,6 +27,12 @@ public class LevelPlayTests : LevelTest
         EngineHost.Step(60);
         Assert.True(first.transform.position.x < x - 30f, "the enemy did not walk left");
         Assert.Equal(2, Manager.WaveCounter);
+
+        // Calling the next wave early pays the seconds left on the wave timer as spiritual energy.
+        int energy = Controller.SpiritualEnergy;
+        Play.Key(Settings.StartNextWave);
+        Assert.Equal(3, Manager.WaveCounter);
+        Assert.InRange(Controller.SpiritualEnergy - energy, 20, 30);
     }
 
     [Fact]
