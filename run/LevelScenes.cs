@@ -147,10 +147,8 @@ public static class LevelScenes
         manager.spawnerPrefab = LevelPrefabs.Spawner;
         manager.FieldGen = fieldGenerator;
         manager.yesNoPopup = popup;
-        GameObject conversation = Boot.Child(root.transform, "Conversation");
-        manager.convo = conversation.AddComponent<Conversation>();
-        Boot.FillUnset(manager.convo);
-        conversation.SetActive(false);
+        manager.convo = StoryScenes.ConversationBox(root.transform);
+        manager.convo.gameObject.SetActive(false);
         manager.waveText = LayOutWaveText(ui.transform);
         GameObject bonus = Boot.Child(ui.transform, "SENextLevelText");
         bonus.AddComponent<tk2dTextMesh>();

@@ -79,9 +79,8 @@ public static class Scenes
 
         handler.background = Boot.Sprite(root.transform, "Background");
 
-        GameObject conversation = Boot.Child(root.transform, "Conversation");
-        handler._conversation = conversation.AddComponent<Conversation>();
-        handler.chatContainer = conversation;
+        handler._conversation = StoryScenes.ConversationBox(root.transform);
+        handler.chatContainer = handler._conversation.gameObject;
 
         handler.cgHandler = CG(root.transform);
     }

@@ -147,9 +147,20 @@ public static class StoryScenes
         return Boot.Button(parent, name, layer, position, new Vector3(250, 100, 10), Space.World);
     }
 
+    /// <summary>
+    /// The conversation: its chat box (bottom centre) with the name and the typed dialogue text,
+    /// and the portraits' parent.
+    /// </summary>
     public static Conversation ConversationBox(Transform parent)
     {
-        return Boot.Child(parent, "Conversation").AddComponent<Conversation>();
+        Conversation conversation = Boot.Child(parent, "Conversation").AddComponent<Conversation>();
+        conversation.chatBox = Boot.Child(conversation.transform, "ChatBox");
+        conversation.chatBox.transform.localPosition = new Vector3(960, 150, 0);
+        conversation.nameText = Boot.Text(conversation.chatBox.transform, "NameText", new Vector3(-660, 110, -1));
+        conversation.dialogueText = Boot.Text(conversation.chatBox.transform, "DialogueText", new Vector3(-660, 50, -1));
+        conversation.dialogueText.gameObject.AddComponent<TextTween>();
+        conversation.portraitContainer = Boot.Child(conversation.transform, "Portraits").transform;
+        return conversation;
     }
 
     private static tk2dSprite Background(Transform parent)

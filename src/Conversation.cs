@@ -114,7 +114,7 @@ public class Conversation : MonoBehaviour
     private const float FADE_IN_SECONDS = 0.5f;
 
     /// <summary>
-    /// Portrait x for places 1-4, and for 10 and 11 (off the left and right edges).
+    /// Portrait x for places 1-4; OFF_LEFT_X and OFF_RIGHT_X are places 10 and 11.
     /// </summary>
     private static readonly float[] PLACE_X = { 280f, 700f, 1220f, 1640f };
     private const float OFF_LEFT_X = -500f;
@@ -124,21 +124,16 @@ public class Conversation : MonoBehaviour
 
     #region Variables
     /// <summary>
-    /// The box holding the speaker name and the text. Made under this object when unset.
+    /// The box holding the speaker name and the text.
     /// </summary>
     public GameObject chatBox;
     public tk2dTextMesh nameText;
     public tk2dTextMesh dialogueText;
 
     /// <summary>
-    /// Parent of the portraits. Made under this object when unset.
+    /// Parent of the portraits.
     /// </summary>
     public Transform portraitContainer;
-
-    /// <summary>
-    /// Cloned for each character's portrait when set (it carries the portrait sprite collection).
-    /// </summary>
-    public tk2dSprite portraitTemplate;
 
     private TextTween _textTween;
 
@@ -158,7 +153,7 @@ public class Conversation : MonoBehaviour
     /// </summary>
     public IEnumerator Initialize(List<string> script)
     {
-        SetUpObjects();
+        _textTween = (TextTween)dialogueText.GetComponent(typeof(TextTween));
         gameObject.SetActive(true);
         portraitContainer.gameObject.SetActive(true);
 
@@ -223,7 +218,6 @@ public class Conversation : MonoBehaviour
     /// </summary>
     public void TurnObjectsOff()
     {
-        SetUpObjects();
         ClearPortraits();
         SetText(string.Empty, string.Empty);
         chatBox.SetActive(false);
@@ -379,14 +373,9 @@ public class Conversation : MonoBehaviour
         tk2dSprite portrait;
         if (!_portraits.TryGetValue(character, out portrait) || portrait == null)
         {
-            if (portraitTemplate != null)
-            {
-                portrait = (tk2dSprite)Instantiate(portraitTemplate);
-            }
-            else
-            {
-                portrait = new GameObject().AddComponent<tk2dSprite>();
-            }
+            portrait = new GameObject().AddComponent<tk2dSprite>();
+            // Not shown yet: a first ".c.m" places it rather than sliding it.
+            portrait.gameObject.SetActive(false);
             portrait.gameObject.name = character;
             portrait.transform.parent = portraitContainer;
             portrait.transform.localScale = Vector3.one;
@@ -465,52 +454,6 @@ public class Conversation : MonoBehaviour
                 portrait.gameObject.SetActive(false);
             }
         }
-    }
-    #endregion
-
-    #region Set Up
-    /// <summary>
-    /// Makes the box, its two text meshes and the portrait parent when the scene did not give them.
-    /// </summary>
-    private void SetUpObjects()
-    {
-        if (chatBox == null)
-        {
-            chatBox = new GameObject("ChatBox");
-            chatBox.transform.parent = transform;
-            chatBox.transform.localPosition = new Vector3(960f, 150f, 0f);
-        }
-
-        if (nameText == null)
-        {
-            nameText = CreateText("NameText", new Vector3(-660f, 110f, -1f));
-        }
-
-        if (dialogueText == null)
-        {
-            dialogueText = CreateText("DialogueText", new Vector3(-660f, 50f, -1f));
-            dialogueText.gameObject.AddComponent<TextTween>();
-        }
-
-        if (_textTween == null)
-        {
-            _textTween = (TextTween)dialogueText.GetComponent(typeof(TextTween));
-        }
-
-        if (portraitContainer == null)
-        {
-            portraitContainer = new GameObject("Portraits").transform;
-            portraitContainer.parent = transform;
-            portraitContainer.localPosition = Vector3.zero;
-        }
-    }
-
-    private tk2dTextMesh CreateText(string objectName, Vector3 localPosition)
-    {
-        GameObject textGO = new GameObject(objectName);
-        textGO.transform.parent = chatBox.transform;
-        textGO.transform.localPosition = localPosition;
-        return textGO.AddComponent<tk2dTextMesh>();
     }
     #endregion
 }
