@@ -24,7 +24,7 @@ public class LevelUIListener : MonoBehaviour
     public PauseMenuListener pauseMenuListener;
 
     /// <summary>
-    /// Shown while in S-Pause. May be left unset.
+    /// Shown while in S-Pause.
     /// </summary>
     public GameObject sPauseContent;
 
@@ -94,15 +94,8 @@ public class LevelUIListener : MonoBehaviour
         WingedSakuraDefence.Instance.IsSPaused = false;
         _isMenuOpen = false;
 
-        if (sPauseContent != null)
-        {
-            sPauseContent.SetActive(false);
-        }
-
-        if (pauseMenuListener != null)
-        {
-            pauseMenuListener.pauseMenuContent.SetActive(false);
-        }
+        sPauseContent.SetActive(false);
+        pauseMenuListener.pauseMenuContent.SetActive(false);
     }
 
     void Update()
@@ -181,7 +174,7 @@ public class LevelUIListener : MonoBehaviour
             {
                 ButtonClicked(hit.transform);
             }
-            else if (!_isMenuOpen && !_wasAiming && (_dragClickCamera == null || !_dragClickCamera.Selected))
+            else if (!_isMenuOpen && !_wasAiming && !_dragClickCamera.Selected)
             {
                 if (Physics.Raycast(ray, out hit, Mathf.Infinity, _allyLayerMask))
                 {
@@ -232,7 +225,7 @@ public class LevelUIListener : MonoBehaviour
             return;
         }
 
-        int index = spiritIcons != null ? Array.IndexOf(spiritIcons, icon) : -1;
+        int index = Array.IndexOf(spiritIcons, icon);
 
         if (index >= 0)
         {
@@ -240,7 +233,7 @@ public class LevelUIListener : MonoBehaviour
             return;
         }
 
-        index = skillIcons != null ? Array.IndexOf(skillIcons, icon) : -1;
+        index = Array.IndexOf(skillIcons, icon);
 
         if (index >= 0)
         {
@@ -301,13 +294,8 @@ public class LevelUIListener : MonoBehaviour
         PlayerSpiritController spiritController = _playerController.GetPlayerSpiritControllerComponent();
         PlayerSkillController skillController = _playerController.GetPlayerSkillControllerComponent();
 
-        for (int i = 0; spiritIcons != null && i < spiritIcons.Length; i++)
+        for (int i = 0; i < spiritIcons.Length; i++)
         {
-            if (spiritIcons[i] == null)
-            {
-                continue;
-            }
-
             if (i >= _playerController.Player.ActiveSpirits.AllySpiritList_.Count ||
                 _playerController.Player.ActiveSpirits.AllySpiritList_[i].Name_.Equals("Empty"))
             {
@@ -324,13 +312,8 @@ public class LevelUIListener : MonoBehaviour
             spiritIcons[i].icon.SetSprite((string) WingedSakuraDefence.Instance.InvokeMethod(spirit.Name_, "GetImageName"));
         }
 
-        for (int i = 0; skillIcons != null && i < skillIcons.Length; i++)
+        for (int i = 0; i < skillIcons.Length; i++)
         {
-            if (skillIcons[i] == null)
-            {
-                continue;
-            }
-
             if (i >= _playerController.Player.ActiveSkills.SkillDataList_.Count ||
                 _playerController.Player.ActiveSkills.SkillDataList_[i].Name_.Equals("Empty"))
             {
@@ -355,11 +338,11 @@ public class LevelUIListener : MonoBehaviour
     #region Buttons
 
     /// <summary>
-    /// Calls the next wave now, with the bonus for the time left: the first press begins the level. Refused while locked by a
-    /// script, while the game is paused other than by S-Pause, after the last wave, and within
-    /// NEXT_WAVE_DELAY of the last call.
+    /// Calls the next wave now, with the bonus for the time left: the first press begins the
+    /// level. Refused while locked by a script, while the game is paused other than by S-Pause,
+    /// after the last wave, and within NEXT_WAVE_DELAY of the last call.
     /// </summary>
-    public void NextWaveClicked()
+    private void NextWaveClicked()
     {
         if (WingedSakuraDefence.Instance.DisableNextWave || _isMenuOpen ||
             (WingedSakuraDefence.Instance.IsPaused && !WingedSakuraDefence.Instance.IsSPaused) ||
@@ -395,10 +378,7 @@ public class LevelUIListener : MonoBehaviour
             WingedSakuraDefence.Instance.IsSPaused = true;
             WingedSakuraDefence.Instance.IsPaused = true;
 
-            if (sPauseContent != null)
-            {
-                sPauseContent.SetActive(true);
-            }
+            sPauseContent.SetActive(true);
 
             WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.pause,
                                             WingedSakuraDefence.Instance.GameOptionsAndSettings.Pause, true, false);
@@ -417,10 +397,7 @@ public class LevelUIListener : MonoBehaviour
             WingedSakuraDefence.Instance.IsPaused = false;
         }
 
-        if (sPauseContent != null)
-        {
-            sPauseContent.SetActive(false);
-        }
+        sPauseContent.SetActive(false);
     }
 
     /// <summary>
