@@ -54,8 +54,11 @@ public static class Boot
         camera.transform.position = new Vector3(960, 540, -10);
         camera.AddComponent<Camera>();
         camera.AddComponent<tk2dCamera>();
-        // The fade makes its own overlay sprite when none is set.
-        camera.AddComponent<FadeController>();
+        // The fade's overlay: a sprite just in front of the camera.
+        GameObject overlay = Child(camera.transform, "FadeOverlay");
+        overlay.transform.localPosition = new Vector3(0, 0, 1);
+        overlay.AddComponent<MeshRenderer>();
+        camera.AddComponent<FadeController>().fadeSprite = overlay.AddComponent<tk2dSprite>();
         return camera;
     }
     #endregion

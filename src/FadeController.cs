@@ -3,22 +3,20 @@ using System.Collections;
 
 /// <summary>
 /// Full-screen fade on the main camera: fades a coloured overlay in and out, and fades out before
-/// loading another scene. Creates its own overlay sprite when none is set in the inspector.
+/// loading another scene.
 /// </summary>
 public class FadeController : MonoBehaviour
 {
     #region Constants
     private const float LEVEL_FADE_DURATION = 0.5f;
-    private const float OVERLAY_DISTANCE = 1f;
+    private static readonly Color DEFAULT_FADE_COLOR = Color.black;
     #endregion
 
     #region Inspector fields
     /// <summary>
-    /// The overlay; a child sprite is made for it when left unset.
+    /// The overlay.
     /// </summary>
     public tk2dBaseSprite fadeSprite;
-
-    public Color defaultFadeColor = Color.black;
     #endregion
 
     #region Private fields
@@ -66,16 +64,7 @@ public class FadeController : MonoBehaviour
     #region Unity methods
     void Awake()
     {
-        _fadeColor = defaultFadeColor;
-
-        if (fadeSprite == null)
-        {
-            GameObject overlay = new GameObject("FadeOverlay");
-            overlay.transform.parent = transform;
-            overlay.transform.localPosition = new Vector3(0f, 0f, OVERLAY_DISTANCE);
-            overlay.AddComponent<MeshRenderer>();
-            fadeSprite = overlay.AddComponent<tk2dSprite>();
-        }
+        _fadeColor = DEFAULT_FADE_COLOR;
 
         // The first boot shows the logo without the overlay; the title screen turns it back on.
         _disableFade = WingedSakuraDefence.Instance != null && WingedSakuraDefence.Instance.FirstBoot;
@@ -113,8 +102,7 @@ public class FadeController : MonoBehaviour
     {
         if (_isLoadingLevel)
             return;
-        if (fadeSprite != null && fadeSprite.renderer != null)
-            fadeSprite.renderer.sortingOrder = depth;
+        fadeSprite.renderer.sortingOrder = depth;
         StartFade(_fadeAlpha, alpha, duration, 0f, null);
     }
 
@@ -146,7 +134,7 @@ public class FadeController : MonoBehaviour
 
     public void ResetFadeColor()
     {
-        SetFadeColor(defaultFadeColor);
+        SetFadeColor(DEFAULT_FADE_COLOR);
     }
 
     private void StartFade(float from, float to, float duration, float delay, string levelName)
@@ -209,12 +197,8 @@ public class FadeController : MonoBehaviour
 
     private void ApplyOverlay()
     {
-        if (fadeSprite == null)
-            return;
-
         fadeSprite.color = new Color(_fadeColor.r, _fadeColor.g, _fadeColor.b, _fadeAlpha);
-        if (fadeSprite.renderer != null)
-            fadeSprite.renderer.enabled = !_disableFade && _fadeAlpha > 0f;
+        fadeSprite.renderer.enabled = !_disableFade && _fadeAlpha > 0f;
     }
     #endregion
 }
