@@ -24,7 +24,7 @@ public class EntranceHandler : MonoBehaviour
 
     #region Variables
     /// <summary>
-    /// The level's conversation box. When unset, the LevelManager's one is used.
+    /// The level's conversation box.
     /// </summary>
     public Conversation _conversation;
 
@@ -69,23 +69,8 @@ public class EntranceHandler : MonoBehaviour
         _waitForPoint5Seconds = new WaitForSeconds(0.5f);
         _waitFor1Second = new WaitForSeconds(1f);
 
-        if (levelManager == null)
-        {
-            GameObject levelManagerGO = GameObject.FindGameObjectWithTag("LevelManager");
-            if (levelManagerGO != null)
-            {
-                levelManager = (LevelManager)levelManagerGO.GetComponent(typeof(LevelManager));
-            }
-        }
-        if (levelManager != null)
-        {
-            _levelManagerTransform = levelManager.transform;
-
-            if (_conversation == null)
-            {
-                _conversation = levelManager.convo;
-            }
-        }
+        levelManager = (LevelManager)GameObject.FindGameObjectWithTag("LevelManager").GetComponent(typeof(LevelManager));
+        _levelManagerTransform = levelManager.transform;
 
         if (tk2dCamera.Instance.CurrentResolutionOverride.aspectRatioDenominator == 10)
         {
@@ -161,10 +146,7 @@ public class EntranceHandler : MonoBehaviour
     {
         WingedSakuraDefence.Instance.IsPaused = true;
 
-        if (_conversation != null)
-        {
-            _conversation.gameObject.SetActive(true);
-        }
+        _conversation.gameObject.SetActive(true);
     }
 
     /// <summary>
@@ -173,10 +155,7 @@ public class EntranceHandler : MonoBehaviour
     /// </summary>
     protected void TurnThingsOff()
     {
-        if (_conversation != null)
-        {
-            _conversation.TurnObjectsOff();
-        }
+        _conversation.TurnObjectsOff();
 
         WingedSakuraDefence.Instance.IsPaused = false;
     }
