@@ -181,8 +181,8 @@ public static class StoryScenes
 
     #region Resources
     /// <summary>
-    /// The "End" prefab BaseHandler instantiates for the last story event: EndingScript, hidden
-    /// until the ending shows it.
+    /// The "End" prefab BaseHandler instantiates for the last story event: EndingScript with its
+    /// text mid-screen, hidden until the ending shows it.
     /// </summary>
     public static void RegisterEnding()
     {
@@ -193,7 +193,7 @@ public static class StoryScenes
         GameObject prefab = EngineHost.Layout(() =>
         {
             GameObject go = new GameObject("End");
-            go.AddComponent<EndingScript>();
+            go.AddComponent<EndingScript>().endingText = Boot.Text(go.transform, "EndingText", new Vector3(960, 540, -1));
             go.SetActive(false);
             return EngineHost.Prefab(go);
         });
