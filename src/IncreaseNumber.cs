@@ -14,7 +14,7 @@ public class IncreaseNumber : MonoBehaviour
 
     #region Inspector fields
     /// <summary>
-    /// The counter text; this object's (or the first child's) text mesh when left unset.
+    /// The counter text.
     /// </summary>
     public tk2dTextMesh textMesh;
     #endregion
@@ -36,7 +36,6 @@ public class IncreaseNumber : MonoBehaviour
     private long _gain;
     private long _gained;
     private int _level;
-    private string _kind;
     private AllySpirit _spirit;
     #endregion
 
@@ -71,7 +70,6 @@ public class IncreaseNumber : MonoBehaviour
         _gain = gain;
         _gained = 0;
         _level = level;
-        _kind = kind;
         _spirit = spirit;
         ShowLevel();
     }
@@ -181,61 +179,37 @@ public class IncreaseNumber : MonoBehaviour
     #endregion
 
     #region Final state
-    private PlayerCharacter Player()
-    {
-        if (_kind == "Player" && PlayerController.Instance != null)
-            return PlayerController.Instance.Player;
-        return null;
-    }
-
     private int FinalLevel()
     {
         if (_spirit != null)
             return _spirit.Level_;
-        if (Player() != null)
-            return Player().Level_;
-        return _level;
+        return PlayerController.Instance.Player.Level_;
     }
 
     private long FinalToNext()
     {
         if (_spirit != null)
             return _spirit.ExpToNextLevel_;
-        if (Player() != null)
-            return Player().ExpToNextLevel_;
-        return _toNext;
+        return PlayerController.Instance.Player.ExpToNextLevel_;
     }
 
     private long FinalTotalToNext()
     {
         if (_spirit != null)
             return _spirit.TotalExpToNextLevel_;
-        if (Player() != null)
-            return Player().TotalEXPToNextLevel_;
-        return _totalToNext;
+        return PlayerController.Instance.Player.TotalEXPToNextLevel_;
     }
     #endregion
 
     #region Display
-    private tk2dTextMesh TextMesh()
-    {
-        if (textMesh == null)
-            textMesh = (tk2dTextMesh)GetComponentInChildren(typeof(tk2dTextMesh));
-        return textMesh;
-    }
-
     private void ShowValue()
     {
-        if (TextMesh() == null)
-            return;
         textMesh.text = _prefix + _value + _suffix;
         textMesh.Commit();
     }
 
     private void ShowLevel()
     {
-        if (TextMesh() == null)
-            return;
         textMesh.text = _level.ToString("00");
         textMesh.Commit();
     }
