@@ -227,32 +227,15 @@ public class ButtonInfo : MonoBehaviour
     public int UpdateSkillLvlTM(bool value)
     {
         Init();
-        SkillData skill = null;
-        if (PlayerController.Instance != null && PlayerController.Instance.Player != null)
-            skill = PlayerController.Instance.Player.GetSkill(name, isPassiveSkill);
+        SkillData skill = PlayerController.Instance.Player.GetSkill(name, isPassiveSkill);
 
         if (skill != null)
             _skillLevel = skill.Level_;
         else
             _skillLevel = Mathf.Max(0, _skillLevel + (value ? 1 : -1));
 
-        if (skillLevelTextMesh == null)
-        {
-            foreach (tk2dTextMesh tm in GetComponentsInChildren<tk2dTextMesh>())
-            {
-                if (tm.name.Contains("Lvl") || tm.name.Contains("Level"))
-                {
-                    skillLevelTextMesh = tm;
-                    break;
-                }
-            }
-        }
-
-        if (skillLevelTextMesh != null)
-        {
-            skillLevelTextMesh.text = skill != null ? _skillLevel + "/" + skill.GetMaxLevel() : _skillLevel.ToString();
-            skillLevelTextMesh.Commit();
-        }
+        skillLevelTextMesh.text = skill != null ? _skillLevel + "/" + skill.GetMaxLevel() : _skillLevel.ToString();
+        skillLevelTextMesh.Commit();
 
         return _skillLevel;
     }
