@@ -135,7 +135,7 @@ public class WingedSakuraDefence : MonoBehaviour
 
     #region Reflection
     /// <summary>
-    /// Value of a static field, constant or property of the named class, such as
+    /// Value of a static field or constant of the named class, such as
     /// ("SneakyCat", "DAMAGE") or ("SkillFire", "MAX_LEVEL").
     /// </summary>
     public object InvokeMember(string typeName, string memberName)
@@ -147,16 +147,12 @@ public class WingedSakuraDefence : MonoBehaviour
         if (field != null)
             return field.GetValue(null);
 
-        PropertyInfo property = type.GetProperty(memberName, flags);
-        if (property != null)
-            return property.GetValue(null, null);
-
         throw new MissingMemberException(typeName, memberName);
     }
 
     /// <summary>
     /// Calls a static method of the named class, such as ("SkillFire", "GetImageName"), choosing
-    /// the overload that takes the given arguments.
+    /// the overload with as many parameters as there are arguments.
     /// </summary>
     public object InvokeMethod(string typeName, string methodName, object[] parameters = null)
     {
@@ -175,20 +171,12 @@ public class WingedSakuraDefence : MonoBehaviour
 
     private static bool ArgumentsFit(ParameterInfo[] parameterInfos, object[] args)
     {
-        if (parameterInfos.Length != args.Length)
-            return false;
-
-        for (int i = 0; i < args.Length; i++)
-        {
-            if (args[i] != null && !parameterInfos[i].ParameterType.IsInstanceOfType(args[i]))
-                return false;
-        }
-        return true;
+        return parameterInfos.Length == args.Length;
     }
 
     private static Type FindType(string typeName)
     {
-        Type type = typeof(WingedSakuraDefence).Assembly.GetType(typeName) ?? Type.GetType(typeName);
+        Type type = typeof(WingedSakuraDefence).Assembly.GetType(typeName);
         if (type == null)
             throw new TypeLoadException("No class named " + typeName);
         return type;
