@@ -12,15 +12,10 @@ public class PauseMenuListener : MonoBehaviour
     /// </summary>
     public GameObject pauseMenuContent;
 
-    private bool _isOptionsOpen;
-
     /// <summary>
     /// True while the options menu opened from here is up.
     /// </summary>
-    public bool IsOptionsOpen
-    {
-        get { return _isOptionsOpen; }
-    }
+    private bool _isOptionsOpen;
 
     void Update()
     {
