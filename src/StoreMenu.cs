@@ -840,11 +840,7 @@ public class StoreMenu : WSRaycast
     /// </summary>
     private void UnlockAchievement(Achievement.AchievementName achievementName)
     {
-        AchievementContainer achievements = _playerController.Player.Achievements;
-        if (!achievements.IsAchievementUnlocked((int)achievementName + 1))
-        {
-            achievements.UnlockAchievement((int)achievementName + 1);
-        }
+        _playerController.Player.Achievements.UnlockAchievement((int)achievementName + 1);
     }
 
     /// <summary>
