@@ -67,7 +67,7 @@ public class Glacier : MonoBehaviour {
             // other rows.
             if (enemy.OnRowNumber == _rowNumber)
             {
-                enemy.DealDamage(damage, WSDElements.Elements.Water, _armorPenetration, StatusEffect.Ailment.Freeze, _duration);
+                enemy.DealDamage(damage, WSDElements.Elements.Water, _armorPenetration, StatusEffect.Ailment.Frozen, _duration);
             }
         }
     }
