@@ -33,7 +33,6 @@ public class TornadoProjectile : Projectile
     protected override void ExtraInitCode()
     {
         _dontRecycle = true;
-        _canHitMultiple = true;
         _audioLoop = WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.tornado_loop,
                                                      WingedSakuraDefence.Instance.GameOptionsAndSettings.Tornado_Loop, false, true);
     }
