@@ -12,7 +12,7 @@ public class MSAuraEffect : MonoBehaviour
     /// <summary>
     /// Taken off the enemy's SlowSpeed factor while it is inside, and given back when it leaves.
     /// </summary>
-    public const float SLOW_AMOUNT = 0.3f;
+    private const float SLOW_AMOUNT = 0.3f;
 
     #endregion
 

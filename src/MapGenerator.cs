@@ -9,8 +9,8 @@ public class MapGenerator : MonoBehaviour
 {
     #region Constants
 
-    public const int NUMBER_OF_ROWS = 5;
-    public const int NUMBER_OF_COLUMNS = 15;
+    private const int NUMBER_OF_ROWS = 5;
+    private const int NUMBER_OF_COLUMNS = 15;
 
     /// <summary>
     /// Tiles are numbered on a grid 19 wide whose playable part starts at grid row 3, column 3:

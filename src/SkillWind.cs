@@ -45,7 +45,7 @@ public class SkillWind : SkillOffense
     /// <summary>
     /// Damage of the single ball fired when the skill is not cast by the player.
     /// </summary>
-    public const int NOT_FROM_PLAYER_DAMAGE = 325;
+    private const int NOT_FROM_PLAYER_DAMAGE = 325;
 
     private const string ANIM_BALL = "Wind_Ball";
     private const string ANIM_BALL_IMPACT = "Wind_Ball_Impact";
