@@ -71,7 +71,7 @@ public class KangarooEnemy : EnemySpirit
     {
         base.Update();
 
-        if (!_isActive || _jumpCooldown == null || WingedSakuraDefence.Instance.IsPaused || IsDead || _isSmashing)
+        if (!_isActive || WingedSakuraDefence.Instance.IsPaused || IsDead || _isSmashing)
         {
             return;
         }

@@ -76,7 +76,7 @@ public class StandaloneMine : MonoBehaviour
 
     private void CheckEnemy(Collider other)
     {
-        if (_hasExploded || _tile == null || !other.CompareTag("Enemy"))
+        if (_hasExploded || !other.CompareTag("Enemy"))
         {
             return;
         }
