@@ -89,12 +89,6 @@ public class Spawner : MonoBehaviour
             return;
         }
 
-        if (_numberSpawned >= _numberToSpawn)
-        {
-            Destroy(gameObject);
-            return;
-        }
-
         _timeToNextSpawn -= Time.deltaTime;
 
         if (_timeToNextSpawn <= 0f)
