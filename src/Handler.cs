@@ -75,14 +75,14 @@ public class Handler : MonoBehaviour
 
     #region Menu Methods
     /// <summary>
-    /// Shows or hides the menu named by the clicked button. The base scene has no menus.
+    /// Shows or hides the menu named by the clicked button. Handler itself has no menus.
     /// </summary>
     public virtual void SetMenuVisible(string objectName, bool isVisible)
     {
     }
 
     /// <summary>
-    /// True while one of this scene's menus is open. The base scene has no menus.
+    /// True while one of this scene's menus is open. Handler itself has no menus.
     /// </summary>
     public virtual bool IsAMenuActive()
     {
