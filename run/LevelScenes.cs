@@ -444,7 +444,6 @@ public static class LevelScenes
         GameObject go = Boot.Child(parent, name);
         IncreaseNumber counter = go.AddComponent<IncreaseNumber>();
         counter.textMesh = Boot.Text(go.transform, "Text");
-        Boot.FillUnset(counter);
         return counter;
     }
 
