@@ -53,12 +53,8 @@ public static class OptionsMenu
         #region Gameplay
         Transform gameplay = Content(menu.transform, "GameplayContent");
         options.gameplayContent = gameplay;
-        tk2dUIItem[] g = new tk2dUIItem[GameplayRows.Length];
-        tk2dTextMesh[] gt = new tk2dTextMesh[GameplayRows.Length];
-        for (int i = 0; i < GameplayRows.Length; i++)
-        {
-            g[i] = Row(gameplay, GameplayRows[i], i, out gt[i]);
-        }
+        tk2dTextMesh[] gt;
+        tk2dUIItem[] g = Rows(gameplay, GameplayRows, out gt);
         options.healthBarButton = g[0]; options.healthBarButtonText = gt[0];
         options.summonBarButton = g[1]; options.summonBarButtonText = gt[1];
         options.depleteBarButton = g[2]; options.depleteBarButtonText = gt[2];
@@ -92,12 +88,8 @@ public static class OptionsMenu
         #region Hotkeys
         Transform hotkeys = Content(menu.transform, "HotkeyContent");
         options.hotkeyContent = hotkeys;
-        tk2dUIItem[] h = new tk2dUIItem[HotkeyRows.Length];
-        tk2dTextMesh[] ht = new tk2dTextMesh[HotkeyRows.Length];
-        for (int i = 0; i < HotkeyRows.Length; i++)
-        {
-            h[i] = Row(hotkeys, HotkeyRows[i], i, out ht[i]);
-        }
+        tk2dTextMesh[] ht;
+        tk2dUIItem[] h = Rows(hotkeys, HotkeyRows, out ht);
         options.playerSkillButton1 = h[0]; options.playerSkillButton1Text = ht[0];
         options.playerSkillButton2 = h[1]; options.playerSkillButton2Text = ht[1];
         options.playerSkillButton3 = h[2]; options.playerSkillButton3Text = ht[2];
@@ -170,6 +162,20 @@ public static class OptionsMenu
         GameObject content = Boot.Child(parent, name);
         content.transform.localPosition = new Vector3(100, 0, 0);
         return content.transform;
+    }
+
+    /// <summary>
+    /// One settings row for each name, in order.
+    /// </summary>
+    private static tk2dUIItem[] Rows(Transform content, string[] names, out tk2dTextMesh[] texts)
+    {
+        tk2dUIItem[] rows = new tk2dUIItem[names.Length];
+        texts = new tk2dTextMesh[names.Length];
+        for (int i = 0; i < names.Length; i++)
+        {
+            rows[i] = Row(content, names[i], i, out texts[i]);
+        }
+        return rows;
     }
 
     /// <summary>
