@@ -1,0 +1,44 @@
+using System.Collections.Generic;
+using System.Linq;
+using UnityEngine;
+using Xunit;
+
+/// <summary>
+/// J11: the allies a player fields fight with their own attacks.
+/// </summary>
+public class AllyAttackTests : LevelTest
+{
+    /// <summary>
+    /// The ally kinds that attack.
+    /// </summary>
+    private static readonly string[] AttackingKinds =
+    {
+        "SneakyCat", "Magicat", "Fury", "Leapie", "EvilBunny", "MysticSquirrel", "CyborgBabyDragon", "RoboGuard",
+        "RoboRocketeer", "SkeletonDragon", "SkeletonHellhound", "SkeletonIceMage", "KingAlistair", "Kangaroo", "GrimReaper", "Cecilia",
+    };
+
+    [Fact]
+    public void EachAttackingAllyKindSummonedOnTheFirstWavesRowKillsAnEnemyThere()
+    {
+        List<string> failed = new List<string>();
+        foreach (string kind in AttackingKinds)
+        {
+            // The kind in the first spirit slot, summoned on row 2, where the first wave's Furies walk.
+            Boot();
+            int errors = ScriptErrors.Count;
+            Controller.Player.ActiveSpirits.AllySpiritList_[0] = WSStatic.CreatePreGenSpirit(kind);
+            StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Easy);
+            BeginFirstWave();
+            Controller.SpiritualEnergy = 10000;
+            Play.Key(Settings.SpiritSkillSlot1);
+            Play.Click(Tile(2, 8));
+
+            bool killed = Play.Until(() => Object.FindObjectsOfType(typeof(EnemySpirit)).Cast<EnemySpirit>().Any(e => e.IsDead), 2400);
+            if (!killed || Manager.FieldGen.GetHealth() < 10 || ScriptErrors.Count > errors)
+            {
+                failed.Add(kind + (ScriptErrors.Count > errors ? ": " + ScriptErrors[errors] : ": no kill"));
+            }
+        }
+        Assert.True(failed.Count == 0, string.Join("\n", failed));
+    }
+}
