@@ -466,6 +466,15 @@ public class StoreMenu : WSRaycast
                 }
                 AddIfInCategory(_bag);
             }
+            // Each unlocked kill counter ("EvilBunny") offers its spirit ("Evil Bunny") until the
+            // player has it.
+            foreach (SpiritKillCounter counter in player.SpiritCounter.SpiritKillList_)
+            {
+                if (!counter.IsLocked && player.GetSpirit(counter.Name_) == null)
+                {
+                    AddIfInCategory(new UnlockSpiritItem(counter.Name_.AddSpaceBetweenCapitalLetters()));
+                }
+            }
             break;
         case Page.Sell:
             player.SortBag();

@@ -157,4 +157,30 @@ public class RoomStoreTests : RoomTest
         Assert.True(bow.Damage > damage);
         Assert.True(Player.Achievements.IsAchievementUnlocked((int)Achievement.AchievementName.ACH_ENCHANTING_TIME + 1));
     }
+
+    [Fact]
+    public void AnUnlockedKillCounterOffersItsSpiritUntilItIsBought()
+    {
+        EnterRoom();
+        // Counters as won levels leave them: Leapie's kills reached, Fury's not yet.
+        SpiritKillCounter leapie = new SpiritKillCounter("Leapie", LeapieEnemy.KILLS_TO_UNLOCK);
+        leapie.Kills = LeapieEnemy.KILLS_TO_UNLOCK;
+        leapie.IsLocked = false;
+        Player.SpiritCounter.SpiritKillList_.Add(leapie);
+        Player.SpiritCounter.SpiritKillList_.Add(new SpiritKillCounter("Fury", FuryEnemy.KILLS_TO_UNLOCK));
+        OpenMenu("Store");
+
+        ClickAndWait("Unlockables");
+        ClickAndWait(RowOf(item => item is UnlockSpiritItem && item.Name_ == "Leapie"));
+        Confirm();
+        Assert.NotNull(Player.InActiveSpirits.GetSpiritByName("Leapie"));
+        // Neither Leapie (now owned) nor Fury (locked) is offered.
+        Assert.Throws<InvalidOperationException>(() => RowOf(item => item is UnlockSpiritItem));
+
+        ClickAndWait("Back");
+        OpenMenu("Profile");
+        ClickAndWait("SpiritsText");
+        ClickAndWait("Leapie");
+        Assert.Equal(ProfileMenu.Page.SpiritsInfo, Room.profileMenu.CurrentPage);
+    }
 }
