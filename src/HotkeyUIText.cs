@@ -15,6 +15,7 @@ public class HotkeyUIText : MonoBehaviour
 		// The hotkey index is the first character of the object's name, for example "3Icon" gives
 		// 3. A name that starts with a non-digit throws a FormatException.
 		_hotkeyNumber = Convert.ToInt32(base.name.Substring(0, 1));
+		UpdateIconHotkeyTextMesh();
 	}
 
 	/// <summary>

@@ -13,6 +13,7 @@ public class HotkeyUITextSkill : MonoBehaviour
 		_textMesh = (tk2dTextMesh)base.GetComponent(typeof(tk2dTextMesh));
 		// The index comes from the object name's first character, which must be a digit.
 		_hotkeyNumber = Convert.ToInt32(base.name.Substring(0, 1));
+		UpdateIconHotkeyTextMesh();
 	}
 
 	public void UpdateIconHotkeyTextMesh()
