@@ -155,6 +155,7 @@ public static class LevelScenes
         manager.seNextLevelText = bonus.AddComponent<SENextLevelText>();
         bonus.SetActive(false);
         manager.uiStuff = Boot.Child(ui.transform, "UIStuff");
+        LayOutCounters(manager.uiStuff.transform);
         manager.skillUiStuff = Boot.Child(ui.transform, "SkillUIStuff");
         manager.levelFinishPage = LayOutLevelFinish(root.transform);
 
@@ -244,11 +245,14 @@ public static class LevelScenes
         for (int i = 0; i < listener.spiritIcons.Length; i++)
         {
             listener.spiritIcons[i] = Icon(go.transform, "SpiritIcon" + i, new Vector3(200f + i * 110f, 60f, 0f));
+            HotkeyUIText hotkey = listener.spiritIcons[i].hotkeyTextMesh.gameObject.AddComponent<HotkeyUIText>();
+            hotkey.hkType = HotkeyUIText.HKType.Spirit;
         }
         listener.skillIcons = new SkillIconHandler[4];
         for (int i = 0; i < listener.skillIcons.Length; i++)
         {
             listener.skillIcons[i] = Icon(go.transform, "SkillIcon" + i, new Vector3(1200f + i * 110f, 60f, 0f));
+            listener.skillIcons[i].hotkeyTextMesh.gameObject.AddComponent<HotkeyUITextSkill>();
         }
 
         listener.sPauseContent = Boot.Sprite(go.transform, "SPauseContent");
@@ -284,6 +288,8 @@ public static class LevelScenes
 
     /// <summary>
     /// A HUD icon: SkillIconHandler with its cover, texts and picture, clickable on the Button layer.
+    /// Its hotkey text is named after the slot digit that ends the icon's name, as the hotkey label
+    /// scripts read it.
     /// </summary>
     private static SkillIconHandler Icon(Transform parent, string name, Vector3 position)
     {
@@ -294,8 +300,60 @@ public static class LevelScenes
         icon.cooldownCover = Boot.Child(go.transform, "CooldownCover").AddComponent<tk2dSprite>();
         icon.cdTextMesh = Boot.Text(go.transform, "CDText");
         icon.energyTextMesh = Boot.Text(go.transform, "EnergyText");
-        icon.hotkeyTextMesh = Boot.Text(go.transform, "HotkeyText");
+        icon.hotkeyTextMesh = Boot.Text(go.transform, name.Substring(name.Length - 1) + "HotkeyText");
         return icon;
+    }
+
+    /// <summary>
+    /// The HUD's counters and the transformation's bar and portrait. The spiritual energy and
+    /// energy show three digit sprites, the field's health and the wave's seconds two, each at 0
+    /// until its value changes; the bar's fill is clipped to nothing until the script fills it with
+    /// the share of the transformation's SE; the portrait shows the heroine (sprite 186,
+    /// TransformationPortraitSwitch's PORTRAIT_ID).
+    /// </summary>
+    private static void LayOutCounters(Transform parent)
+    {
+        EnergyCounter(parent, "SECounter", EnergyTextForUI.Type.SE, new Vector3(400f, 1030f, 0f));
+        EnergyCounter(parent, "EnergyCounter", EnergyTextForUI.Type.E, new Vector3(700f, 1030f, 0f));
+        DoubleDigitCounter(parent, "HealthCounter", DoubleDigitTextSprite.Type.Health, new Vector3(1000f, 1030f, 0f));
+        DoubleDigitCounter(parent, "SecondsCounter", DoubleDigitTextSprite.Type.Seconds, new Vector3(1600f, 1030f, 0f));
+
+        GameObject bar = Boot.Child(parent, "TransformationBar", 0, new Vector3(250f, 950f, 0f), Space.World);
+        TransformationBar transformation = bar.AddComponent<TransformationBar>();
+        transformation.originalBar = bar.AddComponent<tk2dSprite>();
+        transformation.clippedSprite = Boot.Child(bar.transform, "SEBar").AddComponent<tk2dClippedSprite>();
+        transformation.clippedSprite.ClipRect = new Rect(0f, 0f, 0f, 1f);
+
+        GameObject portrait = Boot.Sprite(parent, "Portrait", new Vector3(80f, 980f, 0f), Space.World);
+        TransformationPortraitSwitch portraitSwitch = portrait.AddComponent<TransformationPortraitSwitch>();
+        portraitSwitch.sprite = portrait.GetComponent<tk2dSprite>();
+        portraitSwitch.sprite.SetSprite(186);
+    }
+
+    private static void EnergyCounter(Transform parent, string name, EnergyTextForUI.Type type, Vector3 position)
+    {
+        GameObject go = Boot.Child(parent, name, 0, position, Space.World);
+        EnergyTextForUI counter = go.AddComponent<EnergyTextForUI>();
+        counter.type = type;
+        string zero = (type == EnergyTextForUI.Type.SE ? "SE_" : "E_") + "0";
+        counter.firstdigit = Digit(go.transform, "FirstDigit", 0f);
+        counter.secondigit = Digit(go.transform, "SecondDigit", 45f);
+        counter.thirdigit = Digit(go.transform, "ThirdDigit", 90f);
+        foreach (tk2dSprite digit in new[] { counter.firstdigit, counter.secondigit, counter.thirdigit })
+        {
+            digit.SetSprite(zero);
+        }
+    }
+
+    private static void DoubleDigitCounter(Transform parent, string name, DoubleDigitTextSprite.Type type, Vector3 position)
+    {
+        GameObject go = Boot.Child(parent, name, 0, position, Space.World);
+        DoubleDigitTextSprite counter = go.AddComponent<DoubleDigitTextSprite>();
+        counter.type = type;
+        counter.firstDigit = Digit(go.transform, "FirstDigit", 0f);
+        counter.secondDigit = Digit(go.transform, "SecondDigit", 45f);
+        counter.firstDigit.SetSprite("W_0");
+        counter.secondDigit.SetSprite("W_0");
     }
 
     /// <summary>
