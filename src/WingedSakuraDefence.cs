@@ -42,7 +42,8 @@ public class WingedSakuraDefence : MonoBehaviour
     public WSDOptionsAndSettings GameOptionsAndSettings;
 
     /// <summary>
-    /// Set whenever GameOptionsAndSettings changes; the settings file is then written.
+    /// Set whenever GameOptionsAndSettings changes; the settings file is then written, once the
+    /// options menu has closed (its Confirm may wait a frame before it applies every setting).
     /// </summary>
     public bool OptionHasChanged;
 
@@ -115,7 +116,8 @@ public class WingedSakuraDefence : MonoBehaviour
 
     void Update()
     {
-        SaveOptionsIfChanged();
+        if (!optionsMenu.activeSelf)
+            SaveOptionsIfChanged();
     }
 
     void OnApplicationQuit()

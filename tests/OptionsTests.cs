@@ -50,6 +50,25 @@ public class OptionsTests : EngineTest
         Assert.Equal(0.5f, Settings.BackgroundMusicVolume, 2);
     }
 
+    /// <summary>
+    /// A screen change makes Confirm wait a frame before it applies Run in background; the file
+    /// still holds it.
+    /// </summary>
+    [Fact]
+    public void ConfirmWithAScreenChangeKeepsRunInBackgroundInTheFile()
+    {
+        OpenOptions();
+        OpenTab("ScreenTab");
+        Play.Click("RunButton");
+        Play.Click("ScreenButton");
+        Play.Click("Confirm");
+        EngineHost.Step(120);
+
+        Assert.True(Settings.RunInBackground);
+        Boot();
+        Assert.True(Settings.RunInBackground);
+    }
+
     [Fact]
     public void CancelLeavesTheSettingsAsTheyWere()
     {
