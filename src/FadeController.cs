@@ -171,11 +171,13 @@ public class FadeController : MonoBehaviour
         if (levelName != null)
         {
             Application.LoadLevel(levelName);
+            // The load is under way: a fade that the new scene asks for at its start runs (and
+            // replaces the fade-in below).
+            _isLoadingLevel = false;
 
             // Reached only when this camera outlives the load; the new scene is then faded in
             // here.
             yield return null;
-            _isLoadingLevel = false;
             _tweenComplete = false;
             yield return StartCoroutine(Tween(_fadeAlpha, 0f, LEVEL_FADE_DURATION));
             _tweenComplete = true;
