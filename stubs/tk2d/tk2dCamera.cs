@@ -1,5 +1,5 @@
-// Stand-in for 2D Toolkit's tk2dCamera (the pixel-perfect 2D camera). The screen here is 16:9, so the
-// resolution override in force has an aspect ratio denominator of 9.
+// Stand-in for 2D Toolkit's tk2dCamera (the pixel-perfect 2D camera). The resolution override in force
+// follows the screen's current resolution: an aspect ratio denominator of 10 on a 16:10 screen, else 9.
 using UnityEngine;
 
 public class tk2dCamera : MonoBehaviour
@@ -28,8 +28,8 @@ public class tk2dCamera : MonoBehaviour
             if (_currentResolutionOverride == null)
             {
                 _currentResolutionOverride = new tk2dCameraResolutionOverride();
-                _currentResolutionOverride.aspectRatioDenominator = 9.0f;
             }
+            _currentResolutionOverride.aspectRatioDenominator = Screen.width * 10 == Screen.height * 16 ? 10.0f : 9.0f;
             return _currentResolutionOverride;
         }
     }
