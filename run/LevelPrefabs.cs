@@ -33,6 +33,12 @@ public static class LevelPrefabs
     private const float SPIRIT_WIDTH = 100f;
     private const float SPIRIT_HEIGHT = 120f;
 
+    /// <summary>
+    /// How far below its row's base the skills' balls fly (SkillFire, SkillWind, SkillDark and
+    /// SkillLightning start them at (5 - row) * 135 - 35): an enemy's collider reaches down to it.
+    /// </summary>
+    private const float SKILL_BALL_DROP = 35f;
+
     private static GameObject _spawner;
     private static GameObject _mine;
     private static GameObject _pool;
@@ -112,7 +118,8 @@ public static class LevelPrefabs
     /// An enemy spirit: its class (name + "Enemy", e.g. LeapieEnemy; a plain EnemySpirit only for a
     /// name without one),
     /// Move, sprite, animator, a collider with a kinematic rigidbody (so shots and areas trigger on
-    /// it), a Health child with its bar, the shadow and the death animation.
+    /// it; it spans its row from the skills' balls up to a spirit's height), a Health child with
+    /// its bar, the shadow and the death animation.
     /// </summary>
     public static GameObject Enemy(string name)
     {
@@ -121,7 +128,7 @@ public static class LevelPrefabs
         // reads the row from the layer's last digit, also for an enemy shown off the field.
         go.renderer.sortingLayerName = "ERow1";
         go.AddComponent<tk2dSpriteAnimator>();
-        Boot.Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), true);
+        Boot.Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT + SKILL_BALL_DROP, 1f), new Vector3(0f, (SPIRIT_HEIGHT - SKILL_BALL_DROP) / 2f, 0f), true);
         go.AddComponent<Rigidbody>();
         go.AddComponent<Move>();
 
@@ -196,13 +203,62 @@ public static class LevelPrefabs
         spirit._deathAnimation = death.AddComponent<tk2dSpriteAnimator>();
         death.SetActive(false);
 
-        SneakyCat cat = spirit as SneakyCat;
-        if (cat != null)
-        {
-            cat.projectile = Shot<ProjectileWithTip>("Arrow");
-        }
+        AllyParts(spirit);
         EngineHost.FillUnsetReferences(spirit);
         return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// The parts an ally's script reads or instantiates: the Sneaky Cat's arrow and the Evil
+    /// Bunny's bolt (tipped shots), the Magicat's orb and its shadow, the Fury's claw swipe, the
+    /// Mystic Squirrel's casting aura (inactive until it starts) and slow aura (a trigger over the
+    /// 3x3 tiles around it), the Cyborg Baby Dragon's laser, the Robo Guard's muzzle flashes.
+    /// </summary>
+    private static void AllyParts(Spirit spirit)
+    {
+        Transform parent = spirit.transform;
+        if (spirit is SneakyCat)
+        {
+            ((SneakyCat)spirit).projectile = TippedShot("Arrow");
+        }
+        else if (spirit is EvilBunny)
+        {
+            ((EvilBunny)spirit).projectile = TippedShot("Bolt");
+        }
+        else if (spirit is Magicat)
+        {
+            Magicat magicat = (Magicat)spirit;
+            magicat.orb = Animated(parent, "Orb").gameObject.AddComponent<Orb>().GetComponent<tk2dSprite>();
+            magicat.orbsShadow = Boot.Sprite(parent, "OrbShadow").GetComponent<tk2dSprite>();
+        }
+        else if (spirit is Fury)
+        {
+            ((Fury)spirit).furyClawSwipePrefab = ClawSwipe();
+        }
+        else if (spirit is MysticSquirrel)
+        {
+            MysticSquirrel squirrel = (MysticSquirrel)spirit;
+            squirrel.castingAura = Animated(parent, "CastingAura").gameObject;
+            squirrel.castingAura.AddComponent<CastingAndCreateBall>().glowingBallObject = GlowingBallPrefab();
+            squirrel.castingAura.SetActive(false);
+            GameObject aura = Boot.Child(parent, "SlowAura");
+            // Centred on the squirrel's tile, which MysticSquirrel.Awake leaves 64 right of and 30
+            // above the tile's corner.
+            Boot.Box(aura, new Vector3(3f * WSStatic.TILE_WIDTH, 3f * WSStatic.TILE_HEIGHT, 1f), new Vector3(0f, WSStatic.TILE_HEIGHT / 2f - 30f, 0f), true);
+            squirrel.msAuraEffect = aura.AddComponent<MSAuraEffect>();
+        }
+        else if (spirit is CyborgBabyDragon)
+        {
+            ((CyborgBabyDragon)spirit).blueLaser = BlueLaserPrefab();
+        }
+        else if (spirit is RoboGuard)
+        {
+            RoboGuard guard = (RoboGuard)spirit;
+            guard.shooteffect01 = Boot.Sprite(parent, "ShootEffect01");
+            guard.shooteffect02 = Boot.Sprite(parent, "ShootEffect02");
+            guard.shooteffect01.SetActive(false);
+            guard.shooteffect02.SetActive(false);
+        }
     }
 
     private static Type SpiritType(string name, Type baseType)
@@ -229,12 +285,75 @@ public static class LevelPrefabs
     /// </summary>
     public static GameObject Shot<T>(string name) where T : Projectile
     {
+        T shot = NewShot<T>(name);
+        EngineHost.FillUnsetReferences(shot);
+        return EngineHost.Prefab(shot.gameObject);
+    }
+
+    private static T NewShot<T>(string name) where T : Projectile
+    {
         GameObject go = Boot.Sprite(null, name);
         go.AddComponent<tk2dSpriteAnimator>();
         Boot.Box(go, new Vector3(40f, 40f, 1f), Vector3.zero, true);
         T shot = go.AddComponent<T>();
         shot.shadow = Boot.Sprite(go.transform, "Shadow");
+        return shot;
+    }
+
+    /// <summary>
+    /// A shot with tips (ProjectileWithTip): its tk2dSpriteAttachPoint holds the tips in TipType
+    /// order, each an inactive animated sprite that Initialize shows.
+    /// </summary>
+    private static GameObject TippedShot(string name)
+    {
+        ProjectileWithTip shot = NewShot<ProjectileWithTip>(name);
+        tk2dSpriteAttachPoint tips = shot.gameObject.AddComponent<tk2dSpriteAttachPoint>();
+        foreach (string tip in Enum.GetNames(typeof(ProjectileWithTip.TipType)))
+        {
+            tk2dSpriteAnimator animator = Animated(shot.transform, tip + "Tip");
+            animator.gameObject.SetActive(false);
+            tips.attachPoints.Add(animator.transform);
+        }
         EngineHost.FillUnsetReferences(shot);
+        return EngineHost.Prefab(shot.gameObject);
+    }
+
+    /// <summary>
+    /// The Mystic Squirrel's ball: a shot whose shadow keeps to the ground (StayStill).
+    /// </summary>
+    private static GameObject GlowingBallPrefab()
+    {
+        GlowingBall ball = NewShot<GlowingBall>("GlowingBall");
+        ball.shadowMove = ball.shadow.AddComponent<StayStill>();
+        EngineHost.FillUnsetReferences(ball);
+        return EngineHost.Prefab(ball.gameObject);
+    }
+
+    /// <summary>
+    /// The Fury's claw swipe: a sprite with a trigger as tall as a spirit, standing on its row.
+    /// </summary>
+    private static GameObject ClawSwipe()
+    {
+        GameObject go = Boot.Sprite(null, "FuryClawSwipe");
+        Boot.Box(go, new Vector3(SPIRIT_WIDTH, SPIRIT_HEIGHT, 1f), new Vector3(0f, SPIRIT_HEIGHT / 2f, 0f), true);
+        go.AddComponent<FuryClawSwipe>();
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// The Cyborg Baby Dragon's laser: start, mid (sliced) and end beam sprites, the alpha the
+    /// fade tweens, and the trigger that BlueLaser stretches (here as it sets it for a beam of no
+    /// length).
+    /// </summary>
+    private static GameObject BlueLaserPrefab()
+    {
+        GameObject go = new GameObject("BlueLaser");
+        Boot.Box(go, new Vector3(100f, WSStatic.TILE_HEIGHT, 1f), new Vector3(-20f, 67f, 0f), true);
+        BlueLaser laser = go.AddComponent<BlueLaser>();
+        laser.blueLaserAlpha = go.AddComponent<Alpha>();
+        laser.startBeam = Boot.Sprite(go.transform, "StartBeam").GetComponent<tk2dSprite>();
+        laser.midBeam = Boot.Child(go.transform, "MidBeam").AddComponent<tk2dSlicedSprite>();
+        laser.endBeam = Animated(go.transform, "EndBeam");
         return EngineHost.Prefab(go);
     }
 
