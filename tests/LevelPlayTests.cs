@@ -71,6 +71,7 @@ public class LevelPlayTests : LevelTest
         Assert.True(Play.Until(() => LiveEnemies().Any(e => e.transform.position.x < 1700f), 300), "no enemy came on the field");
         EnemySpirit target = LiveEnemies().OrderBy(e => e.transform.position.x).First();
         double energy = Controller.Energy;
+        int health = target.CurrentHealth;
 
         // Slot 1 holds Fire, an offensive skill: it aims at the Enemy layer.
         Play.Key(Settings.PlayerSkillSlot1);
@@ -83,6 +84,9 @@ public class LevelPlayTests : LevelTest
         Assert.NotNull(target.GetComponent<SkillFire>());
         Assert.True(Controller.Energy < energy, "the cast cost no energy");
         Assert.False(Controller.GetPlayerSkillControllerComponent().IsPerformingRayCast);
+
+        // Its fireballs fly in along the target's row and hit it.
+        Assert.True(Play.Until(() => target.CurrentHealth < health, 300), "the fireballs did not damage the enemy");
     }
 
     [Fact]
