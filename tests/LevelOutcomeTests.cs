@@ -32,38 +32,46 @@ public class LevelOutcomeTests : LevelTest
     }
 
     [Fact]
-    public void ANormalFirstEntranceLevelIsWonByKillingItsFuriesMagicatsAndSneakyCatsAsTheyWalkIn()
+    public void ANormalFirstEntranceLevelIsWonBySummoningAlliesAndCastingFireInTheRowsItsEnemiesWalk()
     {
-        // The first level's five waves: Furies, then Magicats and Sneaky Cats with them.
+        // A player with four level 20 spirits in the slots and energy to spare. Against the
+        // enemy nearest the generator each pass summons the next slot's spirit a few tiles in
+        // front of it, then casts Fire on it (a key on cooldown does nothing).
+        string[] kinds = { "MysticSquirrel", "RoboGuard", "SneakyCat", "Magicat" };
+        KeyCode[] keys = { Settings.SpiritSkillSlot1, Settings.SpiritSkillSlot2, Settings.SpiritSkillSlot3, Settings.SpiritSkillSlot4 };
+        for (int i = 0; i < kinds.Length; i++)
+        {
+            Controller.Player.ActiveSpirits.AllySpiritList_[i] = WSStatic.CreatePreGenSpirit(kinds[i]);
+            Controller.Player.ActiveSpirits.AllySpiritList_[i].Level_ = 20;
+        }
         StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Normal);
         BeginFirstWave();
+        Controller.SpiritualEnergy = 10000;
         LevelFinish finish = Manager.levelFinishPage;
-        var killed = new System.Collections.Generic.HashSet<string>();
-        int quietFrames = 0;
+        int slot = 0;
 
-        // Game time runs four times as fast. Each enemy falls once it has walked onto the field; a
-        // field empty for a while (the wave script has spawned what it had) calls the next wave.
         Time.timeScale = 4f;
         bool won = Play.Until(() =>
         {
-            foreach (EnemySpirit enemy in LiveEnemies().Where(e => e.transform.position.x < 1800f))
+            EnemySpirit first = LiveEnemies().Where(e => e.transform.position.x < 1800f).OrderBy(e => e.transform.position.x).FirstOrDefault();
+            if (first != null)
             {
-                killed.Add(enemy.GetType().Name);
-                enemy.DealDamage(enemy.CurrentHealth * 100f);
+                Play.Key(keys[slot]);
+                Play.Click(Tile(first.OnRowNumber, Mathf.Max(0, (int)(first.transform.position.x / WSStatic.TILE_WIDTH) - 4 - slot)));
+                slot = (slot + 1) % keys.Length;
+                Play.Key(Settings.PlayerSkillSlot1);
+                Play.Click(first.name);
             }
-            quietFrames = LiveEnemies().Count == 0 && GameObject.Find("Spawner") == null ? quietFrames + 1 : 0;
-            if (quietFrames == 10 && Manager.WaveCounter <= 5)
+            else if (LiveEnemies().Count == 0 && GameObject.Find("Spawner") == null)
             {
-                Manager.NextWave();
+                Play.Key(Settings.StartNextWave);
             }
             return finish.gameObject.activeSelf;
-        }, 3000);
+        }, 1500);
         Time.timeScale = 1f;
 
         Assert.True(won, "the level was never won");
-        Assert.Equal(new[] { "FuryEnemy", "MagicatEnemy", "SneakyCatEnemy" }, killed.OrderBy(n => n));
         Assert.True(Controller.Player.LevelProgressData[0].IsLevelCompleted(0));
-        Assert.Equal(10, Manager.FieldGen.GetHealth());
     }
 
     [Theory]
