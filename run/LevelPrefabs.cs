@@ -228,7 +228,9 @@ public static class LevelPrefabs
         else if (spirit is Magicat)
         {
             Magicat magicat = (Magicat)spirit;
-            magicat.orb = Animated(parent, "Orb").gameObject.AddComponent<Orb>().GetComponent<tk2dSprite>();
+            tk2dSpriteAnimator orb = Animated(parent, "Orb");
+            orb.gameObject.AddComponent<Orb>();
+            magicat.orb = orb.GetComponent<tk2dSprite>();
             magicat.orbsShadow = Boot.Sprite(parent, "OrbShadow").GetComponent<tk2dSprite>();
         }
         else if (spirit is Fury)
