@@ -201,6 +201,7 @@ public static class LevelPrefabs
         {
             cat.projectile = Shot<ProjectileWithTip>("Arrow");
         }
+        AllyAttackParts(spirit);
         EngineHost.FillUnsetReferences(spirit);
         return EngineHost.Prefab(go);
     }
@@ -252,6 +253,144 @@ public static class LevelPrefabs
         go.AddComponent<tk2dSpriteAnimator>();
         FreezeEffect freeze = go.AddComponent<FreezeEffect>();
         EngineHost.FillUnsetReferences(freeze);
+        return EngineHost.Prefab(go);
+    }
+    #endregion
+
+    #region Ally attack parts
+    /// <summary>
+    /// The parts the later allies' attacks instantiate or drive, each placed from the offsets its
+    /// script uses so that the attack meets an enemy of the ally's row (its collider spans the
+    /// row's base y up 120): RoboRocketeer's rocket, SkeletonDragon's fire beam, SkeletonHellhound's
+    /// head, SkeletonIceMage's glacier, KingAlistair's yarn bomb, Kangaroo's cannonball and
+    /// boomerang, GrimReaper's scythe and ball start effect, Cecilia's swipe and sword area.
+    /// </summary>
+    private static void AllyAttackParts(Spirit spirit)
+    {
+        if (spirit is RoboRocketeer)
+        {
+            ((RoboRocketeer)spirit).projectile = Shot<Rocket>("Rocket");
+        }
+        else if (spirit is SkeletonDragon)
+        {
+            ((SkeletonDragon)spirit).fireBeam = FireBeamPrefab();
+        }
+        else if (spirit is SkeletonHellhound)
+        {
+            ((SkeletonHellhound)spirit).skeletonHellhoundHeadPrefab = HellhoundHeadPrefab();
+        }
+        else if (spirit is SkeletonIceMage)
+        {
+            ((SkeletonIceMage)spirit).glacier = GlacierPrefab();
+        }
+        else if (spirit is KingAlistair)
+        {
+            ((KingAlistair)spirit).yarnBombGO = YarnBombPrefab();
+        }
+        else if (spirit is Kangaroo)
+        {
+            ((Kangaroo)spirit).cannonballGO = Shot<Cannonball>("Cannonball");
+            ((Kangaroo)spirit).boomerangGO = BoomerangPrefab();
+        }
+        else if (spirit is GrimReaper)
+        {
+            GrimReaper reaper = (GrimReaper)spirit;
+            reaper.reaperScytheGO = ReaperScythePrefab();
+            // Where the ball leaves: 136.5 above the reaper, which stands 27 below its row's base,
+            // so that the ball's shadow, 109.5 below the ball, falls on that base.
+            reaper.reaperBallStart = Animated(spirit.transform, "ReaperBallStart");
+            reaper.reaperBallStart.transform.localPosition = new Vector3(60f, 136.5f, 0f);
+            reaper.reaperBallStart.gameObject.SetActive(false);
+        }
+        else if (spirit is Cecilia)
+        {
+            Cecilia cecilia = (Cecilia)spirit;
+            cecilia.furyClawSwipeGO = ClawSwipePrefab();
+            // The melee area: her tile and the next (AREA_WIDTH2) on her row's band; she stands
+            // 94.5 right of the tile's corner and 32.3 below it.
+            GameObject sword = Boot.Child(spirit.transform, "SwordCollider");
+            Boot.Box(sword, new Vector3(Cecilia.AREA_WIDTH2, WSStatic.TILE_HEIGHT, 1f), new Vector3(Cecilia.AREA_WIDTH2 / 2f - 94.5f, WSStatic.TILE_HEIGHT / 2f + 32.3f, 0f), true);
+            sword.AddComponent<Rigidbody>();
+            cecilia.swordCollider = sword.AddComponent<AreaColliderScript>();
+        }
+    }
+
+    /// <summary>
+    /// The dragon's beam: start, middle (sliced, widened as the tip moves) and tip sprites, its
+    /// alpha, and a trigger box from the beam's origin up one row (the script resizes it as the
+    /// tip moves).
+    /// </summary>
+    private static GameObject FireBeamPrefab()
+    {
+        GameObject go = new GameObject("FireBeam");
+        Boot.Box(go, new Vector3(100f, WSStatic.TILE_HEIGHT, 1f), new Vector3(-20f, 67f, 0f), true);
+        FireBeam beam = go.AddComponent<FireBeam>();
+        beam.fireBeamAlpha = go.AddComponent<Alpha>();
+        beam.startBeam = Animated(go.transform, "StartBeam");
+        beam.midBeam = Boot.Child(go.transform, "MidBeam").AddComponent<tk2dSlicedSprite>();
+        beam.endBeam = Animated(go.transform, "EndBeam");
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// A head the hellhound fires along its row: sprite, bite animator, shadow and a trigger box.
+    /// </summary>
+    private static GameObject HellhoundHeadPrefab()
+    {
+        GameObject go = Boot.Sprite(null, "SkeletonHellhoundHead");
+        go.AddComponent<tk2dSpriteAnimator>();
+        Boot.Box(go, new Vector3(80f, 80f, 1f), Vector3.zero, true);
+        go.AddComponent<SkeletonHellhoundHeadForward>().shadow = Boot.Sprite(go.transform, "Shadow");
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// The ice mage's glacier. It is placed 30 below its row's base, so its trigger box rises from
+    /// there over the row.
+    /// </summary>
+    private static GameObject GlacierPrefab()
+    {
+        GameObject go = Boot.Sprite(null, "Glacier");
+        go.AddComponent<tk2dSpriteAnimator>();
+        Boot.Box(go, new Vector3(WSStatic.TILE_WIDTH, WSStatic.TILE_HEIGHT, 1f), new Vector3(0f, 30f + WSStatic.TILE_HEIGHT / 2f, 0f), true);
+        go.AddComponent<Glacier>();
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// The kangaroo's boomerang: its sprite, a trigger box, the shadow it keeps 90 below, and the
+    /// hit flash (the only animator under it).
+    /// </summary>
+    private static GameObject BoomerangPrefab()
+    {
+        GameObject go = Boot.Sprite(null, "Boomerang");
+        Boot.Box(go, new Vector3(100f, 100f, 1f), Vector3.zero, true);
+        Boomerang boomerang = go.AddComponent<Boomerang>();
+        boomerang.shadowTransform = Boot.Sprite(go.transform, "Shadow").transform;
+        Animated(go.transform, "BoomerangEffect");
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// The reaper's scythe strike: a sprite and its animator (it strikes its target on frame 2).
+    /// </summary>
+    private static GameObject ReaperScythePrefab()
+    {
+        GameObject go = Boot.Sprite(null, "ReaperScythe");
+        go.AddComponent<tk2dSpriteAnimator>();
+        go.AddComponent<ReaperScytheAttack>();
+        return EngineHost.Prefab(go);
+    }
+
+    /// <summary>
+    /// Cecilia's ranged swipe. It leaves 35.5 above her, so its trigger box rises from there over
+    /// the row.
+    /// </summary>
+    private static GameObject ClawSwipePrefab()
+    {
+        GameObject go = Boot.Sprite(null, "CeciliaSwipe");
+        Boot.Box(go, new Vector3(80f, WSStatic.TILE_HEIGHT, 1f), new Vector3(0f, WSStatic.TILE_HEIGHT / 2f, 0f), true);
+        go.AddComponent<FuryClawSwipe>();
         return EngineHost.Prefab(go);
     }
     #endregion
