@@ -9,11 +9,11 @@ using Xunit;
 public class AllyAttackTests : LevelTest
 {
     /// <summary>
-    /// The ally kinds that attack.
+    /// The ally kinds that attack (a Leapie only blocks).
     /// </summary>
     private static readonly string[] AttackingKinds =
     {
-        "SneakyCat", "Magicat", "Fury", "Leapie", "EvilBunny", "MysticSquirrel", "CyborgBabyDragon", "RoboGuard",
+        "SneakyCat", "Magicat", "Fury", "EvilBunny", "MysticSquirrel", "CyborgBabyDragon", "RoboGuard",
         "RoboRocketeer", "SkeletonDragon", "SkeletonHellhound", "SkeletonIceMage", "KingAlistair", "Kangaroo", "GrimReaper", "Cecilia",
     };
 
@@ -23,13 +23,17 @@ public class AllyAttackTests : LevelTest
         List<string> failed = new List<string>();
         foreach (string kind in AttackingKinds)
         {
-            // The kind in the first spirit slot, summoned on row 2, where the first wave's Furies walk.
+            // A trained spirit of the kind in the first slot, summoned on row 2 as the first wave's
+            // lead Fury comes near.
             Boot();
             int errors = ScriptErrors.Count;
-            Controller.Player.ActiveSpirits.AllySpiritList_[0] = WSStatic.CreatePreGenSpirit(kind);
+            AllySpirit spirit = WSStatic.CreatePreGenSpirit(kind);
+            spirit.Level_ = 20;
+            Controller.Player.ActiveSpirits.AllySpiritList_[0] = spirit;
             StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 1, Modes.LevelModes.Easy);
             BeginFirstWave();
             Controller.SpiritualEnergy = 10000;
+            Play.Until(() => LiveEnemies().Any(e => e.transform.position.x < 1700f), 1200);
             Play.Key(Settings.SpiritSkillSlot1);
             Play.Click(Tile(2, 8));
 
