@@ -11,7 +11,7 @@ public class RoboGuardEnemy : EnemySpirit
     public const int SPIRIT_LEVEL = 1;
     public const int ARMOR = 1;
     public const int EXP_WORTH_AMOUNT = 0;
-    public const int KILLS_TO_UNLOCK = 10;
+    public const int KILLS_TO_UNLOCK = 999999;
     public const WSDElements.Elements ELEMENT = WSDElements.Elements.Water;
     public const WSDElements.Elements WEAKNESS = WSDElements.Elements.Lightning;
     public const SpiritType SPIRIT_TYPE = SpiritType.NORMAL;
