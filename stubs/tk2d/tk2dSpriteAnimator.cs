@@ -1,6 +1,9 @@
 // Stand-in for 2D Toolkit's tk2dSpriteAnimator (plays named sprite clips on the sprite of its object).
 // The clips' art is absent, so every named clip is a placeholder of PlaceholderFrameCount frames at
-// PlaceholderFps (0.5 s of scaled time); at its end the animator stops and raises AnimationCompleted once.
+// PlaceholderFps (0.5 s of scaled time). A clip named in LoopingClips (the host names them) wraps and plays
+// on without raising AnimationCompleted, as a tk2d clip of wrap mode Loop does; at the end of any other
+// clip the animator stops and raises AnimationCompleted once.
+using System.Collections.Generic;
 using UnityEngine;
 
 public class tk2dSpriteAnimator : MonoBehaviour
@@ -10,7 +13,12 @@ public class tk2dSpriteAnimator : MonoBehaviour
     private const string DefaultClipName = "Default";
 
     /// <summary>
-    /// Raised once when a clip reaches its end.
+    /// Names of the clips that loop (the host names them, as the absent art would).
+    /// </summary>
+    public static HashSet<string> LoopingClips = new HashSet<string>();
+
+    /// <summary>
+    /// Raised once when a clip that does not loop reaches its end.
     /// </summary>
     public System.Action<tk2dSpriteAnimator, tk2dSpriteAnimationClip> AnimationCompleted;
 
@@ -119,7 +127,11 @@ public class tk2dSpriteAnimator : MonoBehaviour
             return;
         }
         _clipTime += Time.deltaTime * _clipFps;
-        if (_clipTime >= _currentClip.frameCount)
+        if (_clipTime >= _currentClip.frameCount && LoopingClips.Contains(_currentClip.name))
+        {
+            _clipTime %= _currentClip.frameCount;
+        }
+        else if (_clipTime >= _currentClip.frameCount)
         {
             _clipTime = _currentClip.frameCount;
             _playing = false;
