@@ -20,6 +20,7 @@ public static class Boot
         DefineLayers();
         RegisterAudioManagerPrefab();
         RegisterArtData();
+        NameLoopingClips();
 
         // One layout, as one scene: every boot object exists before the first Awake runs (the
         // fade reads the game singleton's FirstBoot in its Awake).
@@ -187,6 +188,28 @@ public static class Boot
             return EngineHost.Prefab(go);
         });
         EngineHost.RegisterResource(path, prefab);
+    }
+
+    /// <summary>
+    /// The sprite clips that loop, as their absent art's wrap mode would say: those a script plays
+    /// and doesn't wait to end (flights of shots and balls, walks, idles, holds and charges that the
+    /// script itself ends). A clip a script waits on (AnimationCompleted, or a check that it has
+    /// stopped playing) plays once.
+    /// </summary>
+    private static void NameLoopingClips()
+    {
+        tk2dSpriteAnimator.LoopingClips = new System.Collections.Generic.HashSet<string>
+        {
+            "Fireball", "Wind_Ball", "Lightning_Ball", "Dark_Ball", "Tornado", "Bullet", "ReaperBall_Loop", "Cannonball",
+            "Fire_Arrow", "Hurricane_Tip", "YarnBomb_Golf", "YarnBomb_Roll", "Fireworks_Up",
+            "SneakyCat_NORMAL_Idle", "Fury_NORMAL_Idle", "Magicat_NORMAL_Idle", "EvilBunny_Idle", "RoboRocketeer_Idle",
+            "RoboGuard_Idle", "Cecilia_Idle", "KingAlistair_Idle", "Kangaroo_Idle", "SkeletonHellhound_Idle",
+            "SkeletonDragon_Idle", "SkeletonIceMage_Idle", "CyborgBabyDragon_Idle", "GrimReaper_Idle", "Mine_Idle",
+            "Cecilia_Walk", "KingAlistair_Walk", "GrimReaper_Walk", "Kangaroo_Walk", "Kangaroo_Jump",
+            "RoboGuard_Atk", "SkeletonDragon_Atk1-1", "GrimReaper_Attack2_Loopable", "GrimReaper_Call_Hold",
+            "MysticSquirrel_Channel", "Cecilia_Fly", "Cecilia_Call", "Cecilia_Charge1", "Cecilia_Charge2", "Cecilia_Retreat",
+            "FireBeam_Tip", "FireBeam_End", "Freeze", "ReaperGhost_1", "ReaperGhost_2", "ReaperGhost_3"
+        };
     }
 
     private static AudioClip[] BlankClips(Type names)
