@@ -74,12 +74,7 @@ public class LevelPlayTests : LevelTest
         int health = target.CurrentHealth;
 
         // Slot 1 holds Fire, an offensive skill: it aims at the Enemy layer.
-        Play.Key(Settings.PlayerSkillSlot1);
-        Play.Hover(target.name);
-        Input.PressMouse(0);
-        EngineHost.Step();
-        Input.ReleaseMouse(0);
-        EngineHost.Step();
+        Cast(Settings.PlayerSkillSlot1, target);
 
         Assert.NotNull(target.GetComponent<SkillFire>());
         Assert.True(Controller.Energy < energy, "the cast cost no energy");
@@ -87,6 +82,26 @@ public class LevelPlayTests : LevelTest
 
         // Its fireballs fly in along the target's row and hit it.
         Assert.True(Play.Until(() => target.CurrentHealth < health, 300), "the fireballs did not damage the enemy");
+
+        // Once the cooldown is over, a second cast flies the pooled fireballs again, and they hit.
+        Assert.True(Play.Until(() => Controller.GetPlayerSkillControllerComponent().GetCooldownHandler(0).IsReady(), 1800), "Fire never came off cooldown");
+        target = LiveEnemies().Where(e => e.transform.position.x < 1700f).OrderBy(e => e.transform.position.x).First();
+        health = target.CurrentHealth;
+        Cast(Settings.PlayerSkillSlot1, target);
+        Assert.True(Play.Until(() => target.CurrentHealth < health, 300), "the second cast's fireballs did not damage its target");
+    }
+
+    /// <summary>
+    /// Presses the skill's key, then clicks the enemy.
+    /// </summary>
+    private static void Cast(KeyCode key, EnemySpirit target)
+    {
+        Play.Key(key);
+        Play.Hover(target.name);
+        Input.PressMouse(0);
+        EngineHost.Step();
+        Input.ReleaseMouse(0);
+        EngineHost.Step();
     }
 
     [Fact]
