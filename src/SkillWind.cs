@@ -100,7 +100,7 @@ public class SkillWind : SkillOffense
             Projectile proj = ReusableObjects.Instance.CreateProjectile();
             proj.MyTransform.position = new Vector3(-256f + -128f * i, (5 - row) * 135f - 35f, 0f);
             proj.Initialize(new Vector3(1f, 0f, 0f), WSDElements.Elements.Wind, _damage, -1, 1000, 2500 + 128f * i, ANIM_BALL_IMPACT, ANIM_BALL,
-                            row + 1, new Vector3(79f, 60f, 0f), new Vector3(0.8f, 0.8f, 0.8f), false);
+                            row + 1, new Vector3(79f, 60f, 0f), new Vector3(0.8f, 0.8f, 0.8f), true);
             proj.SetShadowScale(new Vector3(0.8f, 0.8f, 0.8f));
             proj.SetImpactSFX(WSAudioManager.SfxAudioName.wind_arrow_impact, WingedSakuraDefence.Instance.GameOptionsAndSettings.Wind_Arrow_Impact);
 
