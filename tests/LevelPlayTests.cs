@@ -91,6 +91,21 @@ public class LevelPlayTests : LevelTest
         Assert.True(Play.Until(() => target.CurrentHealth < health, 300), "the second cast's fireballs did not damage its target");
     }
 
+    [Fact]
+    public void WindsBallsPierceTheShieldOfAnEnemyLeapie()
+    {
+        Controller.Player.ActiveSkills.SkillDataList_[1] = new SkillData("Wind", 2);
+        StartLevel(LevelSelectMenu.Entrance.FirstEntrance, 6, Modes.LevelModes.Easy);
+        BeginFirstWave();
+        Assert.True(Play.Until(() => LiveEnemies().Any(e => e.transform.position.x < 1700f), 600), "no enemy came on the field");
+        EnemySpirit leapie = LiveEnemies().OrderBy(e => e.transform.position.x).First();
+        Assert.Equal(EnemySpirit.SpecialType.SHIELDER, leapie.Special_Type);
+        int health = leapie.CurrentHealth;
+
+        Cast(Settings.PlayerSkillSlot2, leapie);
+        Assert.True(Play.Until(() => leapie.CurrentHealth < health, 300), "Wind's balls did not damage the shielded Leapie");
+    }
+
     /// <summary>
     /// Presses the skill's key, then clicks the enemy.
     /// </summary>
