@@ -119,6 +119,7 @@ public static class LevelScenes
             case LevelSelectMenu.Entrance.FirstEntrance:
                 LevelFirstEntrance first = managerGO.AddComponent<LevelFirstEntrance>();
                 first.handler = handlerGO.AddComponent<FirstEntranceHandler>();
+                first.handler.spiritSkillUIContent = uiListener.gameObject;
                 manager = first;
                 handler = first.handler;
                 break;
@@ -126,6 +127,7 @@ public static class LevelScenes
                 LevelSecondEntrance second = managerGO.AddComponent<LevelSecondEntrance>();
                 second.handler = handlerGO.AddComponent<SecondEntranceHandler>();
                 second.handler.levelUIListener = uiListener;
+                second.handler.spiritSkillUIContent = uiListener.gameObject;
                 manager = second;
                 handler = second.handler;
                 break;

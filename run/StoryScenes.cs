@@ -2,11 +2,11 @@ using UnityEngine;
 
 /// <summary>
 /// The hub scenes the story moves between (Base, Room, Hallway, Library), each with what its
-/// scripts read: the scene handler tagged "Handler" (none in the Hallway, which has no handler),
-/// the hub input (WSBaseRaycast) with its quit menu and yes/no popup, the menu buttons (button
-/// layer; the name is the menu to open), the background buttons (layer 19; the name is the scene
-/// to load) and the conversation box, background, CG and guide arrow of the cutscenes. Also the
-/// "End" prefab that BaseHandler loads for the ending.
+/// scripts read: the scene handler tagged "Handler", the hub input (WSBaseRaycast) with its quit
+/// menu and yes/no popup, the menu buttons (button layer; the name is the menu to open), the
+/// background buttons (layer 19; the name is the scene to load) and the conversation box,
+/// background, CG and guide arrow of the cutscenes. Also the "End" prefab that BaseHandler loads
+/// for the ending.
 /// </summary>
 public static class StoryScenes
 {
@@ -74,12 +74,13 @@ public static class StoryScenes
     }
 
     /// <summary>
-    /// Hallway: no handler exists for it, so only the hub input and the Room and Base background
-    /// buttons.
+    /// Hallway: HallwayHandler (no menus), the Room and Base background buttons.
     /// </summary>
     public static void Hallway()
     {
         GameObject root = SceneRoot("HallwayScene");
+        HallwayHandler handler = root.AddComponent<HallwayHandler>();
+        handler._conversation = ConversationBox(root.transform);
         Background(root.transform);
 
         Transform buttons = Boot.Child(root.transform, "Buttons").transform;
