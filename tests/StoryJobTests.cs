@@ -7,7 +7,7 @@ using Xunit;
 
 /// <summary>
 /// J3 (profile save and load), J6 (hub navigation and the hub quit menu) and J7 (a story scene in
-/// the lobby), each from the program's start with the player's clicks and keys. Reaching a hub is
+/// the lobby, the Hallway and the prologue tutorials it leads to), each from the program's start with the player's clicks and keys. Reaching a hub is
 /// the scene load the game's fade makes, with the profile a player would have there.
 /// </summary>
 public class StoryJobTests : EngineTest
@@ -261,15 +261,59 @@ public class StoryJobTests : EngineTest
         Assert.Equal(string.Empty, Player.Cutscene);
     }
 
+    [Fact]
+    public void TheHallwayAfterTheFirstTutorialPlaysItsChatThenTheSecondTutorialFindsItsIcons()
+    {
+        PassLogo();
+        Player.StoryEvent = PlayerCharacter.StoryEvents.Prologue_Tutorial_1;
+        Application.LoadLevel(StoryScenes.HALLWAY);
+        Conversation chat = ((HallwayHandler)Object.FindObjectOfType(typeof(HallwayHandler)))._conversation;
+
+        Assert.True(AdvanceUntil(() => chat.nameText.text == "Seven"), "the Hallway's chat never began");
+        Assert.True(AdvanceUntil(() => LoadedScenes.Contains("SecondEntrance"), 150), "the Hallway never went on");
+        Assert.Equal(PlayerCharacter.StoryEvents.Prologue_Tutorial_2, Player.StoryEvent);
+
+        // The second tutorial's S-Pause prompt comes once it has found the Sneaky Cat icon; its
+        // Magicat is in the second slot.
+        Assert.True(AdvanceUntil(() => Prompt().StartsWith("Are you ready"), 60, KeyCode.Return), "the tutorial never began");
+        Play.Key(Settings.StartNextWave);
+        Assert.True(Play.Until(() => Prompt().StartsWith("Let's enter S-Pause"), 600), "the tutorial stopped at its icons");
+        Play.Key(Settings.StrategicPause);
+        Assert.True(Play.Until(() => Prompt().StartsWith("Let's summon a Magicat"), 60));
+        Assert.Equal("Magicat", Player.ActiveSpirits.AllySpiritList_[1].Name_);
+    }
+
+    [Fact]
+    public void TheLeapieTutorialFindsItsThreeSpiritIcons()
+    {
+        PassLogo();
+        Player.StoryEvent = PlayerCharacter.StoryEvents.Prologue_Tutorial_3;
+        Player.InActiveSpirits.AddToAllySpiritContainer(WSStatic.CreatePreGenSpirit("Leapie"));
+        Player.SwapSpirit("Magicat", 1);
+        Player.SwapSpirit("Leapie", 2);
+        WingedSakuraDefence.Instance.ContentBeingPlayed = LevelSelectMenu.Content.Story;
+        WingedSakuraDefence.Instance.ChosenEntrance = LevelSelectMenu.Entrance.FirstEntrance;
+        WingedSakuraDefence.Instance.ChosenLevel = 1;
+        Application.LoadLevel("FirstEntrance");
+
+        Assert.True(AdvanceUntil(() => Prompt().StartsWith("Are you ready"), 60, KeyCode.Return), "the tutorial stopped at its icons");
+    }
+
+    private static string Prompt()
+    {
+        Minichat minichat = PlayerController.Instance.miniChatHandler;
+        return minichat.minichat3.localScale.x > 0.5f ? minichat.minichat3TM.text : string.Empty;
+    }
+
     /// <summary>
     /// Presses a key every few frames, as a reader clicks through the lines, until the condition
     /// holds.
     /// </summary>
-    private static bool AdvanceUntil(System.Func<bool> condition)
+    private static bool AdvanceUntil(System.Func<bool> condition, int presses = 60, KeyCode key = KeyCode.Space)
     {
-        for (int i = 0; i < 60 && !condition(); i++)
+        for (int i = 0; i < presses && !condition(); i++)
         {
-            Play.Key(KeyCode.Space);
+            Play.Key(key);
             EngineHost.Step(8);
         }
         return condition();
