@@ -127,12 +127,13 @@ public class tk2dSpriteAnimator : MonoBehaviour
             return;
         }
         _clipTime += Time.deltaTime * _clipFps;
-        if (_clipTime >= _currentClip.frameCount && LoopingClips.Contains(_currentClip.name))
+        if (_clipTime >= _currentClip.frameCount)
         {
-            _clipTime %= _currentClip.frameCount;
-        }
-        else if (_clipTime >= _currentClip.frameCount)
-        {
+            if (LoopingClips.Contains(_currentClip.name))
+            {
+                _clipTime %= _currentClip.frameCount;
+                return;
+            }
             _clipTime = _currentClip.frameCount;
             _playing = false;
             if (AnimationCompleted != null)
