@@ -7,8 +7,9 @@ using Xunit;
 
 /// <summary>
 /// J3 (profile save and load), J6 (hub navigation and the hub quit menu) and J7 (a story scene in
-/// the lobby, the Hallway and the prologue tutorials it leads to), each from the program's start with the player's clicks and keys. Reaching a hub is
-/// the scene load the game's fade makes, with the profile a player would have there.
+/// the lobby, the Hallway and the prologue tutorials it leads to), each from the program's start
+/// with the player's clicks and keys. Reaching a hub is the scene load the game's fade makes, with
+/// the profile a player would have there.
 /// </summary>
 public class StoryJobTests : EngineTest
 {
