@@ -98,7 +98,7 @@ public class AchievementContainer {
 			WingedSakuraDefence.Instance.RequireAchievementRefresh = true;
 			achievements[id-1].isUnlocked = true;
 			
-			if (NumberOfAchUnlocked() == achievements.Count)
+			if (!achievements[0].isUnlocked && NumberOfAchUnlocked() == achievements.Count - 1)
 			{
 				achievements[0].isUnlocked = true;
 			}
@@ -114,7 +114,7 @@ public class AchievementContainer {
 					m_Achievements[id-1].m_bAchieved = true;
 	                SteamUserStats.SetAchievement(m_Achievements[id-1].m_eAchievementID.ToString());
 					
-					if (NumberOfSteamAchUnlocked() == m_Achievements.Length)
+					if (!m_Achievements[0].m_bAchieved && NumberOfSteamAchUnlocked() == m_Achievements.Length - 1)
 					{
 						m_Achievements[0].m_bAchieved = true;
 	                	SteamUserStats.SetAchievement(m_Achievements[0].m_eAchievementID.ToString());
