@@ -79,7 +79,7 @@ public class AllySpiritContainer
 			{					
 				int theCountOfAllySpirit = containerToAdd_.AllySpiritList_.Count;
 				
-				if(theCountOfAllySpirit >= indexPosition_)
+				if(theCountOfAllySpirit > indexPosition_)
 				{
 					containerToAdd_.AllySpiritList_.Insert(indexPosition_, TheAllySpirit);
 					// After the insert, the displaced occupant sits at indexPosition_ + 1. It has
