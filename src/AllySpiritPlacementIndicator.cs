@@ -213,6 +213,7 @@ public class AllySpiritPlacementIndicator : MonoBehaviour
                 areaHelper.renderer.enabled = true;
 
             areaHelper.dimensions = new Vector2(128f, 135f);
+            _spiritName = null;
         }
         else
         {
