@@ -49,7 +49,7 @@ public class ArrowGuideScript : MonoBehaviour {
             if (translatedAmount >= MAX_TRANSLATE_AMOUNT)
             {
                 // At the limit the counter resets to 0, which flips the direction below.
-                delta = translatedAmount - MAX_TRANSLATE_AMOUNT;
+                delta -= translatedAmount - MAX_TRANSLATE_AMOUNT;
                 translatedAmount = 0;
             }
             
