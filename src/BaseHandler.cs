@@ -153,6 +153,9 @@ public class BaseHandler : Handler {
 				if(PlayerController.Instance.Player.Cutscene.Equals("AfterFE4")){
 					StartCoroutine(AfterFELevel4());
 				}
+				else{
+					_fadeController.FadeIn(0.5f);
+				}
 				break;
 			case PlayerCharacter.StoryEvents.After_FE_Level5:
 				if(PlayerController.Instance.Player.Cutscene.Equals("AfterFE5_2")){
@@ -201,6 +204,9 @@ public class BaseHandler : Handler {
 				// check if from lobby
 				if(PlayerController.Instance.Player.Cutscene.Equals("AfterFE10")){
 					StartCoroutine(AfterFELevel10());
+				}
+				else{
+					_fadeController.FadeIn(0.5f);
 				}
 				break;
 			case PlayerCharacter.StoryEvents.After_FE_Level11:
@@ -267,6 +273,9 @@ public class BaseHandler : Handler {
 			case PlayerCharacter.StoryEvents.After_SE_Level9:
 				if(PlayerController.Instance.Player.Cutscene.Equals("AfterSE9")){
 					StartCoroutine(AfterSELevel9());
+				}
+				else{
+					_fadeController.FadeIn(0.5f);
 				}
 				break;
 			case PlayerCharacter.StoryEvents.After_SE_Level10:
