@@ -231,6 +231,7 @@ public class Boomerang : MonoBehaviour
 				renderer.enabled = false;
 				collider.enabled = false;
                 _spiritsCollidedWith.Clear();
+                _keysInDictionary.Clear();
 				_boomerangEffectAnimator.renderer.enabled = false;
 				_myTransform.localEulerAngles = new Vector3(0,0,-20);
 			}
@@ -253,6 +254,7 @@ public class Boomerang : MonoBehaviour
 				shadowTransform.gameObject.SetActive(false);
 				_reachedDestination = false;
 				renderer.enabled = false;
+				collider.enabled = false;
 				_boomerangEffectAnimator.renderer.enabled = false;
 				_myTransform.localEulerAngles = new Vector3(0,0,170);
 			}
