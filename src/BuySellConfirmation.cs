@@ -135,6 +135,7 @@ public class BuySellConfirmation : WSRaycast
 
 		// Reset every time. When true, Confirm only closes the popup and no save or load runs.
 		_okToExit = false;
+		confirmButtonTM.gameObject.SetActive(true);
 		if (isSaving && Application.loadedLevelName.Equals("Title_Screen"))
 		{
 			_confirmButtonTransform.localPosition = new Vector3(0, _confirmButtonTransform.localPosition.y, _confirmButtonTransform.localPosition.z);
@@ -287,6 +288,14 @@ public class BuySellConfirmation : WSRaycast
 			_playerController = PlayerController.Instance;
 		}
 		
+		if (_confirmButtonTransform == null)
+		{
+			_confirmButtonTransform = confirmButtonTM.transform;
+			_confirmButtonStartXLocalPos = _confirmButtonTransform.localPosition.x;
+		}
+		_confirmButtonTransform.localPosition = new Vector3(_confirmButtonStartXLocalPos, _confirmButtonTransform.localPosition.y, _confirmButtonTransform.localPosition.z);
+		cancelButtonTM.gameObject.SetActive(true);
+
 		_item = item;
 		_isBuying = true;
 
@@ -565,6 +574,8 @@ public class BuySellConfirmation : WSRaycast
 	IEnumerator LoadSaveClicked()
 	{
 		bool success = false;
+		bool escapeWasDisabled = _disableEscape;
+		_disableEscape = true;
 
 		if (_isSaving)
 		{
@@ -632,6 +643,7 @@ public class BuySellConfirmation : WSRaycast
 		_confirmButtonTransform.localPosition = new Vector3(0, _confirmButtonTransform.localPosition.y, _confirmButtonTransform.localPosition.z);
 
 		_okToExit = true;
+		_disableEscape = escapeWasDisabled;
 
 		yield return null;
 	}

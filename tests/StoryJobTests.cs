@@ -138,6 +138,32 @@ public class StoryJobTests : EngineTest
     }
 
     [Fact]
+    public void EscapeDuringTheLoadsWaitLeavesThePopupToFinishTheLoad()
+    {
+        PassLogo();
+        Player.Level_ = 7;
+        Arrive(StoryScenes.ROOM);
+        Play.Click("Save");
+        EngineHost.Step(30);
+        Play.Click("SaveButton");
+        Confirm();
+        Play.Click("Confirm");
+
+        Boot();
+        OpenLoadGame();
+        Play.Click("LoadButton");
+        Play.Click("Confirm");
+        EngineHost.Step(5);
+        Play.Key(KeyCode.Escape);
+        EngineHost.Step(40);
+
+        Assert.Equal("Loading Complete", Popup("SaveLoadConfirmation").bodyTM.text);
+        Play.Click("Confirm");
+        Assert.True(Play.Until(() => Application.loadedLevelName == StoryScenes.ROOM, 300), "the load never went to the Room");
+        Assert.Equal(7, Player.Level_);
+    }
+
+    [Fact]
     public void TheTitleAndTheAutosaveSlotRefuseASaveAndAnEmptySlotLoadsNothing()
     {
         OpenLoadGame();
