@@ -1434,8 +1434,8 @@ public class CeciliaEnemy : EnemySpirit
 			// The collider stays off until TeleportToField finishes fading the clone in.
 			cecilia.collider.enabled = false;
 			
-			// The coroutine runs on this boss, not on the clone.
-			StartCoroutine(cecilia.TeleportToField());
+			// The coroutine runs on the clone, so it outlives this boss.
+			cecilia.StartCoroutine(cecilia.TeleportToField());
 		}
 		
 		{
@@ -1453,7 +1453,7 @@ public class CeciliaEnemy : EnemySpirit
 			
 			cecilia.collider.enabled = false;
 			
-			StartCoroutine(cecilia.TeleportToField());
+			cecilia.StartCoroutine(cecilia.TeleportToField());
 		}
 		
 		// The third clone appears only outside Easy.
@@ -1473,7 +1473,7 @@ public class CeciliaEnemy : EnemySpirit
 			
 			cecilia.collider.enabled = false;
 			
-			StartCoroutine(cecilia.TeleportToField());
+			cecilia.StartCoroutine(cecilia.TeleportToField());
 		}
 	}
 	
