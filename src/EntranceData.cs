@@ -31,6 +31,8 @@ public class EntranceData
 	/// </summary>
 	protected string[,] _blossomHowToGetData;
 	
+	private static readonly string[] HOW_TO_GET_TEXTS = { "Beat the level on Normal Mode", "Beat the level on Hard Mode", "Beat the level on Insane Mode", "No leaks on Normal Mode" };
+	
 	/// <summary>
 	/// Initializes a new instance of the <see cref="EntranceData"/> class.
 	/// </summary>
@@ -58,10 +60,10 @@ public class EntranceData
 			LevelCompleted[i] = false;
 			
 			// Setup conditions for unlocking certain challenges.
-			_blossomHowToGetData[i, 0] = "Beat the level on Normal Mode";
-			_blossomHowToGetData[i, 1] = "Beat the level on Hard Mode";
-			_blossomHowToGetData[i, 2] = "Beat the level on Insane Mode";
-			_blossomHowToGetData[i, 3] = "No leaks on Normal Mode";
+			_blossomHowToGetData[i, 0] = HOW_TO_GET_TEXTS[0];
+			_blossomHowToGetData[i, 1] = HOW_TO_GET_TEXTS[1];
+			_blossomHowToGetData[i, 2] = HOW_TO_GET_TEXTS[2];
+			_blossomHowToGetData[i, 3] = HOW_TO_GET_TEXTS[3];
 			for(int j = 0; j < blossoms; ++j)
 			{
 				BlossomData[i][j] = false;
@@ -253,10 +255,22 @@ public class EntranceData
 	/// <param name="challenge">Challenge.</param>
 	public string GetHowToUnlock(int entranceLevel, int challenge)
 	{
-		// The text array is filled only by the three-argument constructor.
+		// The text array is filled by the three-argument constructor, or built here from BlossomData.
+		if(_blossomHowToGetData == null)
+			BuildHowToGetData();
 		if(_blossomHowToGetData[entranceLevel, challenge] != null)
 			return _blossomHowToGetData[entranceLevel, challenge];
 		return "Null";
+	}
+	
+	private void BuildHowToGetData()
+	{
+		int levels = BlossomData != null ? BlossomData.Length : 0;
+		int blossoms = levels > 0 && BlossomData[0] != null ? BlossomData[0].Length : 0;
+		_blossomHowToGetData = new string[levels, blossoms];
+		for(int i = 0; i < levels; ++i)
+			for(int j = 0; j < blossoms && j < HOW_TO_GET_TEXTS.Length; ++j)
+				_blossomHowToGetData[i, j] = HOW_TO_GET_TEXTS[j];
 	}
 	
 	/// <summary>
