@@ -173,6 +173,7 @@ public class GrimReaper : Spirit
 				if(_areaCollider.EnemiesInCollider.Count > 0)
 				{
 					_reapDuration.UpdateCD();
+					yield return null;
 					continue;
 				}
 				else
@@ -186,6 +187,7 @@ public class GrimReaper : Spirit
 					_reaperScythe.Initialize(targetEnemy,this.Damage,this.ArmorPentration, ELEMENT_ATTACK);
 			}
 			_reapDuration.UpdateCD();
+			yield return null;
 		}	
 		// Lets the last swing land before the finish animation plays.
 		while(!_reaperScythe.FinishedScytheAttack)
