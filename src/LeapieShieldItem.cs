@@ -183,7 +183,7 @@ public class LeapieShieldItem : Weapon {
 				_aPen = 0f;
 				_speed = 0f;
 				_cd = -0.35f;
-				_ft = SELL_PRICE_MODIFIER;
+				_ft = 0.35f;
 				_se = 0;
 				_gradeColor = WSStatic.GRADE_SSS_COLOR;
 				break;
