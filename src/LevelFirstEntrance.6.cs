@@ -158,7 +158,7 @@ public partial class LevelFirstEntrance : LevelManager
         if (_currentWave != _waveCounter) {
 			SpawnEnemySpirit("SneakyCat", 7, 3, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(10), 1f);
 			SpawnEnemySpirit("EvilBunny", 7, 5, 1.0f, 0f, WSStatic.GetScaleSpiritLevel(10), 1f);
-			SpawnEnemySpirit("Leapie", 4, 2, 2, 0f, 15, 1f);
+			SpawnEnemySpirit("Leapie", 4, 2, 2, 0f, WSStatic.GetScaleSpiritLevel(15), 1f);
 			SpawnEnemySpirit("EvilBunny", 1, 2, 1.0f, 10f, WSStatic.GetScaleSpiritLevel(8), 1f);
 			SpawnEnemySpirit("EvilBunny", 5, 4, 1.0f, 3f, WSStatic.GetScaleSpiritLevel(8), 1f);
 			// As in Level9Easy, this stays in the first block so the player's turn begins with the
