@@ -468,7 +468,7 @@ public partial class LevelFirstEntrance : LevelManager
             SpawnEnemySpirit("Magicat", 4, 2, 1.0f, 0.0f, WSStatic.GetScaleSpiritLevel(11), 1.0f);
             SpawnEnemySpirit("Fury", 4, 4, 1.0f, 0.0f, WSStatic.GetScaleSpiritLevel(11), 1.0f);
             SpawnEnemySpirit("EvilBunny", 4, 5, 1.0f, 0.0f, WSStatic.GetScaleSpiritLevel(11), 1.0f);
-            SpawnEnemySpirit("SneakyCat", 15, 3, 1.0f, 0.0f, 15, 1.0f);
+            SpawnEnemySpirit("SneakyCat", 15, 3, 1.0f, 0.0f, WSStatic.GetScaleSpiritLevel(15), 1.0f);
 
             _currentWave = _waveCounter;
         }
