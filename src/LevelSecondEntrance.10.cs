@@ -133,7 +133,8 @@ public partial class LevelSecondEntrance : LevelManager
             SpawnEnemySpirit("Magicat", 4, 5, 4f, 0f, WSStatic.GetScaleSpiritLevel(
                19), 1f);
 
-            SpawnEnemySpirit("MysticSquirrel", 4, 5, 4f, 2f, 19, 1f);
+            SpawnEnemySpirit("MysticSquirrel", 4, 5, 4f, 2f, WSStatic.GetScaleSpiritLevel(
+               19), 1f);
 
             SpawnEnemySpirit("Leapie", 3, 4, 1f, 0f, WSStatic.GetScaleSpiritLevel(
                19), 1f);
