@@ -310,7 +310,7 @@ public partial class LevelSecondEntrance : LevelManager
             SpawnEnemySpirit("Fury", 3, 3, 4.0f, 0.0f, WSStatic.GetScaleSpiritLevel(16), 1.0f);
             SpawnEnemySpirit("MysticSquirrel", 3, 3, 4.0f, 2.0f, WSStatic.GetScaleSpiritLevel(16), 1.0f);
             SpawnEnemySpirit("Magicat", 4, 5, 4.0f, 0.0f, WSStatic.GetScaleSpiritLevel(16), 1.0f);
-            SpawnEnemySpirit("MysticSquirrel", 4, 5, 4.0f, 2.0f, 16, 1.0f);
+            SpawnEnemySpirit("MysticSquirrel", 4, 5, 4.0f, 2.0f, WSStatic.GetScaleSpiritLevel(16), 1.0f);
             SpawnEnemySpirit("Leapie", 1, 4, 1.0f, 0.0f, WSStatic.GetScaleSpiritLevel(16), 1.0f);
             SpawnEnemySpirit("Fury", 3, 1, 1.0f, 0.0f, WSStatic.GetScaleSpiritLevel(16), 1.0f);
             SpawnEnemySpirit("EvilBunny", 3, 2, 1.0f, 8.0f, WSStatic.GetScaleSpiritLevel(16), 1.0f);
