@@ -746,7 +746,7 @@ public class LevelSelectMenu : WSRaycast {
             _playerController.Player.DoubleCheckBoss();
             foreach (string eName in _playerController.Player.ContinueSurvivalEnemyPrefabStrings) {
                 if (_generatedEnemyIcons.Count > i) {
-                    _generatedEnemyIcons[i].gameObject.SetActive(true);
+                    _generatedEnemyIcons[i].transform.parent.gameObject.SetActive(true);
                     _generatedEnemyIcons[i].SetSprite(eName.ToLower() + "_gicon");
                     _generatedEnemyIcons[i].transform.parent.name = i + eName;
                 } else {
@@ -762,8 +762,8 @@ public class LevelSelectMenu : WSRaycast {
                 ++i;
             }
             if (_generatedEnemyIcons.Count > i) {
-                foreach (tk2dSprite sprite in _generatedEnemyIcons) {
-                    sprite.gameObject.SetActive(false);
+                for (int index = i; index < _generatedEnemyIcons.Count; ++index) {
+                    _generatedEnemyIcons[index].transform.parent.gameObject.SetActive(false);
                 }
             }
             i = 0;
@@ -801,7 +801,20 @@ public class LevelSelectMenu : WSRaycast {
             if (aSpirit.Name_.Contains("Empty")) {
                 ++i;
             } else {
-                if (_generatedAllyIcons.Count > i) {
+                if (_generatedAllyIcons.Count > j) {
+                    tk2dSprite sprite = _generatedAllyIcons[j];
+                    sprite.SetSprite(aSpirit.Name_.ToLower().Replace(" ", string.Empty) + "_gicon");
+                    sprite.transform.parent.name = i + aSpirit.Name_.Replace(" ", string.Empty);
+                    UnityEngine.Component[] txts = sprite.GetComponentsInChildren<tk2dTextMesh>();
+                    foreach (tk2dTextMesh txt in txts) {
+                        if (txt.name.Equals("Hotkey")) {
+                            txt.text = WingedSakuraDefence.Instance.GameOptionsAndSettings.GetSpiritHotkeyInString(i);
+                            txt.Commit();
+                        } else if (txt.name.Contains("SECons")) {
+                            txt.text = aSpirit.GetSE(false).ToString();
+                            txt.Commit();
+                        }
+                    }
                 } else {
                     GameObject go = (GameObject) GameObject.Instantiate(allyIconPrefab, new Vector3(40 + j * 120, 472 + _yAdjust, 0f), Quaternion.identity);
                     tk2dSprite sprite = go.GetComponentInChildren<tk2dSprite>();
@@ -835,7 +848,25 @@ public class LevelSelectMenu : WSRaycast {
             if (sData.Name_.Contains("Empty")) {
                 ++i;
             } else {
-                if (_generatedSkillIcons.Count > i) {
+                if (_generatedSkillIcons.Count > j) {
+                    tk2dSprite sprite = _generatedSkillIcons[j];
+                    sprite.transform.parent.position = new Vector3(40 + resetX * 120 + j * 120, 472 + _yAdjust, 0f);
+                    sprite.SetSprite(WingedSakuraDefence.Instance.InvokeMethod("Skill" + sData.Name_, "GetImageName", null).ToString());
+                    sprite.transform.parent.name = i + "Skill" + sData.Name_;
+                    UnityEngine.Component[] txts = sprite.GetComponentsInChildren<tk2dTextMesh>();
+                    foreach (tk2dTextMesh txt in txts) {
+                        if (txt.name.Equals("Hotkey")) {
+                            txt.text = WingedSakuraDefence.Instance.GameOptionsAndSettings.GetSkillHotkeyInString(i);
+                            txt.Commit();
+                        } else if (txt.name.Contains("ECons")) {
+                            if (sData.Name_.Length > 2 && sData.Name_.Length == "EnergyConversion".Length && sData.Name_.Equals("EnergyConversion")) {
+                                txt.text = SkillEnergyConversion.GetSpritualEnergyCost().ToString();
+                            } else {
+                                txt.text = WingedSakuraDefence.Instance.InvokeMethod("Skill" + sData.Name_, "GetEnergyReflection", null).ToString();
+                            }
+                            txt.Commit();
+                        }
+                    }
                 } else {
                     GameObject go = (GameObject) GameObject.Instantiate(skillIconPrefab, 
                         new Vector3(40 + resetX * 120 + j * 120, 472 + _yAdjust, 0f), Quaternion.identity);
