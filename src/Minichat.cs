@@ -268,6 +268,7 @@ public class Minichat : MonoBehaviour
 		
 		_minichat1Tweener.PlayForward();
 		_minichat2Tweener.PlayForward();
+		_wasHovered = true;
 		
 	}
 	
