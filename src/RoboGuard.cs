@@ -167,7 +167,7 @@ public class RoboGuard : Spirit
                         _animation.AnimationCompleted = AtkReverseCompleteDelegate;
                     }
                     //if animation complete
-                    else if (!_animation.IsPlaying(IDLE_NAME))
+                    else if (!_animation.IsPlaying(IDLE_NAME) && !_animation.IsPlaying(ATK_REVERSE_NAME))
                     {
                         shooteffect01.SetActive(false);
                         shooteffect02.SetActive(false);
