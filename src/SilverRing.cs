@@ -175,7 +175,7 @@ public class SilverRing : Accessory {
 			this._aPen = 0f;
 			this._speed = 0f;
 			this._cd = -0.35f;
-			this._ft = Item.SELL_PRICE_MODIFIER;
+			this._ft = 0.35f;
 			this._se = 0;
 			this._gradeColor = WSStatic.GRADE_SSS_COLOR;
 			break;
