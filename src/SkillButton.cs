@@ -51,6 +51,10 @@ public class SkillButton : MonoBehaviour
         if (_skill == null)
         {
             Start();
+            if (_skill == null)
+            {
+                return;
+            }
         }
         skillLevelTextMesh.text = _skill.Level_ + "/" + _skill.GetMaxLevel();
         skillLevelTextMesh.Commit();
