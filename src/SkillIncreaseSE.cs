@@ -63,8 +63,9 @@ public class SkillIncreaseSE : SkillPassive {
      PlayerController pCont = PlayerController.Instance;
      double bonusStartingEnergy = 0;
 
-    // Uses the same level table as Start, but reads it from the "IncreaseEnergy" entry.
-    switch (pCont.Player.PassiveSkills.GetSkillByName("IncreaseEnergy").Level_) {
+    // Uses the same level table as Start, read from the same "IncreaseSE" entry.
+    SkillData skill = pCont.Player.PassiveSkills.GetSkillByName("IncreaseSE");
+    switch (skill != null ? skill.Level_ : 0) {
       
       case (1):
         bonusStartingEnergy = 75;
