@@ -11,7 +11,7 @@ public abstract class SkillPassive : Skill
 	
 	private void Start()
 	{
-		base.Update();
+		base.Start();
 	}
 
 	private void Update()
