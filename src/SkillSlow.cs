@@ -29,16 +29,16 @@ public class SkillSlow : SkillOffense {
 	void Start() {
 		base.Start();
 
-		// The skill must be in ActiveSkills. At level 1 this subtracts 0.25 + 0.05 = 0.30 from
+		// The skill must be in ActiveSkills. At level 1 this subtracts 0.25 from
 		// BonusMovementSpeed for 10s.
 		int level = _playerController.Player.ActiveSkills.GetSkillByName(SkillSlow.NAME).Level_;
 
 		if (level < SkillSlow.MAX_LEVEL) {
-			_speedBonus = SPEED_BONUS * level;
+			_speedBonus = SPEED_BONUS * (level - 1);
 			_timer = new CooldownHandler("SlowEnemy", START_TIME, 0.0f);
 		}
 		else {
-			// At max level the per-level step stops at level 4 and the time doubles instead: 0.25
+			// At max level the time also doubles: 0.25
 			// + 0.20 for 20s.
 			_speedBonus = SPEED_BONUS * (level - 1);
 			_timer = new CooldownHandler("SlowEnemy", START_TIME + EXTRA_TIME, 0.0f);
