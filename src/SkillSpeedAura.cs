@@ -25,15 +25,17 @@ public class SkillSpeedAura : SkillSupport {
 
 		float attackRateBonus = 0.0f;
 
-		// The skill must be in ActiveSkills. Below max level each level adds 0.05, so level 2
-		// subtracts 0.25 + 0.10 = 0.35 from AttackRateBonus.
+		// The skill must be in ActiveSkills. Below max level each level above 1 adds 0.05, so level 2
+		// subtracts 0.25 + 0.05 = 0.30 from AttackRateBonus.
 		int level = _playerController.Player.ActiveSkills.GetSkillByName("SpeedAura").Level_;
 		if (level < SkillSpeedAura.MAX_LEVEL) {
-			attackRateBonus = 0.05f * level;
+			if (level > 1) {
+				attackRateBonus = 0.05f * (level - 1);
+			}
 		}
 		else {
-			// At max level: 0.05 × 4 + 0.10 = 0.30, which makes 0.55 in total.
-			attackRateBonus = 0.05f * (level - 1);
+			// At max level: 0.05 × 3 + 0.10 = 0.25, which makes 0.50 in total.
+			attackRateBonus = 0.05f * (level - 2);
 			attackRateBonus += 0.10f;
 		}
 
