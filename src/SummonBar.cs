@@ -283,6 +283,10 @@ public class SummonBar : MonoBehaviour
                         }
                         SetBarRender(true);
                     }
+                    else if(_desummonOption == DesummonOptions.Timer)
+                    {
+                        SetBarRender(false);
+                    }
                 }
             }
             #endregion
