@@ -106,6 +106,8 @@ public class TextTween : MonoBehaviour
 	{
 		if (speed_ == TweenSpeed.Instant)
 		{
+			Message = msg_;
+			StartTween = false;
 			_textMesh.text = msg_;
 			_textMesh.Commit();
 		}
