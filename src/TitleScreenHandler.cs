@@ -110,7 +110,7 @@ public class TitleScreenHandler : WSRaycast
 		}
 		else if(!profileMenu.gameObject.activeSelf)
 		{
-			if(!WingedSakuraDefence.Instance.optionsMenu.gameObject.activeSelf || WingedSakuraDefence.Instance.optionsMenu.gameObject.activeSelf)
+			if(!WingedSakuraDefence.Instance.optionsMenu.gameObject.activeSelf)
 			{
 				if(buttonTextContainer.gameObject.activeSelf == false)
 				{

@@ -42,6 +42,19 @@ public class TitleScreenTests : EngineTest
     }
 
     [Fact]
+    public void TheTitleButtonsBehindTheOpenOptionsMenuDoNotAnswer()
+    {
+        PassLogo();
+        Play.Click("Options");
+
+        Play.Click("NewGame");
+        EngineHost.Step(120);
+
+        Assert.DoesNotContain(Scenes.PROLOGUE, LoadedScenes);
+        Assert.True(WingedSakuraDefence.Instance.optionsMenu.activeSelf);
+    }
+
+    [Fact]
     public void NewGameStartsANewProfileAndThePrologueRunsOnKeysToTheFirstEntrance()
     {
         PassLogo();
