@@ -203,7 +203,7 @@ public class WSAudioManager : MonoBehaviour
 
             _sfxMasterVolume = WingedSakuraDefence.Instance.GameOptionsAndSettings.SFXVolume;
             // A zero volume setting starts effects muted.
-            if (_sfxMasterVolume == 0) _isSFXMute = true;
+            if (_sfxMasterVolume == 0) { _isSFXMute = true; _sfxMasterVolume = 1f; }
             _sfxAudioSources = new List<AudioSource>();
             _sfxStackAudioSources = new Stack<AudioSource>();
             _sfxCoolDowns = new List<CooldownHandler>();
@@ -263,7 +263,6 @@ public class WSAudioManager : MonoBehaviour
         else if(_isFadePlayIncrease)
         {
             float stopHere = WingedSakuraDefence.Instance.GameOptionsAndSettings.BackgroundMusicVolume * _bgmVolumeScale;
-            _bgmAudioSource.volume = WingedSakuraDefence.Instance.GameOptionsAndSettings.BackgroundMusicVolume * _bgmVolumeScale;
             float stopHere2 = stopHere;
             if (_bgmAudioSource.volume != stopHere2)
             {
@@ -798,7 +797,7 @@ public class WSAudioManager : MonoBehaviour
                 if (!found)
                 {
                     cd = new CooldownHandler(clip.ToString(), 0.05f, 0.05f);
-                    if (!WingedSakuraDefence.Instance.IsPaused)
+                    if (!playThoughPause)
                     {
                         _sfxCoolDowns.Add(cd);
                     }
@@ -850,13 +849,19 @@ public class WSAudioManager : MonoBehaviour
     }
     /// <summary>
     /// Linear fade over the given seconds: a source at 0.6 with 2 seconds loses 0.3 per second. It
-    /// ends when the volume reaches 0 or the source is destroyed.
+    /// ends when the volume reaches 0, the source is destroyed, or the source finishes or is given
+    /// another clip.
     /// </summary>
     IEnumerator FadeSFXCoroutine(AudioSource audioSource, float seconds)
     {
         float originalAudioVolume = audioSource.volume;
+        AudioClip fadingClip = audioSource.clip;
         while (audioSource != null)
         {
+            if (audioSource.clip != fadingClip || (!audioSource.isPlaying && !_audioSourcesPaused))
+            {
+                break;
+            }
             if (audioSource.volume > 0.0f)
             {
                 audioSource.volume -= originalAudioVolume / seconds * Time.deltaTime;
