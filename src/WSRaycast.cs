@@ -71,7 +71,7 @@ public abstract class WSRaycast : MonoBehaviour {
             _button.ChangeImage(false);
 
             _button = (ButtonInfo)_collider.GetComponent(typeof(ButtonInfo));
-            _button.ChangeImage(true);
+            if (_button != null) _button.ChangeImage(true);
         }
     }
 
