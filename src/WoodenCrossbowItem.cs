@@ -106,8 +106,8 @@ public class WoodenCrossbowItem : Weapon {
 			_gradeColor = WSStatic.GRADE_C_COLOR;
 			break;
 		case Grade.B:
-			_dmg = 17;
-			_aPen = 17;
+			_dmg = 3;
+			_aPen = 3;
 			_speed = 0;
 			_cd = 0;
 			_ft = 0;
