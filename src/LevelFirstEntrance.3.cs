@@ -62,12 +62,10 @@ public partial class LevelFirstEntrance : LevelManager {
             yield return _waitForSeconds;
         }
         if (_currentWave != _waveCounter) {
-            // This wave mixes literal levels (5, 2) with GetScaleSpiritLevel results for the same
-            // argument position.
-            SpawnEnemySpirit("SneakyCat", 10, 1, 1f, 1f, 5, 1f);
+            SpawnEnemySpirit("SneakyCat", 10, 1, 1f, 1f, WSStatic.GetScaleSpiritLevel(5), 1f);
             SpawnEnemySpirit("Fury", 1, 2, 1f, 0f, WSStatic.GetScaleSpiritLevel(8), 1f);
-            SpawnEnemySpirit("SneakyCat", 15, 2, 1f, 10f, 2, 1f);
-            SpawnEnemySpirit("SneakyCat", 10, 4, 1f, 5f, 2, 1f);
+            SpawnEnemySpirit("SneakyCat", 15, 2, 1f, 10f, WSStatic.GetScaleSpiritLevel(2), 1f);
+            SpawnEnemySpirit("SneakyCat", 10, 4, 1f, 5f, WSStatic.GetScaleSpiritLevel(2), 1f);
             _currentWave = _waveCounter;
         }
         while (_currentWave == _waveCounter) {

@@ -207,9 +207,7 @@ public partial class LevelFirstEntrance : LevelManager
         {
             SpawnEnemySpirit("SneakyCat", 5, 1, 1f, 0f, WSStatic.GetScaleSpiritLevel(10));
             SpawnEnemySpirit("Magicat", 5, 5, 1f, 0f, WSStatic.GetScaleSpiritLevel(10));
-            // A plain 15 is passed instead of a GetScaleSpiritLevel result, so changes to that
-            // helper do not reach this spawn.
-            SpawnEnemySpirit("Fury", 1, 2, 1f, 0f, 15);
+            SpawnEnemySpirit("Fury", 1, 2, 1f, 0f, WSStatic.GetScaleSpiritLevel(15));
             SpawnEnemySpirit("Magicat", 5, 4, 1f, 0f, WSStatic.GetScaleSpiritLevel(5));
             _playerController.BeginLevel = true;
             _currentWave = _waveCounter;
@@ -362,8 +360,7 @@ public partial class LevelFirstEntrance : LevelManager
         }
         if (_currentWave != _waveCounter)
         {
-            // As in the first wave, a plain 15 bypasses GetScaleSpiritLevel.
-            SpawnEnemySpirit("Fury", 10, 1, 1f, 0f, 15);
+            SpawnEnemySpirit("Fury", 10, 1, 1f, 0f, WSStatic.GetScaleSpiritLevel(15));
             SpawnEnemySpirit("Leapie", 15, 3, 1f, 0f, WSStatic.GetScaleSpiritLevel(5));
             SpawnEnemySpirit("SneakyCat", 10, 5, 1f, 0f, WSStatic.GetScaleSpiritLevel(10));
             _currentWave = _waveCounter;

@@ -661,7 +661,7 @@ public partial class LevelFirstEntrance : LevelManager
 			SpawnEnemySpirit("Fury", 2, 3, 1f, 4f, WSStatic.GetScaleSpiritLevel(3), 1f);
 			SpawnEnemySpirit("Fury", 2, 4, 1f, 6f, WSStatic.GetScaleSpiritLevel(3), 1f);
 			
-			SpawnEnemySpirit("SneakyCat", 10, 5, 1f, 8.5f, 5, .5f);
+			SpawnEnemySpirit("SneakyCat", 10, 5, 1f, 8.5f, WSStatic.GetScaleSpiritLevel(5), .5f);
 			
 			SpawnEnemySpirit("Fury", 1, 1, 1f, 15f, WSStatic.GetScaleSpiritLevel(2), 1f);
 			_currentWave = _waveCounter;

@@ -402,7 +402,7 @@ public partial class LevelThirdEntrance : LevelManager
 			SpawnEnemySpirit("MysticSquirrel", 6, 3, 1.0f, 2.0f, WSStatic.GetScaleSpiritLevel(21), 1.0f);
 			SpawnEnemySpirit("EvilBunny", 5, 2, 1.0f, 0, WSStatic.GetScaleSpiritLevel(21), 1.0f);
 			SpawnEnemySpirit("EvilBunny", 5, 4, 1.0f, 0, WSStatic.GetScaleSpiritLevel(21), 1.0f);
-			SpawnEnemySpirit("SkeletonIceMage", 5, 5, 1.0f, 0, 18, 1.0f);
+			SpawnEnemySpirit("SkeletonIceMage", 5, 5, 1.0f, 0, WSStatic.GetScaleSpiritLevel(18), 1.0f);
 			_currentWave = _waveCounter;
 		}
 		
