@@ -488,6 +488,7 @@ public class GrimReaperEnemy : EnemySpirit
 					if(_alliesParent.childCount > 0)
 					{
 						_reapDuration.UpdateCD();
+						yield return null;
 						continue;
 					}
 					else
