@@ -177,7 +177,7 @@ public class AlistairCrownItem : Accessory{
 			this._aPen = 0;
 			this._speed = 0;
 			this._cd = 0;
-			this._ft = SELL_PRICE_MODIFIER;
+			this._ft = 0.35f;
 			this._se = 0;
 			this._gradeColor = WSStatic.GRADE_SSS_COLOR;
 			break;		

@@ -197,7 +197,7 @@ public class CeciliaWingItem : Accessory{
 			this._aPen = 20;
 			this._speed = -0.35f;
 			this._cd = -0.35f;
-			this._ft = SELL_PRICE_MODIFIER;
+			this._ft = 0.35f;
 			this._se = -1;
 			this._gradeColor = WSStatic.GRADE_SSS_COLOR;
 			break;	
