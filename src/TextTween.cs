@@ -79,6 +79,8 @@ public class TextTween : MonoBehaviour
 		// Customizable Text Speeds
 		if(WingedSakuraDefence.Instance.GameOptionsAndSettings.TextSpeed == TweenSpeed.Instant)
 		{
+			Message = msg_;
+			StartTween = false;
 			_textMesh.text = msg_;
 			_textMesh.Commit();
 		}
