@@ -405,7 +405,7 @@ public class ItemPopup : WSRaycast {
 					_button.ChangeImage(false);
 					_button = _collider.GetComponent(typeof(ButtonInfo)) as ButtonInfo;
 					
-					if (_button.filter == ButtonInfo.Filter.ItemPopupOnly) {
+					if (_button != null && _button.filter == ButtonInfo.Filter.ItemPopupOnly) {
 						_button.ChangeImage(true);
 					}
 				}
