@@ -560,25 +560,25 @@ public class EnemySpirit : MonoBehaviour
             // Leaked is set only when a field generator exists.
             WingedSakuraDefence.Instance.Leaked = true;
 
-            int hitsOf;
+            int generatorDamage;
 
             switch (_type)
             {
                 case SpiritType.NORMAL:
-                    hitsOf = 1;
+                    generatorDamage = 1;
                     break;
                 case SpiritType.ELITE:
-                    hitsOf = 3;
+                    generatorDamage = 3;
                     break;
                 case SpiritType.BOSS:
-                    hitsOf = -10;
+                    generatorDamage = -10;
                     break;
                 default:
-                    hitsOf = 0;
+                    generatorDamage = 0;
                     break;
             }
 
-            ((FieldGenerator) fieldGenerator.GetComponent(typeof (FieldGenerator))).DealDamage(hitsOf);
+            ((FieldGenerator) fieldGenerator.GetComponent(typeof (FieldGenerator))).DealDamage(generatorDamage);
         }
     }
 
@@ -821,11 +821,11 @@ public class EnemySpirit : MonoBehaviour
     /// </summary>
     public Color ChangeColor(Color newColor)
     {
-        Color retutrnColor = _sprite.color;
+        Color previousColor = _sprite.color;
 
         _sprite.color = newColor;
 
-        return (retutrnColor);
+        return (previousColor);
     }
 
     /// <summary>

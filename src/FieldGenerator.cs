@@ -6,7 +6,7 @@ public class FieldGenerator : MonoBehaviour {
     public GameObject damageTextPrefab;
 
 	private Health _health;
-    private LevelManager _levelManger;
+    private LevelManager _levelManager;
 
 	// Use this for initialization
 	void Start () {
@@ -17,11 +17,11 @@ public class FieldGenerator : MonoBehaviour {
 		// Destruction is noticed here on the next frame, not in DealDamage. Before
 		// SetUpFieldGenerator, _health is null and nothing happens.
 		if(_health != null && _health.HitPoints <= 0) {
-            if (_levelManger == null) {
+            if (_levelManager == null) {
                 // Looked up by name once, then cached.
-                _levelManger = (LevelManager)GameObject.Find("LevelManager").GetComponent(typeof(LevelManager));
+                _levelManager = (LevelManager)GameObject.Find("LevelManager").GetComponent(typeof(LevelManager));
             }
-            _levelManger.FieldGeneratorDestroyed = true;
+            _levelManager.FieldGeneratorDestroyed = true;
 			Destroy(this.gameObject);
 		}
 	}

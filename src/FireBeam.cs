@@ -39,7 +39,7 @@ public class FireBeam : MonoBehaviour {
 	List<EnemySpirit> _removeQueue;
 	Spirit _caster;
 	bool _haveCaster;
-	bool _resuable;
+	bool _reusable;
 	Tweener _tweener;
 	
 	AudioSource _fireBeamLoop;
@@ -50,7 +50,7 @@ public class FireBeam : MonoBehaviour {
 	/// restore them between uses.
 	/// </summary>
 	public void Instantiate(int rowNumber, float speed, float damage, int armorPenetration, WSDElements.Elements element) {
-		_resuable = false;
+		_reusable = false;
 		_myTransform = transform;
 		_endBeamTransform = endBeam.transform;
 		_midBeamStartingDimensions = midBeam.dimensions;
@@ -103,14 +103,14 @@ public class FireBeam : MonoBehaviour {
 		WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.fire_beam_shoot, WingedSakuraDefence.Instance.GameOptionsAndSettings.Fire_Beam_Shoot, false, false);
 		_fireBeamLoop = WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.fire_beam, WingedSakuraDefence.Instance.GameOptionsAndSettings.Fire_Beam, false, true);
 		
-		_resuable = false;
+		_reusable = false;
 	}
 	
 	// Update is called once per frame
 	void Update () {
 		// Once faded and marked reusable, Update does nothing, not even pause handling, until it
 		// is set up again.
-		if(!_resuable) {
+		if(!_reusable) {
 			if(!WingedSakuraDefence.Instance.IsPaused) {
 				
 				if(_tweener != null)
@@ -382,7 +382,7 @@ public class FireBeam : MonoBehaviour {
 	}
 	
 	/// <summary>
-	/// Restores everything cached in setup and disables the collider. _resuable is set last, which
+	/// Restores everything cached in setup and disables the collider. _reusable is set last, which
 	/// stops Update.
 	/// </summary>
 	public void TransparentComplete() {
@@ -397,7 +397,7 @@ public class FireBeam : MonoBehaviour {
 		_removeQueue.Clear();
 		midBeam.dimensions = _midBeamStartingDimensions;
 		_endBeamTransform.position = _endBeamStartingPosition;
-		_resuable = true;
+		_reusable = true;
 	}
 	
 	public void TransparentCompleteDestroy() {

@@ -10,7 +10,7 @@ public class GlowingBall : Projectile {
 
     const string INIT_CHANNEL_NAME = "MysticSquirrel_Channel";
 
-    bool _isReadyy;
+    bool _isReady;
 
     public StayStill shadowMove;
 
@@ -20,7 +20,7 @@ public class GlowingBall : Projectile {
     /// </summary>
     private void Update()
     {
-        if(_isReadyy)
+        if(_isReady)
         {
             base.Update();
         }
@@ -43,7 +43,7 @@ public class GlowingBall : Projectile {
 
         _dontRecycle = true;
 
-        _isReadyy = true;
+        _isReady = true;
 
         WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.photon, WingedSakuraDefence.Instance.GameOptionsAndSettings.Photon, false, false);
     }

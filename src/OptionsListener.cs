@@ -1380,9 +1380,9 @@ public class OptionsListener : WSRaycast {
 		return false;
 	}
 	
-	private string GetOnOrOff(bool trueOrFlase_)
+	private string GetOnOrOff(bool isOn_)
 	{
-		if(trueOrFlase_)
+		if(isOn_)
 		{
 			return "On";
 		}

@@ -65,7 +65,7 @@ public class ProfileMenu : WSRaycast
     public BuySellConfirmation saveLoadConfirmation;
 
     //Bag and related things
-    private bool[] _bagGradeFiltor;
+    private bool[] _bagGradeFilter;
     private List<ButtonInfo> _activeFilterButtons;
     private Tweener _htmTween;
     private Tweener[] _tweenChangeEquipItems;
@@ -1288,7 +1288,7 @@ public class ProfileMenu : WSRaycast
             }
 
             //False = not filtered, default
-            _bagGradeFiltor = new bool[6];
+            _bagGradeFilter = new bool[6];
             _bagPageGO.SetActive(true);
             InitBagTweenObjects();
 
@@ -2374,11 +2374,11 @@ public class ProfileMenu : WSRaycast
     private IEnumerator UpdateBagFilters()
     {
         // If any grade toggle is on, only items of the toggled grades are shown. Grade_ indexes
-        // _bagGradeFiltor directly, with C at 0 up to SSS at 5.
+        // _bagGradeFilter directly, with C at 0 up to SSS at 5.
         bool oneIsTrue = false;
-        for (int j = 0; j < _bagGradeFiltor.Length; j++)
+        for (int j = 0; j < _bagGradeFilter.Length; j++)
         {
-            if (_bagGradeFiltor[j])
+            if (_bagGradeFilter[j])
             {
                 _hasBagFilterChanged = true;
                 oneIsTrue = true;
@@ -2400,10 +2400,10 @@ public class ProfileMenu : WSRaycast
                 // equipped.
                 if (_bagCategory == BagCategories.Equipped)
                 {
-                    if ((_bagGradeFiltor[(int)item.Grade_] &&
+                    if ((_bagGradeFilter[(int)item.Grade_] &&
                              item.ItemType_ == Item.ItemType.Weapon &&
                              !string.IsNullOrEmpty(((Equipment)item).EquippedBy))
-                             || (_bagGradeFiltor[(int)item.Grade_] &&
+                             || (_bagGradeFilter[(int)item.Grade_] &&
                              item.ItemType_ == Item.ItemType.Acc &&
                              !string.IsNullOrEmpty(((Equipment)item).EquippedBy)))
                     {
@@ -2430,7 +2430,7 @@ public class ProfileMenu : WSRaycast
                 }
                 else
                 {
-                    if (_bagGradeFiltor[(int)item.Grade_] && IsCorrectCategory(item))
+                    if (_bagGradeFilter[(int)item.Grade_] && IsCorrectCategory(item))
                     {
                         if (counter != 0 && counter % 5 == 0)
                         {
@@ -3362,8 +3362,8 @@ public class ProfileMenu : WSRaycast
                             // ResetBagButtonColors can restore its color.
                             case "SSS":
                                 _button.ChangeSpriteColor(WSStatic.GRADE_SSS_COLOR);
-                                _bagGradeFiltor[5] = !_bagGradeFiltor[5];
-                                if (_bagGradeFiltor[5])
+                                _bagGradeFilter[5] = !_bagGradeFilter[5];
+                                if (_bagGradeFilter[5])
                                 {
                                     _activeFilterButtons.Add(_button);
                                 }
@@ -3374,8 +3374,8 @@ public class ProfileMenu : WSRaycast
                                 break;
                             case "SS":
                                 _button.ChangeSpriteColor(WSStatic.GRADE_SS_COLOR);
-                                _bagGradeFiltor[4] = !_bagGradeFiltor[4];
-                                if (_bagGradeFiltor[4])
+                                _bagGradeFilter[4] = !_bagGradeFilter[4];
+                                if (_bagGradeFilter[4])
                                 {
                                     _activeFilterButtons.Add(_button);
                                 }
@@ -3386,8 +3386,8 @@ public class ProfileMenu : WSRaycast
                                 break;
                             case "S":
                                 _button.ChangeSpriteColor(WSStatic.GRADE_S_COLOR);
-                                _bagGradeFiltor[3] = !_bagGradeFiltor[3];
-                                if (_bagGradeFiltor[3])
+                                _bagGradeFilter[3] = !_bagGradeFilter[3];
+                                if (_bagGradeFilter[3])
                                 {
                                     _activeFilterButtons.Add(_button);
                                 }
@@ -3398,8 +3398,8 @@ public class ProfileMenu : WSRaycast
                                 break;
                             case "A":
                                 _button.ChangeSpriteColor(WSStatic.GRADE_A_COLOR);
-                                _bagGradeFiltor[2] = !_bagGradeFiltor[2];
-                                if (_bagGradeFiltor[2])
+                                _bagGradeFilter[2] = !_bagGradeFilter[2];
+                                if (_bagGradeFilter[2])
                                 {
                                     _activeFilterButtons.Add(_button);
                                 }
@@ -3410,8 +3410,8 @@ public class ProfileMenu : WSRaycast
                                 break;
                             case "B":
                                 _button.ChangeSpriteColor(WSStatic.GRADE_B_COLOR);
-                                _bagGradeFiltor[1] = !_bagGradeFiltor[1];
-                                if (_bagGradeFiltor[1])
+                                _bagGradeFilter[1] = !_bagGradeFilter[1];
+                                if (_bagGradeFilter[1])
                                 {
                                     _activeFilterButtons.Add(_button);
                                 }
@@ -3422,8 +3422,8 @@ public class ProfileMenu : WSRaycast
                                 break;
                             case "C":
                                 _button.ChangeSpriteColor(WSStatic.GRADE_C_COLOR);
-                                _bagGradeFiltor[0] = !_bagGradeFiltor[0];
-                                if (_bagGradeFiltor[0])
+                                _bagGradeFilter[0] = !_bagGradeFilter[0];
+                                if (_bagGradeFilter[0])
                                 {
                                     _activeFilterButtons.Add(_button);
                                 }
@@ -4865,17 +4865,17 @@ public class ProfileMenu : WSRaycast
     #region RefreshClass
     private void RefreshSwappedButtons(ButtonInfo swapper, ButtonInfo beingSwapped)
     {
-        string saver = beingSwapped.name;
+        string beingSwappedName = beingSwapped.name;
         // Empty slot names carry a counter, such as "Empty3", and are mapped back to "Empty" for
         // the lookup.
         if (beingSwapped.name.Length > "Empty".Length && beingSwapped.name.Substring(0, "Empty".Length).Contains("Empty"))
         {
-            saver = "Empty";
+            beingSwappedName = "Empty";
         }
 
         //Refresh the swap
         AllySpirit inActiveSpirit = _playerController.Player.GetSpirit(swapper.name);
-        AllySpirit activeSpirits = _playerController.Player.GetSpirit(saver);
+        AllySpirit activeSpirits = _playerController.Player.GetSpirit(beingSwappedName);
 
         // Each button is rebuilt with the other's spirit, mirroring the swap that just succeeded.
         InitButton(swapper.MyTransform, activeSpirits);
@@ -4884,15 +4884,15 @@ public class ProfileMenu : WSRaycast
 
     private void RefreshSwappedSkillButtons(ButtonInfo swapper, ButtonInfo beingSwapped)
     {
-        string saver = beingSwapped.name;
+        string beingSwappedName = beingSwapped.name;
         if (beingSwapped.name.Contains("Empty"))
         {
-            saver = beingSwapped.name;
+            beingSwappedName = beingSwapped.name;
         }
 
         // Names are swapped first because InitSkillButton reads the skill from the button name.
         beingSwapped.name = swapper.name;
-        swapper.name = saver;
+        swapper.name = beingSwappedName;
 
         InitSkillButton(swapper.MyTransform);
         InitSkillButton(beingSwapped.MyTransform);
@@ -4946,9 +4946,9 @@ public class ProfileMenu : WSRaycast
             button.ResetOriginalColor();
         }
 
-        for (int i = 0; i < _bagGradeFiltor.Length; i++)
+        for (int i = 0; i < _bagGradeFilter.Length; i++)
         {
-            _bagGradeFiltor[i] = false;
+            _bagGradeFilter[i] = false;
         }
     }
 

@@ -11,13 +11,13 @@ public class Rocket : Projectile {
 
     const string EXPLOSION_NAME = "Rocket_Explosion";
 
-    bool _isReadyy;
+    bool _isReady;
 
     bool _impactFinished;
 
     private void Update()
     {
-        if(_isReadyy)
+        if(_isReady)
         {
             base.Update();
         }
@@ -31,7 +31,7 @@ public class Rocket : Projectile {
 
         _dontRecycle = true;
 
-        _isReadyy = true;
+        _isReady = true;
         _impactFinished = false;
         _canHitMultiple = true;
 

@@ -1041,11 +1041,11 @@ public class SecondEntranceHandler : EntranceHandler {
         PlayerController.Instance.BonusEnergyRegen += eRAmount;
         // Spawning goes through the LevelManager on _levelManagerTransform, fetched here, while
         // wave checks read the levelManager field.
-        LevelManager tempLevelManger = _levelManagerTransform.GetComponent<LevelManager>();
+        LevelManager tempLevelManager = _levelManagerTransform.GetComponent<LevelManager>();
         // Two enemy spirits arrive with the bonus. The two calls differ only in the spirit name
         // and the third argument, 2 against 4.
-        tempLevelManger.SpawnEnemySpirit("SneakyCat", 10, 2, 1, 0, WSStatic.GetScaleSpiritLevel(10));
-        tempLevelManger.SpawnEnemySpirit("EvilBunny", 10, 4, 1, 0, WSStatic.GetScaleSpiritLevel(10));
+        tempLevelManager.SpawnEnemySpirit("SneakyCat", 10, 2, 1, 0, WSStatic.GetScaleSpiritLevel(10));
+        tempLevelManager.SpawnEnemySpirit("EvilBunny", 10, 4, 1, 0, WSStatic.GetScaleSpiritLevel(10));
         // The text is built from the same variables that were granted. It reads "+200 Energy, +5
         // Energy Regen" in Easy mode and "+100 Energy, +3 Energy Regen" otherwise.
         PlayerController.Instance.miniChatHandler.SetMiniChat("Cecilia, thank you!\n(+" + eAmount + " Energy, +" + eRAmount + " Energy Regen)", 1);

@@ -120,24 +120,24 @@ public class SneakyCat : Spirit
 
     protected override void AssignAndCaculateStats()
     {
-        float wepouponD = 0.0f;
-        float wepouponA = 0.0f;
+        float weaponD = 0.0f;
+        float weaponA = 0.0f;
         float accessoryD = 0.0f;
         float accessoryA = 0.0f;
-        float wepouponFT = 0.0f;
+        float weaponFT = 0.0f;
         float accessoryFT = 0.0f;
-        int wepouponSE = 0;
+        int weaponSE = 0;
         int accessorySE = 0;
-        float wepouponSpeed = 0.0f;
+        float weaponSpeed = 0.0f;
         float accessorySpeed = 0.0f;
 
         if (_spirit.WeaponSlot != null)
         {
-            wepouponD = _spirit.WeaponSlot.Damage;
-            wepouponA = _spirit.WeaponSlot.Apen;
-            wepouponFT = _spirit.WeaponSlot.FT;
-            wepouponSE = _spirit.WeaponSlot.SE;
-            wepouponSpeed = _spirit.WeaponSlot.Speed;
+            weaponD = _spirit.WeaponSlot.Damage;
+            weaponA = _spirit.WeaponSlot.Apen;
+            weaponFT = _spirit.WeaponSlot.FT;
+            weaponSE = _spirit.WeaponSlot.SE;
+            weaponSpeed = _spirit.WeaponSlot.Speed;
         }
         if (_spirit.AccessorySlot != null)
         {
@@ -150,15 +150,15 @@ public class SneakyCat : Spirit
         
         // Example: level 3 with weapon Damage 2 and no accessory gives 1.0*3+2 = 5. Unlike
         // GetSpiritData, Damage and ArmorPentration are not clamped at zero here.
-        Damage = DAMAGE * _spirit.Level_ + wepouponD + accessoryD;
+        Damage = DAMAGE * _spirit.Level_ + weaponD + accessoryD;
         // The cast truncates toward zero: 1*3 + 0.5 + 0.7 = 4.2 becomes 4.
-        ArmorPentration = (int)(ARMOR_PENETRATION * _spirit.Level_ + wepouponA + accessoryA);
-        _spiritualEnergy = SPIRITUAL_ENERGY + wepouponSE + accessorySE;
+        ArmorPentration = (int)(ARMOR_PENETRATION * _spirit.Level_ + weaponA + accessoryA);
+        _spiritualEnergy = SPIRITUAL_ENERGY + weaponSE + accessorySE;
         if (_spiritualEnergy < 0) _spiritualEnergy = 0;
-        _fieldTime = FIELD_TIME + wepouponFT + accessoryFT;
+        _fieldTime = FIELD_TIME + weaponFT + accessoryFT;
         if (_fieldTime < 0) _fieldTime = 0;
 		// The RealAttackRate setter clamps negatives to 0.
-		RealAttackRate = ATTACK_RATE + wepouponSpeed + accessorySpeed;
+		RealAttackRate = ATTACK_RATE + weaponSpeed + accessorySpeed;
     }
 
     /// <summary>
@@ -171,27 +171,27 @@ public class SneakyCat : Spirit
 		if(sp == null)
 			return new SpiritInfoStruct();
 		
-		float wepouponD = 0.0f;
-		float wepouponA = 0.0f;
+		float weaponD = 0.0f;
+		float weaponA = 0.0f;
 		float accessoryD = 0.0f;
 		float accessoryA = 0.0f;
-		float wepouponFT = 0.0f;
+		float weaponFT = 0.0f;
 		float accessoryFT = 0.0f;
-		float wepouponCD = 0.0f;
+		float weaponCD = 0.0f;
 		float accessoryCD = 0.0f;
-		int wepouponSE = 0;
+		int weaponSE = 0;
 		int accessorySE = 0;
-		float wepouponSpeed = 0.0f;
+		float weaponSpeed = 0.0f;
 		float accessorySpeed = 0.0f;
 		
 		if (sp.WeaponSlot != null)
 		{
-			wepouponD = sp.WeaponSlot.Damage;
-			wepouponA = sp.WeaponSlot.Apen;
-			wepouponCD = sp.WeaponSlot.CD;
-			wepouponFT = sp.WeaponSlot.FT;
-			wepouponSE = sp.WeaponSlot.SE;
-			wepouponSpeed = sp.WeaponSlot.Speed;
+			weaponD = sp.WeaponSlot.Damage;
+			weaponA = sp.WeaponSlot.Apen;
+			weaponCD = sp.WeaponSlot.CD;
+			weaponFT = sp.WeaponSlot.FT;
+			weaponSE = sp.WeaponSlot.SE;
+			weaponSpeed = sp.WeaponSlot.Speed;
 		}
 		
 		if (sp.AccessorySlot != null)
@@ -204,33 +204,33 @@ public class SneakyCat : Spirit
 			accessorySpeed = sp.AccessorySlot.Speed;
 		}
 		
-		float _Damage = DAMAGE * sp.Level_ + wepouponD + accessoryD;
+		float _Damage = DAMAGE * sp.Level_ + weaponD + accessoryD;
 		if(_Damage < 0.0f)
 			_Damage = 0.0f;
 		
-		int _ArmorPentration = (int)(ARMOR_PENETRATION * sp.Level_ + wepouponA + accessoryA);
-		if(_ArmorPentration < 0)
-			_ArmorPentration = 0;
+		int armorPenetration = (int)(ARMOR_PENETRATION * sp.Level_ + weaponA + accessoryA);
+		if(armorPenetration < 0)
+			armorPenetration = 0;
 		
-		float _spiritualEnergy = SPIRITUAL_ENERGY + wepouponSE + accessorySE;
+		float _spiritualEnergy = SPIRITUAL_ENERGY + weaponSE + accessorySE;
 		if(_spiritualEnergy < 0)
 			_spiritualEnergy = 0;
 		
-		float _fieldTime = FIELD_TIME + wepouponFT + accessoryFT;
+		float _fieldTime = FIELD_TIME + weaponFT + accessoryFT;
 		if(_fieldTime < 0)
 			_fieldTime = 0;
 		
-		float RealAttackRate = ATTACK_RATE + wepouponSpeed + accessorySpeed;
+		float RealAttackRate = ATTACK_RATE + weaponSpeed + accessorySpeed;
 		if(RealAttackRate < 0.0f)
 			RealAttackRate = 0.0f;
 		
-		float Cooldown = COOLDOWN + wepouponCD + accessoryCD;
+		float Cooldown = COOLDOWN + weaponCD + accessoryCD;
 		if(Cooldown < 0.0f)
 			Cooldown = 0.0f;
 
         return new SpiritInfoStruct(
             (float)_Damage,
-            (int)_ArmorPentration,
+            (int)armorPenetration,
             (float)Cooldown,
             (float)_fieldTime,
             (float)_spiritualEnergy,

@@ -44,8 +44,8 @@ public class WSBaseRaycast : WSRaycast {
 
         WSAudioManager.Instance.PlayBGM(WSAudioManager.BgmAudioName.conversation, WingedSakuraDefence.Instance.GameOptionsAndSettings.Conversation_BGM);
 
-        GameObject _hander = GameObject.FindGameObjectWithTag("Handler");
-        if (_hander != null) _handler = (Handler)_hander.GetComponent(typeof(Handler));
+        GameObject handlerObject = GameObject.FindGameObjectWithTag("Handler");
+        if (handlerObject != null) _handler = (Handler)handlerObject.GetComponent(typeof(Handler));
 
         // Layers left out of the mask, such as the text button and raycast block layers, are
         // passed through by the ray.
