@@ -46,8 +46,8 @@ public class AllySpiritPlacementIndicator : MonoBehaviour
             _sprite = (tk2dSprite)GetComponent(typeof(tk2dSprite));
         }
 
-        int iHate = (System.Convert.ToInt32(imgName.Substring(0, 1))); 
-        switch (iHate)
+        int collectionNumber = (System.Convert.ToInt32(imgName.Substring(0, 1))); 
+        switch (collectionNumber)
         {
             case 1:
                 _sprite.SetSprite(collection1, imgName.Substring(1));

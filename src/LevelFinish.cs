@@ -978,16 +978,16 @@ public class LevelFinish : MonoBehaviour {
             else
             {
                 // Enemy icon i sits at x = 40 + 120 * i, so the fourth (i = 3) lands at 400.
-                GameObject genie = Instantiate(enemyIconPrefab, 
+                GameObject enemyIcon = Instantiate(enemyIconPrefab, 
                                                new Vector3(40 + (i*120),675f + adjustResoFor1080,0), 
                                                Quaternion.identity) as GameObject;
             
-                tk2dSprite tempS = genie.GetComponentInChildren<tk2dSprite>();
+                tk2dSprite tempS = enemyIcon.GetComponentInChildren<tk2dSprite>();
 
                 tempS.SetSprite(s.ToLower() + "_gicon");
 
-                genie.transform.parent = survivalModeContentTransformTwo;
-                genie.name = i.ToString() + s;
+                enemyIcon.transform.parent = survivalModeContentTransformTwo;
+                enemyIcon.name = i.ToString() + s;
 
                 _generatedEnemyIcons.Add(tempS);
             }
@@ -1021,15 +1021,15 @@ public class LevelFinish : MonoBehaviour {
             // updated.
             if(_generatedAllyIcons.Count <= i)
             {
-                GameObject genie = Instantiate(allyIconPrefab, 
+                GameObject enemyIcon = Instantiate(allyIconPrefab, 
                                     new Vector3(40 + (j*120),472f + adjustResoFor1080,0), 
                                     Quaternion.identity) as GameObject;
 
-                tk2dSprite tempS = genie.GetComponentInChildren<tk2dSprite>();
+                tk2dSprite tempS = enemyIcon.GetComponentInChildren<tk2dSprite>();
                 tempS.SetSprite(ally.Name_.ToLower().Replace(" ", string.Empty) + "_gicon");
 
-                genie.transform.parent = survivalModeContentTransformTwo;
-                genie.name = i.ToString() + ally.Name_.Replace(" ", string.Empty);
+                enemyIcon.transform.parent = survivalModeContentTransformTwo;
+                enemyIcon.name = i.ToString() + ally.Name_.Replace(" ", string.Empty);
 
                 Component[] components = tempS.GetComponentsInChildren(typeof(tk2dTextMesh));
 
@@ -1072,20 +1072,20 @@ public class LevelFinish : MonoBehaviour {
             
             if(_generatedSkillIcons.Count <= i)
             {
-                GameObject genie = Instantiate(skillIconPrefab, 
+                GameObject enemyIcon = Instantiate(skillIconPrefab, 
                                     new Vector3(40 + (k*120) + (j*120),472f + adjustResoFor1080,0), 
                                     Quaternion.identity) as GameObject;
                 
-                tk2dSprite tempS = genie.GetComponentInChildren<tk2dSprite>();
+                tk2dSprite tempS = enemyIcon.GetComponentInChildren<tk2dSprite>();
                 // The image name comes from the class named "Skill" plus the skill name, called by
                 // reflection.
                 tempS.SetSprite(WingedSakuraDefence.Instance.InvokeMethod("Skill" + 
                     skill.Name_, "GetImageName", null).ToString());
                 
-                genie.transform.parent = survivalModeContentTransformTwo;
+                enemyIcon.transform.parent = survivalModeContentTransformTwo;
                 // The index stays first in the name. Update reads that first character and tells
                 // skills apart by tag.
-                genie.name = i.ToString() + "Skill" + skill.Name_;
+                enemyIcon.name = i.ToString() + "Skill" + skill.Name_;
                 
                 Component[] components = tempS.GetComponentsInChildren(typeof(tk2dTextMesh));
 
@@ -1838,13 +1838,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
 
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
 
-        yield return StartCoroutine(feh.PrologueTutorialEnd());
+        yield return StartCoroutine(entranceHandler.PrologueTutorialEnd());
 
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Hallway");
     }
@@ -1861,13 +1861,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
 
-        yield return StartCoroutine(feh.PrologueTutorialEnd());
+        yield return StartCoroutine(entranceHandler.PrologueTutorialEnd());
 
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Hallway");
     }
@@ -1896,14 +1896,14 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
 
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_Prologue_Tutorial_3;
-        yield return StartCoroutine(feh.PrologueTutorial3End());
+        yield return StartCoroutine(entranceHandler.PrologueTutorial3End());
         
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
     }
@@ -1913,7 +1913,7 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
@@ -1921,7 +1921,7 @@ public class LevelFinish : MonoBehaviour {
 
         // Moves straight on to After_FE_Level2.
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level2;
-        yield return StartCoroutine(feh.FELevel2End());
+        yield return StartCoroutine(entranceHandler.FELevel2End());
         
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
     }
@@ -1936,13 +1936,13 @@ public class LevelFinish : MonoBehaviour {
             Camera.main.GetComponent(typeof(FadeController));
         fc.FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
 
-        yield return StartCoroutine(feh.FELevel3End());
+        yield return StartCoroutine(entranceHandler.FELevel3End());
 
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level3;
         // Queues the UpgradeTutorial cutscene for Room.
@@ -1956,13 +1956,13 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
         
-        yield return StartCoroutine(feh.FELevel4End());
+        yield return StartCoroutine(entranceHandler.FELevel4End());
         
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level4;
         _playerController.Player.Cutscene = "AfterFE4";
@@ -1974,13 +1974,13 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
         
-        yield return StartCoroutine(feh.FELevel5End());
+        yield return StartCoroutine(entranceHandler.FELevel5End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level5;
         _playerController.Player.Cutscene = "AfterFE5";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -1991,13 +1991,13 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
         
-        yield return StartCoroutine(feh.FELevel6End());
+        yield return StartCoroutine(entranceHandler.FELevel6End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level6;
         _playerController.Player.Cutscene = "AfterFE6";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2008,13 +2008,13 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
         
-        yield return StartCoroutine(feh.FELevel7End());
+        yield return StartCoroutine(entranceHandler.FELevel7End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level7;
         _playerController.Player.Cutscene = "AfterFE7";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2025,13 +2025,13 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
         
-        yield return StartCoroutine(feh.FELevel8End());
+        yield return StartCoroutine(entranceHandler.FELevel8End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level8;
         _playerController.Player.Cutscene = "AfterFE8";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2042,12 +2042,12 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
-        yield return StartCoroutine(feh.FELevel9End());
+        yield return StartCoroutine(entranceHandler.FELevel9End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level9;
         _playerController.Player.Cutscene = "AfterFE9Room";
 
@@ -2059,13 +2059,13 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
         
-        yield return StartCoroutine(feh.FELevel10End());
+        yield return StartCoroutine(entranceHandler.FELevel10End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level10;
         _playerController.Player.Cutscene = "AfterFE10";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2076,13 +2076,13 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
         
-        yield return StartCoroutine(feh.FELevel11End());
+        yield return StartCoroutine(entranceHandler.FELevel11End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level11;
         _playerController.Player.Cutscene = "AfterFE11";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2093,13 +2093,13 @@ public class LevelFinish : MonoBehaviour {
         //We want to tween into the prologue cutscene
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         //Check which entrance
-        FirstEntranceHandler feh = (FirstEntranceHandler)
+        FirstEntranceHandler entranceHandler = (FirstEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FirstEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.firstentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_1_BGM);
         
-        yield return StartCoroutine(feh.FELevel12End());
+        yield return StartCoroutine(entranceHandler.FELevel12End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_FE_Level12;
         _playerController.Player.Cutscene = "AfterFE12";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2113,13 +2113,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
 
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel1End());
+        yield return StartCoroutine(entranceHandler.SELevel1End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level1;
         _playerController.Player.Cutscene = "AfterSE1";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2130,13 +2130,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
 
-        yield return StartCoroutine(feh.SELevel2End());
+        yield return StartCoroutine(entranceHandler.SELevel2End());
         
         // Goes straight to Begin_SE_Level3 with no queued cutscene, instead of an After_SE_Level2
         // event.
@@ -2152,13 +2152,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
 
-        yield return StartCoroutine(feh.SELevel3End());
+        yield return StartCoroutine(entranceHandler.SELevel3End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level3;
         _playerController.Player.Cutscene = "AfterSE3";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Library");
@@ -2169,13 +2169,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel4End());
+        yield return StartCoroutine(entranceHandler.SELevel4End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level4;
         _playerController.Player.Cutscene = "AfterSE4";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -2186,13 +2186,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel5End());
+        yield return StartCoroutine(entranceHandler.SELevel5End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level5;
         _playerController.Player.Cutscene = "AfterSE5";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -2203,13 +2203,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel6End());
+        yield return StartCoroutine(entranceHandler.SELevel6End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level6;
         _playerController.Player.Cutscene = "AfterSE6";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2220,13 +2220,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel7End());
+        yield return StartCoroutine(entranceHandler.SELevel7End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level7;
         _playerController.Player.Cutscene = "AfterSE7";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2237,13 +2237,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel8End());
+        yield return StartCoroutine(entranceHandler.SELevel8End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level8;
         _playerController.Player.Cutscene = "AfterSE8";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -2255,13 +2255,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
 
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel9End());
+        yield return StartCoroutine(entranceHandler.SELevel9End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level9;
         _playerController.Player.Cutscene = "AfterSE9";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2272,13 +2272,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
 
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel10End());
+        yield return StartCoroutine(entranceHandler.SELevel10End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level10;
         _playerController.Player.Cutscene = "AfterSE10";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2289,13 +2289,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
 
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel11End());
+        yield return StartCoroutine(entranceHandler.SELevel11End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level11;
         _playerController.Player.Cutscene = "AfterSE11";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2306,13 +2306,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
 
         //Check which entrance
-        SecondEntranceHandler feh = (SecondEntranceHandler)
+        SecondEntranceHandler entranceHandler = (SecondEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(SecondEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.secondentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_2_BGM);
         
-        yield return StartCoroutine(feh.SELevel12End());
+        yield return StartCoroutine(entranceHandler.SELevel12End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_SE_Level12;
         _playerController.Player.Cutscene = "AfterSE12";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2326,13 +2326,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
-        yield return StartCoroutine(feh.TELevel1End());
+        yield return StartCoroutine(entranceHandler.TELevel1End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level1;
         _playerController.Player.Cutscene = "AfterTE1";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -2343,13 +2343,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
 
-        yield return StartCoroutine(feh.TELevel2End());
+        yield return StartCoroutine(entranceHandler.TELevel2End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level2;
         _playerController.Player.Cutscene = "AfterTE2";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2360,13 +2360,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
-        yield return StartCoroutine(feh.TELevel3End());
+        yield return StartCoroutine(entranceHandler.TELevel3End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level3;
         _playerController.Player.Cutscene = "AfterTE3";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2377,13 +2377,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
 
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
-        yield return StartCoroutine(feh.TELevel4End());
+        yield return StartCoroutine(entranceHandler.TELevel4End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level4;
         _playerController.Player.Cutscene = "AfterTE4";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2394,13 +2394,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
 
-        yield return StartCoroutine(feh.TELevel5End());
+        yield return StartCoroutine(entranceHandler.TELevel5End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level5;
         _playerController.Player.Cutscene = "AfterTE5";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -2411,13 +2411,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
-        yield return StartCoroutine(feh.TELevel6End());
+        yield return StartCoroutine(entranceHandler.TELevel6End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level6;
         _playerController.Player.Cutscene = "AfterTE6";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2428,14 +2428,14 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
 
-        yield return StartCoroutine(feh.TELevel7End());
+        yield return StartCoroutine(entranceHandler.TELevel7End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level7;
         _playerController.Player.Cutscene = "AfterTE7";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2446,14 +2446,14 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
 
-        yield return StartCoroutine(feh.TELevel8End());
+        yield return StartCoroutine(entranceHandler.TELevel8End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level8;
         _playerController.Player.Cutscene = "AfterTE8";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2464,14 +2464,14 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
 
-        yield return StartCoroutine(feh.TELevel9End());
+        yield return StartCoroutine(entranceHandler.TELevel9End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level9;
         _playerController.Player.Cutscene = "AfterTE9";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2482,7 +2482,7 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         // This level switches to the transform music instead of the third entrance music.
@@ -2490,7 +2490,7 @@ public class LevelFinish : MonoBehaviour {
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Transform_BGM);
         
 
-        yield return StartCoroutine(feh.TELevel10End());
+        yield return StartCoroutine(entranceHandler.TELevel10End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level10;
         _playerController.Player.Cutscene = "AfterTE10";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -2501,14 +2501,14 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
 
-        yield return StartCoroutine(feh.TELevel11End());
+        yield return StartCoroutine(entranceHandler.TELevel11End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level11;
         _playerController.Player.Cutscene = "AfterTE11";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2519,14 +2519,14 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        ThirdEntranceHandler feh = (ThirdEntranceHandler)
+        ThirdEntranceHandler entranceHandler = (ThirdEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(ThirdEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.thirdentrance, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Level_3_BGM);
         
 
-        yield return StartCoroutine(feh.TELevel12End());
+        yield return StartCoroutine(entranceHandler.TELevel12End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_TE_Level12;
         _playerController.Player.Cutscene = "AfterTE12";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -2540,13 +2540,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel1End());
+        yield return StartCoroutine(entranceHandler.A4ELevel1End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level1;
         _playerController.Player.Cutscene = "After4E1";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2557,13 +2557,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel2End());
+        yield return StartCoroutine(entranceHandler.A4ELevel2End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level2;
         _playerController.Player.Cutscene = "After4E2";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2574,13 +2574,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel3End());
+        yield return StartCoroutine(entranceHandler.A4ELevel3End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level3;
         _playerController.Player.Cutscene = "After4E3";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2591,13 +2591,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel4End());
+        yield return StartCoroutine(entranceHandler.A4ELevel4End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level4;
         _playerController.Player.Cutscene = "After4E4";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Room");
@@ -2608,13 +2608,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel5End());
+        yield return StartCoroutine(entranceHandler.A4ELevel5End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level5;
         _playerController.Player.Cutscene = "After4E5";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2625,13 +2625,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel6End());
+        yield return StartCoroutine(entranceHandler.A4ELevel6End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level6;
         _playerController.Player.Cutscene = "After4E6";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2642,13 +2642,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel7End());
+        yield return StartCoroutine(entranceHandler.A4ELevel7End());
         
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level7;
         _playerController.Player.Cutscene = "After4E7";
@@ -2660,13 +2660,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel8End());
+        yield return StartCoroutine(entranceHandler.A4ELevel8End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level8;
         _playerController.Player.Cutscene = "After4E8";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2677,13 +2677,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel9End());
+        yield return StartCoroutine(entranceHandler.A4ELevel9End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level9;
         _playerController.Player.Cutscene = "After4E9";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2694,13 +2694,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel10End());
+        yield return StartCoroutine(entranceHandler.A4ELevel10End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level10;
         _playerController.Player.Cutscene = "After4E10";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2711,13 +2711,13 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
         
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
             WingedSakuraDefence.Instance.GameOptionsAndSettings.FinalMissionBGM);
         
-        yield return StartCoroutine(feh.A4ELevel11End());
+        yield return StartCoroutine(entranceHandler.A4ELevel11End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level11;
         _playerController.Player.Cutscene = "After4E11";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");
@@ -2728,7 +2728,7 @@ public class LevelFinish : MonoBehaviour {
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeIn(0.25f,0.5f);
 
         //Check which entrance
-        FourthEntranceHandler feh = (FourthEntranceHandler)
+        FourthEntranceHandler entranceHandler = (FourthEntranceHandler)
             GameObject.FindGameObjectWithTag("Handler").GetComponent(typeof(FourthEntranceHandler));
         
         WSAudioManager.Instance.PlayFadeStitchToBGM(WSAudioManager.BgmAudioName.final_mission, 
@@ -2737,7 +2737,7 @@ public class LevelFinish : MonoBehaviour {
         // Achievement 2 unlocks before the cutscene starts.
         _playerController.Player.Achievements.UnlockAchievement(2);
 
-        yield return StartCoroutine(feh.A4ELevel12End());
+        yield return StartCoroutine(entranceHandler.A4ELevel12End());
         _playerController.Player.StoryEvent = PlayerCharacter.StoryEvents.After_4E_Level12;
         _playerController.Player.Cutscene = "After4E12";
         ((FadeController)(Camera.main.GetComponent(typeof(FadeController)))).FadeLevelOut("Base");

@@ -107,8 +107,8 @@ public partial class LevelSecondEntrance : LevelManager
         // experience. Anything after a second underscore is ignored.
         string newReward = WingedSakuraDefence.Instance.GetReward(WingedSakuraDefence.Instance.ChosenEntrance, WingedSakuraDefence.Instance.ChosenLevel, WingedSakuraDefence.Instance.LevelMode);
 
-        // sunReQuirement collects the first field, which ends up as the wave count.
-        string sunReQuirement = "";
+        // waveCount collects the first field, which ends up as the wave count.
+        string waveCount = "";
         string expGain = "";
         int location = 0;
         foreach (char c in newReward)
@@ -121,7 +121,7 @@ public partial class LevelSecondEntrance : LevelManager
             }
             else if (location == 0)
             {
-                sunReQuirement = sunReQuirement + c;
+                waveCount = waveCount + c;
             }
             else if (location == 1)
             {
@@ -131,7 +131,7 @@ public partial class LevelSecondEntrance : LevelManager
 
         // The fields start as "", so a missing field, an empty field or a non-digit character
         // makes Convert throw FormatException and stops Start before any waves are set up.
-        _numberOfWaves = System.Convert.ToInt32(sunReQuirement);
+        _numberOfWaves = System.Convert.ToInt32(waveCount);
         Exp = System.Convert.ToInt64(expGain);
         // These bonuses are added to the current values rather than assigned, so they stack on
         // whatever the controller already holds.

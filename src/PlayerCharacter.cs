@@ -770,13 +770,13 @@ public class PlayerCharacter {
                 //return true if number of item sold completely removed from inventory
                 bool isFullySold = false;
                 Item item = InventoryItems.InventoryList_[inventoryNumber];
-                int hey = (quantityToBeSold * item.SellPrice);
+                int payment = (quantityToBeSold * item.SellPrice);
                 if ((item.ItemQuantity - quantityToBeSold) <= 0) {
                     InventoryItems.InventoryList_.Remove(item); //RemoveAt doesnt Work
                     isFullySold = true;
                 }
 
-                SetSakuraCoin(hey);
+                SetSakuraCoin(payment);
 
                 return isFullySold;
             }
@@ -1157,8 +1157,8 @@ public class PlayerCharacter {
             foreach (string s in strings) {
                 //check if it has the said skill
                 string a = string.Empty + s[0];
-                int leveler = Convert.ToInt32(a);
-                if (skillToRemove.Level_ > leveler) {
+                int requiredLevel = Convert.ToInt32(a);
+                if (skillToRemove.Level_ > requiredLevel) {
                     //this skill wont matter
                     toReturn = true;
                 } else {
@@ -1210,12 +1210,12 @@ public class PlayerCharacter {
                 }
                 foreach (string s in skillsP) {
                     string a = string.Empty + s[0];
-                    int leveler = Convert.ToInt32(a);
+                    int requiredLevel = Convert.ToInt32(a);
                     string name = s.Substring(1, s.Length - 1);
                     SkillData temp2 = this.GetSkill(name);
                     if (temp2 != null) {
                         //got the right skill
-                        if (temp2.Level_ >= leveler) {
+                        if (temp2.Level_ >= requiredLevel) {
                             //met requirements
                             toReturn = true;
                         } else {
@@ -1261,12 +1261,12 @@ public class PlayerCharacter {
             }
             foreach (string s in skillsP) {
                 string a = string.Empty + s[0];
-                int leveler = Convert.ToInt32(a);
+                int requiredLevel = Convert.ToInt32(a);
                 string name = s.Substring(1, s.Length - 1);
                 SkillData temp2 = this.GetSkill(name);
                 if (temp2 != null) {
                     //got the right skill
-                    if (temp2.Level_ >= leveler) {
+                    if (temp2.Level_ >= requiredLevel) {
                         //met requirements
                     } else {
                         //level isnt Right!

@@ -246,9 +246,9 @@ public class PlayerSkillController : MonoBehaviour {
             WingedSakuraDefence.Instance.GameOptionsAndSettings.Select_Icon);
         
         _isPerformingRayCast = true;
-        Skill.Type type_ird_ = (Skill.Type)(int)WingedSakuraDefence.Instance.InvokeMember("Skill" + _skillName, "TYPE");
+        Skill.Type skillType = (Skill.Type)(int)WingedSakuraDefence.Instance.InvokeMember("Skill" + _skillName, "TYPE");
         
-        switch(type_ird_)
+        switch(skillType)
         {
             // ally spirit layer
             case Skill.Type.SUPPORT:

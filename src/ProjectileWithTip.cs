@@ -69,7 +69,7 @@ public class ProjectileWithTip : Projectile {
 
         string impact = string.Empty;
         string tipName = string.Empty;
-        bool imbue = false;
+        bool pierceShield = false;
 
         switch(tipType_)
         {
@@ -83,7 +83,7 @@ public class ProjectileWithTip : Projectile {
             impact = WIND_IMPACT;
             tipName = WIND_NAME;
             _impactSFXName = WSAudioManager.SfxAudioName.wind_arrow_impact;
-            imbue = true;
+            pierceShield = true;
             break;
         }
 
@@ -91,7 +91,7 @@ public class ProjectileWithTip : Projectile {
                         facingDirection_, elementAttack_, damage_, 
                         armorToIgnore_, velocity_, distance_,
                         impact, tipName, rowNumber_, shadowAdjustment,
-                        Vector3.one, imbue
+                        Vector3.one, pierceShield
                         );
 
         switch(projectileType_)

@@ -189,8 +189,8 @@ public class SkeletonDragonEyeItem : Weapon {
 		Item boneI = null;
 		Item boneII = null;
 		Item boneIII = null;
-		Item frag = null;
-		Item frag2 = null;
+		Item oreI = null;
+		Item oreII = null;
 		switch(_grade) {
 		case Grade.C:
 			dupeEye = new SkeletonDragonEyeItem(Grade.C);
@@ -199,7 +199,7 @@ public class SkeletonDragonEyeItem : Weapon {
 			dupeEye = new SkeletonDragonEyeItem(Grade.C);
 			dupeEye2 = new SkeletonDragonEyeItem(Grade.C);
 			boneI = new BoneItem(Grade.C);
-			frag = new OreItem(Grade.C);
+			oreI = new OreItem(Grade.C);
 			break;
 		case Grade.A:
 			dupeEye = new SkeletonDragonEyeItem(Grade.B);
@@ -207,7 +207,7 @@ public class SkeletonDragonEyeItem : Weapon {
 			boneI = new BoneItem(Grade.B);
 			boneII = new BoneItem(Grade.B);
 			boneIII = new BoneItem(Grade.B);
-			frag = new OreItem(Grade.B);
+			oreI = new OreItem(Grade.B);
 			break;
 		case Grade.S:
 			dupeEye = new SkeletonDragonEyeItem(Grade.A);
@@ -215,23 +215,23 @@ public class SkeletonDragonEyeItem : Weapon {
 			boneI = new BoneItem(Grade.A);
 			boneII = new BoneItem(Grade.A);
 			boneIII = new BoneItem(Grade.A);
-			frag = new OreItem(Grade.A);
+			oreI = new OreItem(Grade.A);
 			break;
 		case Grade.SS:
 			dupeEye = new SkeletonDragonEyeItem(Grade.S);
 			dupeEye2 = new SkeletonDragonEyeItem(Grade.S);
 			boneI = new BoneItem(Grade.S);
 			boneII = new BoneItem(Grade.S);
-			frag = new OreItem(Grade.S);
-			frag2 = new OreItem(Grade.S);
+			oreI = new OreItem(Grade.S);
+			oreII = new OreItem(Grade.S);
 			break;
 		case Grade.SSS:
 			dupeEye = new SkeletonDragonEyeItem(Grade.SS);
 			dupeEye2 = new SkeletonDragonEyeItem(Grade.SS);
 			boneI = new BoneItem(Grade.SS);
 			boneII = new BoneItem(Grade.SS);
-			frag = new OreItem(Grade.SS);
-			frag2 = new OreItem(Grade.SS);
+			oreI = new OreItem(Grade.SS);
+			oreII = new OreItem(Grade.SS);
 			break;
 		}
 		
@@ -255,12 +255,12 @@ public class SkeletonDragonEyeItem : Weapon {
 			components.Add(boneIII);
 		}
 		
-		if (frag != null) {
-			components.Add(frag);
+		if (oreI != null) {
+			components.Add(oreI);
 		}
 		
-		if (frag2 != null) {
-			components.Add(frag2);
+		if (oreII != null) {
+			components.Add(oreII);
 		}
 		
 		return components;

@@ -185,9 +185,9 @@ public class SkeletonOrbItem : Weapon {
 		
 		Item dupeOrb = null;
 		Item dupeOrb2 = null;
-		Item deeplingPlush = null;
+		Item reaperPlushie = null;
 		Item dupeBone = null;
-		Item deeplingPlush2 = null;
+		Item reaperPlushie2 = null;
 		Item dupeBone2 = null;
 		// Every tier above C takes two orbs one grade lower, plus two plushies and two bones at
 		// that grade.
@@ -198,41 +198,41 @@ public class SkeletonOrbItem : Weapon {
 		case Grade.B:
 			dupeOrb = new SkeletonOrbItem(Grade.C);
 			dupeOrb2 = new SkeletonOrbItem(Grade.C);
-			deeplingPlush = new GrimReaperPlushie(Grade.C);
+			reaperPlushie = new GrimReaperPlushie(Grade.C);
 			dupeBone = new BoneItem(Grade.C);
-			deeplingPlush2 = new GrimReaperPlushie(Grade.C);
+			reaperPlushie2 = new GrimReaperPlushie(Grade.C);
 			dupeBone2 = new BoneItem(Grade.C);
 			break;
 		case Grade.A:
 			dupeOrb = new SkeletonOrbItem(Grade.B);
 			dupeOrb2 = new SkeletonOrbItem(Grade.B);
-			deeplingPlush = new GrimReaperPlushie(Grade.B);
+			reaperPlushie = new GrimReaperPlushie(Grade.B);
 			dupeBone = new BoneItem(Grade.B);
-			deeplingPlush2 = new GrimReaperPlushie(Grade.B);
+			reaperPlushie2 = new GrimReaperPlushie(Grade.B);
 			dupeBone2 = new BoneItem(Grade.B);
 			break;
 		case Grade.S:
 			dupeOrb = new SkeletonOrbItem(Grade.A);
 			dupeOrb2 = new SkeletonOrbItem(Grade.A);
-			deeplingPlush = new GrimReaperPlushie(Grade.A);
+			reaperPlushie = new GrimReaperPlushie(Grade.A);
 			dupeBone = new BoneItem(Grade.A);
-			deeplingPlush2 = new GrimReaperPlushie(Grade.A);
+			reaperPlushie2 = new GrimReaperPlushie(Grade.A);
 			dupeBone2 = new BoneItem(Grade.A);
 			break;
 		case Grade.SS:
 			dupeOrb = new SkeletonOrbItem(Grade.S);
 			dupeOrb2 = new SkeletonOrbItem(Grade.S);
-			deeplingPlush = new GrimReaperPlushie(Grade.S);
+			reaperPlushie = new GrimReaperPlushie(Grade.S);
 			dupeBone = new BoneItem(Grade.S);
-			deeplingPlush2 = new GrimReaperPlushie(Grade.S);
+			reaperPlushie2 = new GrimReaperPlushie(Grade.S);
 			dupeBone2 = new BoneItem(Grade.S);
 			break;
 		case Grade.SSS:
 			dupeOrb = new SkeletonOrbItem(Grade.SS);
 			dupeOrb2 = new SkeletonOrbItem(Grade.SS);
-			deeplingPlush = new GrimReaperPlushie(Grade.SS);
+			reaperPlushie = new GrimReaperPlushie(Grade.SS);
 			dupeBone = new BoneItem(Grade.SS);
-			deeplingPlush2 = new GrimReaperPlushie(Grade.SS);
+			reaperPlushie2 = new GrimReaperPlushie(Grade.SS);
 			dupeBone2 = new BoneItem(Grade.SS);
 			break;
 		}
@@ -245,16 +245,16 @@ public class SkeletonOrbItem : Weapon {
 			components.Add(dupeOrb2);
 		}
 		
-		if (deeplingPlush != null) {
-			components.Add(deeplingPlush);
+		if (reaperPlushie != null) {
+			components.Add(reaperPlushie);
 		}
 		
 		if (dupeBone != null) {
 			components.Add(dupeBone);
 		}
 		
-		if (deeplingPlush2 != null) {
-			components.Add(deeplingPlush2);
+		if (reaperPlushie2 != null) {
+			components.Add(reaperPlushie2);
 		}
 		
 		if (dupeBone2 != null) {
