@@ -1262,10 +1262,9 @@ public class BaseHandler : Handler {
 		// start heartbeat cooldown at 0
 		CooldownHandler heartBeatCD = new CooldownHandler("HBCD", 0f, 3f);
 		// play heartbeats repeatedly
-		bool alwaysTrue = true;
 		// This loop never ends by itself. Only StopCoroutine("PlayHeartBeat") or disabling this
 		// object stops the sound, so every caller must stop it by name.
-		while(alwaysTrue){
+		while(true){
 			if(heartBeatCD.IsReady()){
 				WSAudioManager.Instance.PlaySFX(WSAudioManager.SfxAudioName.heartbeat, WingedSakuraDefence.Instance.GameOptionsAndSettings.Heartbeat, true, false);
 				heartBeatCD.SetCDToMax();

@@ -124,9 +124,6 @@ public class WSBaseRaycast : WSRaycast {
 
     }
 
-    private static Dictionary<string, int> ux = new Dictionary<string, int>();
-    private static Dictionary<string, int> uy = new Dictionary<string, int>();
-
     // ---------------------------------------------------------------------------
     // Code for base raycast input
     // ---------------------------------------------------------------------------
