@@ -383,7 +383,7 @@ public class LevelFinish : MonoBehaviour {
                             // Only a fragment is stored on the blossom. A plain item is not, so
                             // the popup below closes for it.
                             if(generated)
-                                item.item = new Dfg(i);
+                                item.item = new DataFragment(i);
 
                             // One blossom is spent per roll, fragment or plain item. The Commit
                             // here also covers the zero text, which UpdateItemBlossomString leaves

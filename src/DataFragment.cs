@@ -4,11 +4,11 @@ using UnityEngine;
 /// Mirrors the wrapped item's grade and colour once at construction, and Upgrade does nothing. A
 /// null item throws.
 /// </summary>
-public class Dfg : Item {
+public class DataFragment : Item {
 
 	Item _itemData;
 
-	public Dfg(Item item) {
+	public DataFragment(Item item) {
 		this._itemData = item;
 		this.Name_ = "Data Fragment";
 		this.ItemType_ = Item.ItemType.Unlockables;
