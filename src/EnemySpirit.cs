@@ -51,7 +51,7 @@ public class EnemySpirit : MonoBehaviour
     [HideInInspector]
     public bool struckByLightning;
 
-    // color değişir gibi yaparak damage aldığını gösterme
+    // shows that damage was taken by briefly changing the colour
     private tk2dBaseSprite _sprite;
     private CooldownHandler _colorChangeCD;
     private bool _colorChanged;
@@ -70,9 +70,9 @@ public class EnemySpirit : MonoBehaviour
     protected string _formatedDisplayName;
 
     /// <summary>
-    /// True - prvo treba da se animira umiranje.
+    /// True - the death has to be animated first.
     ///	
-    /// False - da li je disable.
+    /// False - whether it is disabled.
     /// </summary>
     private bool _isDead;
 
@@ -209,7 +209,7 @@ public class EnemySpirit : MonoBehaviour
     }
 
     /// <summary>
-    /// Referenca od moveskriptata
+    /// Reference to the move script
     /// </summary>
     protected Move MoveScript
     {
