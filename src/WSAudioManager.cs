@@ -263,13 +263,12 @@ public class WSAudioManager : MonoBehaviour
         else if(_isFadePlayIncrease)
         {
             float stopHere = WingedSakuraDefence.Instance.GameOptionsAndSettings.BackgroundMusicVolume * _bgmVolumeScale;
-            float stopHere2 = stopHere;
-            if (_bgmAudioSource.volume != stopHere2)
+            if (_bgmAudioSource.volume != stopHere)
             {
                 float tempVolume2 = _bgmAudioSource.volume + (1 * Time.deltaTime);
-                if (_bgmAudioSource.volume > stopHere2)
+                if (_bgmAudioSource.volume > stopHere)
                 {
-                    _bgmAudioSource.volume = stopHere2;
+                    _bgmAudioSource.volume = stopHere;
                 }
                 else
                 {
