@@ -716,14 +716,14 @@ public class CeciliaEnemy : EnemySpirit
 				// A row's y is 135 per row counted down from row 6, plus Y_OFFSET. Row 1 is 135 *
 				// 5 - 29 = 646 and row 5 is 135 - 29 = 106. OnRowNumber is set to match so the
 				// sorting layer and health bar follow.
-				_myTransform.position = new Vector3(_myTransform.position.x, (135 * (6 - newSelectedTarget.OnRowNumber)) + Y_OFFSET, _myTransform.position.z);
+				_myTransform.position = new Vector3(_myTransform.position.x, (WSStatic.TILE_HEIGHT * (6 - newSelectedTarget.OnRowNumber)) + Y_OFFSET, _myTransform.position.z);
 				OnRowNumber = newSelectedTarget.OnRowNumber;
 			}
 			else
 			{
 				// Random.Range with ints excludes 6, so the row is 1 to 5.
 				int selectedTarget = UnityEngine.Random.Range(1, 6);
-				_myTransform.position = new Vector3(_myTransform.position.x, (135 * (6 - selectedTarget)) + Y_OFFSET, _myTransform.position.z);
+				_myTransform.position = new Vector3(_myTransform.position.x, (WSStatic.TILE_HEIGHT * (6 - selectedTarget)) + Y_OFFSET, _myTransform.position.z);
 				OnRowNumber = selectedTarget;
 			}
 			
@@ -746,7 +746,7 @@ public class CeciliaEnemy : EnemySpirit
 				move.stopAtThisValue = _retreatXPos;
 				
 				int selectedTarget = UnityEngine.Random.Range(1, 6);
-				_myTransform.position = new Vector3(_myTransform.position.x, (135 * (6 - selectedTarget)) + Y_OFFSET, _myTransform.position.z);
+				_myTransform.position = new Vector3(_myTransform.position.x, (WSStatic.TILE_HEIGHT * (6 - selectedTarget)) + Y_OFFSET, _myTransform.position.z);
 				OnRowNumber = selectedTarget;
 			}
 			else
@@ -755,13 +755,13 @@ public class CeciliaEnemy : EnemySpirit
 				
 				if(newSelectedTarget != null)
 				{
-					_myTransform.position = new Vector3(_myTransform.position.x, (135 * (6 - newSelectedTarget.OnRowNumber)) + Y_OFFSET, _myTransform.position.z);
+					_myTransform.position = new Vector3(_myTransform.position.x, (WSStatic.TILE_HEIGHT * (6 - newSelectedTarget.OnRowNumber)) + Y_OFFSET, _myTransform.position.z);
 					OnRowNumber = newSelectedTarget.OnRowNumber;
 				}
 				else
 				{
 					int selectedTarget = UnityEngine.Random.Range(1, 6);
-					_myTransform.position = new Vector3(_myTransform.position.x, (135 * (6 - selectedTarget)) + Y_OFFSET, _myTransform.position.z);
+					_myTransform.position = new Vector3(_myTransform.position.x, (WSStatic.TILE_HEIGHT * (6 - selectedTarget)) + Y_OFFSET, _myTransform.position.z);
 					OnRowNumber = selectedTarget;
 				}
 			}
@@ -1419,7 +1419,7 @@ public class CeciliaEnemy : EnemySpirit
 		{
 			// This y is the bare row baseline with no Y_OFFSET, because the clone's Start, called
 			// from TeleportToField, adds the -29. Row 2 ends at 135 * 4 - 29 = 511.
-			GameObject ceciliaEnemyObj = Instantiate(ReusableObjects.Instance.GetEnemySpiritPrefab("Cecilia"), new Vector3(1600, (135 * (6 - randomRow)), 0), Quaternion.identity) as GameObject;
+			GameObject ceciliaEnemyObj = Instantiate(ReusableObjects.Instance.GetEnemySpiritPrefab("Cecilia"), new Vector3(1600, (WSStatic.TILE_HEIGHT * (6 - randomRow)), 0), Quaternion.identity) as GameObject;
 			ceciliaEnemyObj.transform.parent = _levelManager.MyTransform;
 			
 			CeciliaEnemy cecilia = (CeciliaEnemy)ceciliaEnemyObj.GetComponent(typeof(CeciliaEnemy));
@@ -1439,7 +1439,7 @@ public class CeciliaEnemy : EnemySpirit
 		}
 		
 		{
-			GameObject ceciliaEnemyObj = Instantiate(ReusableObjects.Instance.GetEnemySpiritPrefab("Cecilia"), new Vector3(1500, (135 * (6 - randomRow2)), 0), Quaternion.identity) as GameObject;
+			GameObject ceciliaEnemyObj = Instantiate(ReusableObjects.Instance.GetEnemySpiritPrefab("Cecilia"), new Vector3(1500, (WSStatic.TILE_HEIGHT * (6 - randomRow2)), 0), Quaternion.identity) as GameObject;
 			ceciliaEnemyObj.transform.parent = _levelManager.MyTransform;
 			
 			CeciliaEnemy cecilia = (CeciliaEnemy)ceciliaEnemyObj.GetComponent(typeof(CeciliaEnemy));
@@ -1459,7 +1459,7 @@ public class CeciliaEnemy : EnemySpirit
 		// The third clone appears only outside Easy.
 		if(WingedSakuraDefence.Instance.LevelMode != Modes.LevelModes.Easy)
 		{
-			GameObject ceciliaEnemyObj = Instantiate(ReusableObjects.Instance.GetEnemySpiritPrefab("Cecilia"), new Vector3(1400, (135 * (6 - randomRow3)), 0), Quaternion.identity) as GameObject;
+			GameObject ceciliaEnemyObj = Instantiate(ReusableObjects.Instance.GetEnemySpiritPrefab("Cecilia"), new Vector3(1400, (WSStatic.TILE_HEIGHT * (6 - randomRow3)), 0), Quaternion.identity) as GameObject;
 			ceciliaEnemyObj.transform.parent = _levelManager.MyTransform;
 			
 			CeciliaEnemy cecilia = (CeciliaEnemy)ceciliaEnemyObj.GetComponent(typeof(CeciliaEnemy));

@@ -477,7 +477,7 @@ public class EnemySpirit : MonoBehaviour
 
             Transform tran = deathAnimation.transform;
 
-            tran.position = new Vector3(tran.position.x, 135*(6 - OnRowNumber), tran.position.z);
+            tran.position = new Vector3(tran.position.x, WSStatic.TILE_HEIGHT*(6 - OnRowNumber), tran.position.z);
 
             deathAnimation.gameObject.SetActive(true);
             deathAnimation.Play("Death");

@@ -39,7 +39,7 @@ public class GlowingBall : Projectile {
 
         // Shadow offset is 135 per row counted down from 6, plus 30. For example, row 2 gives 135
         // * 4 + 30 = 570.
-        shadowMove.Moved(((int)135 * (6 - rowNumber_) + 30));
+        shadowMove.Moved(135 * (6 - rowNumber_) + 30);
 
         _dontRecycle = true;
 

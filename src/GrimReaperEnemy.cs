@@ -996,7 +996,7 @@ public class GrimReaperEnemy : EnemySpirit
 		
 		// The hold position keeps the current x and derives y from the new lane: y = (6 - row) *
 		// 135 + Y_OFFSET. Lane 1 gives 640.5 and lane 5 gives 100.5.
-		_holdPosition = new Vector3(_myTransform.position.x, (6 - _holdRowNumber) * 135 + Y_OFFSET, _myTransform.position.z);
+		_holdPosition = new Vector3(_myTransform.position.x, (6 - _holdRowNumber) * WSStatic.TILE_HEIGHT + Y_OFFSET, _myTransform.position.z);
 		// While away, the boss is parked at x 9999 at the new lane's height until TeleportToField
 		// restores _holdPosition.
 		_myTransform.position = new Vector3(9999f, _holdPosition.y, _myTransform.position.z);

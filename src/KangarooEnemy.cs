@@ -175,7 +175,7 @@ public class KangarooEnemy : EnemySpirit
         _animation.AnimationCompleted = null;
 
         Vector3 start = MyTransform.position;
-        Vector3 end = new Vector3(x, 135 * (6 - row), start.z);
+        Vector3 end = new Vector3(x, WSStatic.TILE_HEIGHT * (6 - row), start.z);
         float elapsed = 0f;
 
         while (elapsed < JUMP_TIME)

@@ -1015,7 +1015,7 @@ public class KingAlistairEnemy : EnemySpirit
         {
             // Stands 300 units in front of the target ally, on the ally's row. Row height is (6 -
             // row) * 135 + Y_OFFSET, for example row 2 gives 4 * 135 - 44.5 = 495.5.
-            _myTransform.position = new Vector3(_target.MyTransform.position.x + 300f, (6 - _target.OnRowNumber) * 135 + Y_OFFSET, _myTransform.position.z);
+            _myTransform.position = new Vector3(_target.MyTransform.position.x + 300f, (6 - _target.OnRowNumber) * WSStatic.TILE_HEIGHT + Y_OFFSET, _myTransform.position.z);
             _onRowNumber = _target.OnRowNumber;
         }
         else if (_teleportedToSomeonesFace)
@@ -1026,7 +1026,7 @@ public class KingAlistairEnemy : EnemySpirit
             {
                 Transform allyToTeleportTo = _alliesParent.GetChild(Random.Range(0, _alliesParent.childCount));
                 _target = (Spirit)allyToTeleportTo.GetComponent(typeof(Spirit));
-                _myTransform.position = new Vector3(_target.MyTransform.position.x + 300f, (6 - _target.OnRowNumber) * 135 + Y_OFFSET, _myTransform.position.z);
+                _myTransform.position = new Vector3(_target.MyTransform.position.x + 300f, (6 - _target.OnRowNumber) * WSStatic.TILE_HEIGHT + Y_OFFSET, _myTransform.position.z);
                 _onRowNumber = _target.OnRowNumber;
             }
             else
@@ -1123,7 +1123,7 @@ public class KingAlistairEnemy : EnemySpirit
         // For a normal teleport, the stored position keeps the current x and takes the height of
         // the new row. Example: row 4 gives (6 - 4) * 135 - 44.5 = 225.5.
         if (!_teleportedToSomeonesFace && !_attackedSomeonesFace)
-            _holdPosition = new Vector3(_myTransform.position.x, (6 - _holdRowNumber) * 135 + Y_OFFSET, _myTransform.position.z);
+            _holdPosition = new Vector3(_myTransform.position.x, (6 - _holdRowNumber) * WSStatic.TILE_HEIGHT + Y_OFFSET, _myTransform.position.z);
         else if (!_attackedSomeonesFace)
             _holdPosition = _myTransform.position;
 

@@ -56,7 +56,7 @@ public class Lightning : MonoBehaviour {
         Transform myTransform = transform;
 
         // Y snaps to the row height. For example, row 4 gives 135 * 2 = 270.
-        myTransform.position = new Vector3(myTransform.position.x, (int) 135 * (6 - _rowNumber), myTransform.position.z);
+        myTransform.position = new Vector3(myTransform.position.x, WSStatic.TILE_HEIGHT * (6 - _rowNumber), myTransform.position.z);
     }
 
     void LightningCompleteDelegate(tk2dSpriteAnimator sprite, tk2dSpriteAnimationClip clip)

@@ -112,7 +112,7 @@ public class ReaperScytheAttack : MonoBehaviour {
         }
 
         // Sits 70 below the row line. For example, row 2 gives 135 * 4 - 70 = 470.
-        _myTransform.position = new Vector3(target.MyTransform.position.x, (int) 135 * (6 - target.OnRowNumber) - 70, target.MyTransform.position.z);
+        _myTransform.position = new Vector3(target.MyTransform.position.x, WSStatic.TILE_HEIGHT * (6 - target.OnRowNumber) - 70, target.MyTransform.position.z);
 
         renderer.sortingLayerName = "PRow" + target.OnRowNumber;
 
@@ -135,7 +135,7 @@ public class ReaperScytheAttack : MonoBehaviour {
             _myTransform.localScale = new Vector3(_myTransform.localScale.x * -1f, _myTransform.localScale.y, _myTransform.localScale.z);
         }
 
-        _myTransform.position = new Vector3(target.MyTransform.position.x, (int)135 * (6 - target.OnRowNumber) - 70, target.MyTransform.position.z);
+        _myTransform.position = new Vector3(target.MyTransform.position.x, WSStatic.TILE_HEIGHT * (6 - target.OnRowNumber) - 70, target.MyTransform.position.z);
 
         renderer.sortingLayerName = "PRow" + target.OnRowNumber;
 
