@@ -236,7 +236,7 @@ public class Cecilia : Spirit
 		
 		ArmorPentration = (int) ((ARMOR_PENETRATION * _spirit.Level_) + weaponBonusArmorPen + accessoryBonusArmorPen);
 		
-		_spiritualEnergy = (int) SPIRITUAL_ENERGY + weaponBonusSE + accessoryBonusSE;
+		_spiritualEnergy = SPIRITUAL_ENERGY + weaponBonusSE + accessoryBonusSE;
 		if (_spiritualEnergy < 0)
 			_spiritualEnergy = 0;
 		
@@ -313,7 +313,7 @@ public class Cecilia : Spirit
             ArmorPentration = 0;
         }
 
-        float spiritualEnergy = (int)SPIRITUAL_ENERGY + weaponBonusSE + accessoryBonusSE;
+        float spiritualEnergy = SPIRITUAL_ENERGY + weaponBonusSE + accessoryBonusSE;
         if (spiritualEnergy < 0)
         {
             spiritualEnergy = 0;

@@ -171,11 +171,11 @@ public class ElementalBraceletItem : Accessory {
 				if(item != null)
 					_buyPrice = _buyPrice + item.BuyPrice;
 			}
-			_buyPrice = Mathf.RoundToInt((float)_buyPrice * Item.BUY_PRICE_MODIFIER);
+			_buyPrice = Mathf.RoundToInt(_buyPrice * Item.BUY_PRICE_MODIFIER);
 		}
 		
 		// This is derived from the final buy price, so it must follow it.
-		_sellPrice = Mathf.RoundToInt((float)_buyPrice * Item.SELL_PRICE_MODIFIER);
+		_sellPrice = Mathf.RoundToInt(_buyPrice * Item.SELL_PRICE_MODIFIER);
 	}
 	
 	public override List<Item> GetCraftingItems(){

@@ -170,11 +170,11 @@ public class ElementalNecklaceItem : Accessory {
 			// Grade A sums two B necklaces, two B ores and a B rope, then scales the total. Each B
 			// necklace was itself priced from its C parts. Mathf.RoundToInt rounds exact halves to
 			// the even integer.
-			_buyPrice = Mathf.RoundToInt((float)_buyPrice * Item.BUY_PRICE_MODIFIER);
+			_buyPrice = Mathf.RoundToInt(_buyPrice * Item.BUY_PRICE_MODIFIER);
 		}
 		
 		// With a SELL_PRICE_MODIFIER of 0.5, a grade-C necklace would sell for 475.
-		_sellPrice = Mathf.RoundToInt((float)_buyPrice * Item.SELL_PRICE_MODIFIER);
+		_sellPrice = Mathf.RoundToInt(_buyPrice * Item.SELL_PRICE_MODIFIER);
 	}
 	
 	public override List<Item> GetCraftingItems(){

@@ -169,11 +169,11 @@ public class ElementalRingItem : Accessory {
 					_buyPrice = _buyPrice + item.BuyPrice;
 			}
 			// The ingredient sum is scaled, then rounded. Exact halves go to the even integer.
-			_buyPrice = Mathf.RoundToInt((float)_buyPrice * Item.BUY_PRICE_MODIFIER);
+			_buyPrice = Mathf.RoundToInt(_buyPrice * Item.BUY_PRICE_MODIFIER);
 		}
 		
 		// The sell price follows the final buy price.
-		_sellPrice = Mathf.RoundToInt((float)_buyPrice * Item.SELL_PRICE_MODIFIER);
+		_sellPrice = Mathf.RoundToInt(_buyPrice * Item.SELL_PRICE_MODIFIER);
 	}
 	
 	public override List<Item> GetCraftingItems(){

@@ -83,8 +83,8 @@ public class EnchatStoneItem : Upgrade
         {
             // Steps down by one enum value, so the grades must be ascending without gaps. Each
             // grade step doubles the number of items constructed.
-            item1 = new EnchatStoneItem((Grade)this.Grade_-1);
-            item2 = new EnchatStoneItem((Grade)this.Grade_-1);
+            item1 = new EnchatStoneItem(this.Grade_-1);
+            item2 = new EnchatStoneItem(this.Grade_-1);
         } else 
         {
             item1 = new EnchatStoneItem(Grade.C);

@@ -162,11 +162,11 @@ public class GrimReaperRobe : Accessory {
 			}
 			// Grade B costs (2 × 600 + plushie C + cat fur C + bone C) × BUY_PRICE_MODIFIER,
 			// rounded with halves going to even.
-			_buyPrice = Mathf.RoundToInt((float)_buyPrice * Item.BUY_PRICE_MODIFIER);
+			_buyPrice = Mathf.RoundToInt(_buyPrice * Item.BUY_PRICE_MODIFIER);
 		}
 		
 		// The sell price is taken from the final buy price.
-		_sellPrice = Mathf.RoundToInt((float)_buyPrice * Item.SELL_PRICE_MODIFIER);
+		_sellPrice = Mathf.RoundToInt(_buyPrice * Item.SELL_PRICE_MODIFIER);
 	}
 	
 	public override List<Item> GetCraftingItems(){

@@ -548,7 +548,7 @@ public class LevelSelectMenu : WSRaycast {
                 string levelCatToLookFor = string.Empty;
                 // Mode value 0 and Normal share one board, for example "<entrance> Level 3 (Easy
                 // and Normal)". Other modes get their own board, such as "... Level 3 (Hard)".
-                if ((int)WingedSakuraDefence.Instance.LevelMode == 0 || WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal) {
+                if (WingedSakuraDefence.Instance.LevelMode == 0 || WingedSakuraDefence.Instance.LevelMode == Modes.LevelModes.Normal) {
                     levelCatToLookFor = WSStatic.FormatEntranceString(WingedSakuraDefence.Instance.ChosenEntrance) + " Level " + WingedSakuraDefence.Instance.ChosenLevel + " (Easy and Normal)";
                 } else {
                     levelCatToLookFor = WSStatic.FormatEntranceString(WingedSakuraDefence.Instance.ChosenEntrance) + " Level " + WingedSakuraDefence.Instance.ChosenLevel + " (" + WingedSakuraDefence.Instance.LevelMode.ToString() + ")";
@@ -909,16 +909,16 @@ public class LevelSelectMenu : WSRaycast {
             insaneButtonSprite.color = new Color(insaneButtonSprite.color.r, insaneButtonSprite.color.g, insaneButtonSprite.color.b, 0.5f);
             hardbuttonSprite.color = new Color(hardbuttonSprite.color.r, hardbuttonSprite.color.g, hardbuttonSprite.color.b, 0.5f);
             continueButtonSprite.color = new Color(continueButtonSprite.color.r, continueButtonSprite.color.g, continueButtonSprite.color.b, 0.5f);
-            ((GameObject)insaneButtonSprite.transform.parent.gameObject).collider.enabled = false;
-            ((GameObject)hardbuttonSprite.transform.parent.gameObject).collider.enabled = false;
-            ((GameObject)continueButtonSprite.transform.parent.gameObject).collider.enabled = false;
+            insaneButtonSprite.transform.parent.gameObject.collider.enabled = false;
+            hardbuttonSprite.transform.parent.gameObject.collider.enabled = false;
+            continueButtonSprite.transform.parent.gameObject.collider.enabled = false;
             directoryTextMesh.text = "Content Locked";
             directoryTextMesh.Commit();
         } else {
             // With no saved session, only Continue is locked.
             if (PlayerController.Instance.Player.SurvivalCurrentWaveNumber <= 1) {
                 continueButtonSprite.color = new Color(continueButtonSprite.color.r, continueButtonSprite.color.g, continueButtonSprite.color.b, 0.5f);
-                ((GameObject)continueButtonSprite.transform.parent.gameObject).collider.enabled = false;
+                continueButtonSprite.transform.parent.gameObject.collider.enabled = false;
             }
             directoryTextMesh.text = "End Game Content";
             directoryTextMesh.Commit();

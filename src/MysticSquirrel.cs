@@ -214,17 +214,17 @@ public class MysticSquirrel : Spirit
         }
 
         // Level 3 with weapon 2 and accessory 0.5 gives 1 * 3 + 2 + 0.5 = 5.5.
-        float damage = (int)DAMAGE * spirit.Level_ + (float)damage_sum + (float)damage_sum2;
+        float damage = DAMAGE * spirit.Level_ + (float)damage_sum + (float)damage_sum2;
         if (damage < 0)
         {
             damage = 0;
         }
-        int apen = (int)((int)ARMOR_PENETRATION * spirit.Level_ + (float)apen_sum + (float)apen_sum2);
+        int apen = (int)(ARMOR_PENETRATION * spirit.Level_ + (float)apen_sum + (float)apen_sum2);
         if (apen < 0)
         {
             apen = 0;
         }
-        float spiritualEnergy = (int)(SPIRITUAL_ENERGY + (int)se_sum + (int)se_sum2);
+        float spiritualEnergy = SPIRITUAL_ENERGY + se_sum + se_sum2;
         if (spiritualEnergy < 0)
         {
             spiritualEnergy = 0;

@@ -378,7 +378,7 @@ public class OptionsListener : WSRaycast {
 			for(int i = resolutions.Length - 1; i >= 0; i--)
 			{
 				Resolution res = resolutions[i];
-				float aspectRatio = (float)res.width / (float)res.height;
+				float aspectRatio = (float)res.width / res.height;
 				// A width-to-height ratio of 1.7 or more counts as 16:9 (1920x1080 gives 1.78).
 				// Everything below goes to the 16:10 list, including 1920x1200 at 1.6 and 4:3 at
 				// 1.33. UpdateAspectRatio and ChangeResolution use the same 1.7 split.
@@ -504,7 +504,7 @@ public class OptionsListener : WSRaycast {
 		_screenHeight = Screen.height;
 		_screenWidth = Screen.width;
 		_isFullScreen = Screen.fullScreen;
-		_aspectRatio = (float)_screenWidth/(float)_screenHeight;
+		_aspectRatio = (float)_screenWidth/_screenHeight;
 
 		currentResolutionText.text = Screen.width +"x"+Screen.height;
 		currentResolutionText.Commit();
@@ -2481,7 +2481,7 @@ public class OptionsListener : WSRaycast {
 			// Only a change of width-to-height ratio marks the screen for a scene reload.
 			// Same-ratio size changes and window-mode changes apply without one; for example,
 			// 1920x1080 to 1280x720 keeps 1.78 and does not reload.
-			if(!Mathf.Approximately((float)Screen.width / (float)Screen.height, (float)_screenWidth / (float)_screenHeight) ) //Check Aspect Ratio
+			if(!Mathf.Approximately((float)Screen.width / Screen.height, (float)_screenWidth / _screenHeight) ) //Check Aspect Ratio
 			{
 				hasChangedScreenResolution = true;
 			}

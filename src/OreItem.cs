@@ -82,8 +82,8 @@ public class OreItem : Upgrade
         {
             // Steps down by one enum value, so the grades must be ascending without gaps. Each
             // grade step doubles the number of items constructed.
-            item1 = new OreItem((Grade)this.Grade_-1);
-            item2 = new OreItem((Grade)this.Grade_-1);
+            item1 = new OreItem(this.Grade_-1);
+            item2 = new OreItem(this.Grade_-1);
         } else 
         {
             item1 = new OreItem(Grade.C);

@@ -1187,7 +1187,7 @@ public class PlayerCharacter {
             string[] levelP = (string[])WingedSakuraDefence.Instance.InvokeMethod("Skill" + upgradingSkill.Name_, "PreReqLevels");
             
             if (temp != null) {
-                int indexOfLevel = (int)temp.Level_;
+                int indexOfLevel = temp.Level_;
                 if (indexOfLevel >= levelP.Length) {
                     //already maxed the levels
                     return true;
@@ -1244,7 +1244,7 @@ public class PlayerCharacter {
             string[] levelP = (string[])WingedSakuraDefence.Instance.InvokeMethod("Skill" + skillName, "PreReqLevels");
 
             if (temp != null) {
-                int indexOfLevel = (int)temp.Level_;
+                int indexOfLevel = temp.Level_;
                 if (indexOfLevel == temp.GetMaxLevel()) {
                     //already maxed the levels
                     listP.Add(levelP[indexOfLevel - 1]);

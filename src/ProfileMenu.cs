@@ -512,7 +512,7 @@ public class ProfileMenu : WSRaycast
                 }
                 else
                 {
-                    float expPercent = (float)theSpirit.ExpToNextLevel_ / (float)theSpirit.TotalExpToNextLevel_;
+                    float expPercent = (float)theSpirit.ExpToNextLevel_ / theSpirit.TotalExpToNextLevel_;
                     ((tk2dClippedSprite)theSprite).clipBottomLeft = new Vector2(expPercent, 0.0F);
                 }
                 break;
@@ -1850,7 +1850,7 @@ public class ProfileMenu : WSRaycast
     {
         // An owned skill gets the path color. A missing skill is available only when its
         // prerequisite is owned and CheckPreReq passes.
-        SkillData s = (SkillData)_playerController.Player.GetSkill(skillName, isPassive2);
+        SkillData s = _playerController.Player.GetSkill(skillName, isPassive2);
         if (s != null)
         {
             Color temp = WSStatic.PATH_LINE_COLOR;
@@ -1860,7 +1860,7 @@ public class ProfileMenu : WSRaycast
         }
         else
         {
-            SkillData preSkillData = (SkillData)_playerController.Player.GetSkill(preSkillName, isPassive);
+            SkillData preSkillData = _playerController.Player.GetSkill(preSkillName, isPassive);
             if (preSkillData != null)
             {
                 if (_playerController.Player.CheckPreReq(new SkillData(skillName)))

@@ -428,11 +428,11 @@ public class RoboGuard : Spirit
         }
 
         //Caculate Damage
-        Damage = (float)DAMAGE * _spirit.Level_ + damage_sum +damage_sum2;
+        Damage = DAMAGE * _spirit.Level_ + damage_sum +damage_sum2;
         ArmorPentration = (int)(ARMOR_PENETRATION * _spirit.Level_ + apen_sum + apen_sum2);
 
         //Caculate SE
-        _spiritualEnergy = SPIRITUAL_ENERGY + (int)se_sum + (int)se_sum2;
+        _spiritualEnergy = SPIRITUAL_ENERGY + se_sum + se_sum2;
         if (_spiritualEnergy < 0)
         {
             _spiritualEnergy = 0;
@@ -482,17 +482,17 @@ public class RoboGuard : Spirit
             se_sum2 = spirit.AccessorySlot.SE;
         }
 
-        float damage = (float)DAMAGE * spirit.Level_ + (float)damage_sum + (float)damage_sum2;
+        float damage = DAMAGE * spirit.Level_ + (float)damage_sum + (float)damage_sum2;
         if (damage < 0)
         {
             damage = 0;
         }
-        int apen = (int)((int)ARMOR_PENETRATION * spirit.Level_ + (float)apen_sum + (float)apen_sum2);
+        int apen = (int)(ARMOR_PENETRATION * spirit.Level_ + (float)apen_sum + (float)apen_sum2);
         if (apen < 0)
         {
             apen = 0;
         }
-        float spiritualEnergy = (int)(SPIRITUAL_ENERGY + (int)se_sum + (int)se_sum2);
+        float spiritualEnergy = SPIRITUAL_ENERGY + se_sum + se_sum2;
         if (spiritualEnergy < 0)
         {
             spiritualEnergy = 0;

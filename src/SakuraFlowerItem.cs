@@ -83,8 +83,8 @@ public class SakuraFlowerItem : Upgrade
         {
             // Steps down by one enum value, so the grades must be ascending without gaps. Each
             // grade step doubles the number of items constructed.
-            item1 = new SakuraFlowerItem((Grade)this.Grade_-1);
-            item2 = new SakuraFlowerItem((Grade)this.Grade_-1);
+            item1 = new SakuraFlowerItem(this.Grade_-1);
+            item2 = new SakuraFlowerItem(this.Grade_-1);
         } else 
         {
             item1 = new SakuraFlowerItem(Grade.C);

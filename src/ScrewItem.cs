@@ -84,8 +84,8 @@ public class ScrewItem : Item
         if (this.Grade_ != Item.Grade.C)
         {
             // Subtracting one assumes the grades are declared in consecutive ascending order.
-            item1 = new ScrewItem((Grade)this.Grade_ - 1);
-            item2 = new ScrewItem((Grade)this.Grade_ - 1);
+            item1 = new ScrewItem(this.Grade_ - 1);
+            item2 = new ScrewItem(this.Grade_ - 1);
         }
         else
         {

@@ -58,7 +58,7 @@ public class SkillTornado : SkillOffense {
             new Vector3(-256f, (5 - enemyRow) * 135f + 12f, 0f), Quaternion.identity);
 		
 		((TornadoProjectile)(tornadoProjectile.GetComponent(typeof(TornadoProjectile)))).Initialize(new Vector3(1f, 0f, 0f),
-            WSDElements.Elements.Wind, (float)_damage, -1, 700f, 2300f, "", NAME, enemyRow + 1, new Vector3(1.6f, 17.5f, 0f), Vector3.one, true);
+            WSDElements.Elements.Wind, _damage, -1, 700f, 2300f, "", NAME, enemyRow + 1, new Vector3(1.6f, 17.5f, 0f), Vector3.one, true);
 	}
 
 	void Update () {

@@ -86,8 +86,8 @@ public class SlicedAppleItem : Item
         {
             // Steps down by one enum value, so the grades must be declared in ascending order
             // without gaps.
-            item1 = new SlicedAppleItem((Grade)this.Grade_-1);
-            item2 = new SlicedAppleItem((Grade)this.Grade_-1);
+            item1 = new SlicedAppleItem(this.Grade_-1);
+            item2 = new SlicedAppleItem(this.Grade_-1);
         } else 
         {
             item1 = new SlicedAppleItem(Grade.C);

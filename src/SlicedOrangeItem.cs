@@ -85,8 +85,8 @@ public class SlicedOrangeItem : Item
         {
             // Steps down by one enum value, so the grades must be declared in ascending order
             // without gaps.
-            item1 = new SlicedOrangeItem((Grade)this.Grade_-1);
-            item2 = new SlicedOrangeItem((Grade)this.Grade_-1);
+            item1 = new SlicedOrangeItem(this.Grade_-1);
+            item2 = new SlicedOrangeItem(this.Grade_-1);
         } else 
         {
             item1 = new SlicedOrangeItem(Grade.C);

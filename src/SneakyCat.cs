@@ -230,12 +230,12 @@ public class SneakyCat : Spirit
 
         return new SpiritInfoStruct(
             (float)_Damage,
-            (int)armorPenetration,
+            armorPenetration,
             (float)Cooldown,
             (float)_fieldTime,
             (float)_spiritualEnergy,
             (float)RealAttackRate,
-            (string)SPECIAL
+            SPECIAL
             );
     }
 

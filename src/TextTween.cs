@@ -99,7 +99,7 @@ public class TextTween : MonoBehaviour
 			
 			// Duration is length times seconds per character. For example, 40 characters at Normal
 			// take 40 × 0.05 = 2 s.
-			_tweener = HOTween.To(this,(float)Message.Length*GetSpeed(WingedSakuraDefence.Instance.GameOptionsAndSettings.TextSpeed),new TweenParms().Prop("tweenMessage",new PlugString(Message,EaseType.Linear)).OnComplete(EndTween));
+			_tweener = HOTween.To(this,Message.Length*GetSpeed(WingedSakuraDefence.Instance.GameOptionsAndSettings.TextSpeed),new TweenParms().Prop("tweenMessage",new PlugString(Message,EaseType.Linear)).OnComplete(EndTween));
 
 		}
 	}
@@ -122,7 +122,7 @@ public class TextTween : MonoBehaviour
 			}
 			tweenMessage = "";
 			Message = msg_;
-			_tweener = HOTween.To(this,(float)Message.Length*GetSpeed(speed_),new TweenParms().Prop("tweenMessage",new PlugString(Message,EaseType.Linear)).OnComplete(EndTween));
+			_tweener = HOTween.To(this,Message.Length*GetSpeed(speed_),new TweenParms().Prop("tweenMessage",new PlugString(Message,EaseType.Linear)).OnComplete(EndTween));
 		}
 	}
 	

@@ -85,8 +85,8 @@ public class WoodItem : Item
         if (this.Grade_ != Item.Grade.C)
         {
             // Subtracting one assumes the grades are declared in consecutive ascending order.
-            item1 = new WoodItem((Grade)this.Grade_ - 1);
-            item2 = new WoodItem((Grade)this.Grade_ - 1);
+            item1 = new WoodItem(this.Grade_ - 1);
+            item2 = new WoodItem(this.Grade_ - 1);
         }
         else
         {

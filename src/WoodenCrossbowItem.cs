@@ -167,10 +167,10 @@ public class WoodenCrossbowItem : Weapon {
 				}
 			}
 			
-			_buyPrice = Mathf.RoundToInt((float)((float)_buyPrice * BUY_PRICE_MODIFIER));
+			_buyPrice = Mathf.RoundToInt((float)(_buyPrice * BUY_PRICE_MODIFIER));
 		}
 		// The sell price is derived from the final buy price, so it must come after it.
-		_sellPrice = Mathf.RoundToInt((float)((float)_buyPrice * SELL_PRICE_MODIFIER));
+		_sellPrice = Mathf.RoundToInt((float)(_buyPrice * SELL_PRICE_MODIFIER));
 	}
 
 	/// <summary>
