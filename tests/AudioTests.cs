@@ -54,4 +54,23 @@ public class AudioTests : EngineTest
             .Last(s => s.clip != null && s.clip.name == "menu_hover");
         Assert.Equal(0.5f * Settings.Menu_Hover, hover.volume, 2);
     }
+
+    [Fact]
+    public void EffectsSavedAtZeroComeBackAtTheRaisedVolume()
+    {
+        PassLogo();
+        Settings.SFXVolume = 0f;
+        Settings.SaveGameOptions();
+        Boot();
+        PassLogo();
+        Play.Hover("NewGame");
+        EngineHost.Step();
+
+        Play.Click("Options");
+        Play.Click("SoundTab");
+        EngineHost.Step(15);
+        Play.Click("SFXVolume");
+
+        Assert.Equal(0.5f * Settings.Menu_Hover, Source("menu_hover").volume, 2);
+    }
 }
