@@ -801,39 +801,28 @@ public class LevelSelectMenu : WSRaycast {
             if (aSpirit.Name_.Contains("Empty")) {
                 ++i;
             } else {
+                tk2dSprite sprite;
                 if (_generatedAllyIcons.Count > j) {
-                    tk2dSprite sprite = _generatedAllyIcons[j];
-                    sprite.SetSprite(aSpirit.Name_.ToLower().Replace(" ", string.Empty) + "_gicon");
-                    sprite.transform.parent.name = i + aSpirit.Name_.Replace(" ", string.Empty);
-                    UnityEngine.Component[] txts = sprite.GetComponentsInChildren<tk2dTextMesh>();
-                    foreach (tk2dTextMesh txt in txts) {
-                        if (txt.name.Equals("Hotkey")) {
-                            txt.text = WingedSakuraDefence.Instance.GameOptionsAndSettings.GetSpiritHotkeyInString(i);
-                            txt.Commit();
-                        } else if (txt.name.Contains("SECons")) {
-                            txt.text = aSpirit.GetSE(false).ToString();
-                            txt.Commit();
-                        }
-                    }
+                    sprite = _generatedAllyIcons[j];
                 } else {
                     GameObject go = (GameObject) GameObject.Instantiate(allyIconPrefab, new Vector3(40 + j * 120, 472 + _yAdjust, 0f), Quaternion.identity);
-                    tk2dSprite sprite = go.GetComponentInChildren<tk2dSprite>();
-                    // Sprite names are the lowercase name without spaces plus "_gicon", so "Ab Cd"
-                    // becomes "abcd_gicon".
-                    sprite.SetSprite(aSpirit.Name_.ToLower().Replace(" ", string.Empty) + "_gicon");
+                    sprite = go.GetComponentInChildren<tk2dSprite>();
                     go.transform.parent = survivalModeContentTransformTwo;
-                    go.name = i + aSpirit.Name_.Replace(" ", string.Empty);
-                    UnityEngine.Component[] txts = sprite.GetComponentsInChildren<tk2dTextMesh>();
-                    foreach (tk2dTextMesh txt in txts) {
-                        if (txt.name.Equals("Hotkey")) {
-                            txt.text = WingedSakuraDefence.Instance.GameOptionsAndSettings.GetSpiritHotkeyInString(i);
-                            txt.Commit();
-                        } else if (txt.name.Contains("SECons")) {
-                            txt.text = aSpirit.GetSE(false).ToString();
-                            txt.Commit();
-                        }
-                    }
                     _generatedAllyIcons.Add(sprite);
+                }
+                // Sprite names are the lowercase name without spaces plus "_gicon", so "Ab Cd"
+                // becomes "abcd_gicon".
+                sprite.SetSprite(aSpirit.Name_.ToLower().Replace(" ", string.Empty) + "_gicon");
+                sprite.transform.parent.name = i + aSpirit.Name_.Replace(" ", string.Empty);
+                UnityEngine.Component[] txts = sprite.GetComponentsInChildren<tk2dTextMesh>();
+                foreach (tk2dTextMesh txt in txts) {
+                    if (txt.name.Equals("Hotkey")) {
+                        txt.text = WingedSakuraDefence.Instance.GameOptionsAndSettings.GetSpiritHotkeyInString(i);
+                        txt.Commit();
+                    } else if (txt.name.Contains("SECons")) {
+                        txt.text = aSpirit.GetSE(false).ToString();
+                        txt.Commit();
+                    }
                 }
                 ++j;
                 ++i;
@@ -848,49 +837,34 @@ public class LevelSelectMenu : WSRaycast {
             if (sData.Name_.Contains("Empty")) {
                 ++i;
             } else {
+                tk2dSprite sprite;
                 if (_generatedSkillIcons.Count > j) {
-                    tk2dSprite sprite = _generatedSkillIcons[j];
+                    sprite = _generatedSkillIcons[j];
                     sprite.transform.parent.position = new Vector3(40 + resetX * 120 + j * 120, 472 + _yAdjust, 0f);
-                    sprite.SetSprite(WingedSakuraDefence.Instance.InvokeMethod("Skill" + sData.Name_, "GetImageName", null).ToString());
-                    sprite.transform.parent.name = i + "Skill" + sData.Name_;
-                    UnityEngine.Component[] txts = sprite.GetComponentsInChildren<tk2dTextMesh>();
-                    foreach (tk2dTextMesh txt in txts) {
-                        if (txt.name.Equals("Hotkey")) {
-                            txt.text = WingedSakuraDefence.Instance.GameOptionsAndSettings.GetSkillHotkeyInString(i);
-                            txt.Commit();
-                        } else if (txt.name.Contains("ECons")) {
-                            if (sData.Name_.Length > 2 && sData.Name_.Length == "EnergyConversion".Length && sData.Name_.Equals("EnergyConversion")) {
-                                txt.text = SkillEnergyConversion.GetSpritualEnergyCost().ToString();
-                            } else {
-                                txt.text = WingedSakuraDefence.Instance.InvokeMethod("Skill" + sData.Name_, "GetEnergyReflection", null).ToString();
-                            }
-                            txt.Commit();
-                        }
-                    }
                 } else {
                     GameObject go = (GameObject) GameObject.Instantiate(skillIconPrefab, 
                         new Vector3(40 + resetX * 120 + j * 120, 472 + _yAdjust, 0f), Quaternion.identity);
-                    tk2dSprite sprite = go.GetComponentInChildren<tk2dSprite>();
-                    sprite.SetSprite(WingedSakuraDefence.Instance.InvokeMethod("Skill" + sData.Name_, "GetImageName", null).ToString());
+                    sprite = go.GetComponentInChildren<tk2dSprite>();
                     go.transform.parent = survivalModeContentTransformTwo;
-                    go.name = i + "Skill" + sData.Name_;
-                    UnityEngine.Component[] txts = sprite.GetComponentsInChildren<tk2dTextMesh>();
-                    foreach (tk2dTextMesh txt in txts) {
-                        if (txt.name.Equals("Hotkey")) {
-                            txt.text = WingedSakuraDefence.Instance.GameOptionsAndSettings.GetSkillHotkeyInString(i);
-                            txt.Commit();
-                        } else if (txt.name.Contains("ECons")) {
-                            // EnergyConversion shows its cost from SkillEnergyConversion. Every
-                            // other skill's value is looked up with "Skill" + Name_.
-                            if (sData.Name_.Length > 2 && sData.Name_.Length == "EnergyConversion".Length && sData.Name_.Equals("EnergyConversion")) {
-                                txt.text = SkillEnergyConversion.GetSpritualEnergyCost().ToString();
-                            } else {
-                                txt.text = WingedSakuraDefence.Instance.InvokeMethod("Skill" + sData.Name_, "GetEnergyReflection", null).ToString();
-                            }
-                            txt.Commit();
-                        }
-                    }
                     _generatedSkillIcons.Add(sprite);
+                }
+                sprite.SetSprite(WingedSakuraDefence.Instance.InvokeMethod("Skill" + sData.Name_, "GetImageName", null).ToString());
+                sprite.transform.parent.name = i + "Skill" + sData.Name_;
+                UnityEngine.Component[] txts = sprite.GetComponentsInChildren<tk2dTextMesh>();
+                foreach (tk2dTextMesh txt in txts) {
+                    if (txt.name.Equals("Hotkey")) {
+                        txt.text = WingedSakuraDefence.Instance.GameOptionsAndSettings.GetSkillHotkeyInString(i);
+                        txt.Commit();
+                    } else if (txt.name.Contains("ECons")) {
+                        // EnergyConversion shows its cost from SkillEnergyConversion. Every
+                        // other skill's value is looked up with "Skill" + Name_.
+                        if (sData.Name_.Length > 2 && sData.Name_.Length == "EnergyConversion".Length && sData.Name_.Equals("EnergyConversion")) {
+                            txt.text = SkillEnergyConversion.GetSpritualEnergyCost().ToString();
+                        } else {
+                            txt.text = WingedSakuraDefence.Instance.InvokeMethod("Skill" + sData.Name_, "GetEnergyReflection", null).ToString();
+                        }
+                        txt.Commit();
+                    }
                 }
                 ++j;
                 ++i;
