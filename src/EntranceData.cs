@@ -51,24 +51,19 @@ public class EntranceData
 		// BlossomData is [level][challenge] with 0-based levels; LevelCompleted has one entry per
 		// level.
 		BlossomData = new bool[levels][];
-		_blossomHowToGetData = new string[levels, blossoms];
 		LevelCompleted = new bool[levels];
 
 		for(int i = 0; i < levels; ++i)
 		{
 			BlossomData[i] = new bool[blossoms];
 			LevelCompleted[i] = false;
-			
-			// Setup conditions for unlocking certain challenges.
-			_blossomHowToGetData[i, 0] = HOW_TO_GET_TEXTS[0];
-			_blossomHowToGetData[i, 1] = HOW_TO_GET_TEXTS[1];
-			_blossomHowToGetData[i, 2] = HOW_TO_GET_TEXTS[2];
-			_blossomHowToGetData[i, 3] = HOW_TO_GET_TEXTS[3];
 			for(int j = 0; j < blossoms; ++j)
 			{
 				BlossomData[i][j] = false;
 			}
 		}
+		// Setup conditions for unlocking certain challenges.
+		BuildHowToGetData();
 	}
 
 	/// <summary>
@@ -255,7 +250,7 @@ public class EntranceData
 	/// <param name="challenge">Challenge.</param>
 	public string GetHowToUnlock(int entranceLevel, int challenge)
 	{
-		// The text array is filled by the three-argument constructor, or built here from BlossomData.
+		// The serializer does not keep the text array, so a loaded entrance builds it here.
 		if(_blossomHowToGetData == null)
 			BuildHowToGetData();
 		if(_blossomHowToGetData[entranceLevel, challenge] != null)
